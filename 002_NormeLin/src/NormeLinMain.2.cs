@@ -1,0 +1,449 @@
+/*
+ * Stores the main form's settings through the capture engine's settings writer and runs the
+ * preferences dialog in both directions. SaveSettings writes window bounds, session naming,
+ * overlay, flash, preview, timer, notification and sleep-schedule values as section/key pairs
+ * whose names come from StringDecoder.Decode. ShowPreferences copies the same fields into a
+ * NormeLinPrefs dialog. On OK it copies them back, repaints the affected panels and may reset the
+ * frame sequence. RefreshCameraSizes supplies the per-device sizes and names that the dialog lists
+ * when a camera is connected. Sleep-schedule fields are replaced while historyMutex is held.
+ */
+using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+using System.Resources;
+using AMS.Profile;
+using GBCamera;
+using Olvio.PlusDock;
+using Xheo.Licensing;
+
+namespace NormeLin
+{
+	public partial class NormeLinMain : Form
+	{
+        /// <summary>
+        /// Writes every persisted field as a section/key pair. verifyPositionLocation is used only
+        /// as the value of one key in the same section as the hot keys, so the caller decides what
+        /// gets stored there.
+        /// </summary>
+        private void SaveSettings(bool verifyPositionLocation)
+        {
+			// One try covers every write. An exception from any SetValue, or an
+			// InvalidCastException if captureEngine does not implement ISettingsWriter, stops the
+			// remaining writes. The caller is not told which values were saved.
+			try {
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒶᓊᓒᓗᓀᓒᓗᓍᓘᓠ"), StringDecoder.Decode("ᓕᓎᓏᓝ"), Bounds.Left);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒶᓊᓒᓗᓀᓒᓗᓍᓘᓠ"), StringDecoder.Decode("ᓝᓘᓙ"), Bounds.Top);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒶᓊᓒᓗᓀᓒᓗᓍᓘᓠ"), StringDecoder.Decode("ᓠᓒᓍᓝᓑ"), Bounds.Width);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒶᓊᓒᓗᓀᓒᓗᓍᓘᓠ"), StringDecoder.Decode("ᓑᓎᓒᓐᓑᓝ"), Bounds.Height);
+
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒷᓊᓖᓎ"), currentFormat);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒹᓛᓎᓏᓒᓡ"), currentSuffix);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓒᓕᓎᒹᓛᓎᓏᓒᓡ"), currentTitle);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓗᓞᓖᓋᓎᓛᒭᓒᓐᓒᓝᓜ"), numberDigits.ToString());
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓒᓖᓊᓐᓎᒶᓊᓒᓗᒯᓘᓕᓍᓎᓛᓗᓊᓖᓎ"), captureFolder);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓒᓖᓊᓐᓎᒽᓎᓖᓙᒯᓘᓕᓍᓎᓛᓗᓊᓖᓎ"), baseFolderName);
+				
+				// The second set of session keys is written only when more than one camera is
+				// present. With cameraCount of 1 or 0, only the keys above are stored.
+				if (cameraCount > 1) {
+					((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓞᓕᓕᓗᓊᓖᓎᒼᓎᓜᓜᓒᓘᓗᒹᓛᓎᓟᓒᓘᓞᓜ"), currentFolder);
+					((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒯᓘᓕᓍᓎᓛᒹᓛᓎᓟᓒᓘᓞᓜ"), currentName);
+					((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒷᓊᓖᓎᒹᓛᓎᓟᓒᓘᓞᓜ"), currentFormat);
+					((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒹᓛᓎᓏᓒᓡᒹᓛᓎᓟᓒᓘᓞᓜ"), currentSuffix);
+					((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓒᓕᓎᒹᓛᓎᓏᓒᓡᒹᓛᓎᓟᓒᓘᓞᓜ"), currentTitle);
+					((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓗᓞᓖᓋᓎᓛᒭᓒᓐᓒᓝᓜᒹᓛᓎᓟᓒᓘᓞᓜ"), numberDigits.ToString());
+					((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓒᓖᓊᓐᓎᒶᓊᓒᓗᒯᓘᓕᓍᓎᓛᓗᓊᓖᓎᒹᓛᓎᓟᓒᓘᓞᓜ"), captureFolder);
+					((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓒᓕᓎᒬᓘᓞᓗᓝᒹᓛᓎᓟᓒᓘᓞᓜ"), cameraCount.ToString());
+					((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓒᓕᓎᒬᓘᓞᓗᓝᒶᓊᓡᓒᓖᓞᓖᒹᓛᓎᓟᓒᓘᓞᓜ"), cameraIndex.ToString());
+				}
+				
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓜᓑᓘᓠᒰᓞᓒᓍᓎᓜ"), isGraphVisible);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓜᓑᓘᓠᒶᓊᓜᓔ"), isOverlayVisible);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓌᓘᓕᓘᓛᒶᓊᓜᓔ"), String.Format(StringDecoder.Decode("ᓤᒙᒣᓡᓦ"), backColor.ToArgb()));
+
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓜᓑᓘᓠᒰᓛᓒᓍ"), showGrid);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓌᓘᓕᓘᓛᒰᓛᓒᓍ"), String.Format(StringDecoder.Decode("ᓤᒙᒣᓡᓦ"), gridColor.ToArgb()));
+
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓐᓛᓒᓍᓁ"), graphLineWidth);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓐᓛᓒᓍᓂ"), graphPointSize);
+
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓜᓑᓘᓠᒬᓛᓘᓙ"), isGraphSmooth);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓌᓘᓕᓘᓛᒬᓛᓘᓙ"), String.Format(StringDecoder.Decode("ᓤᒙᒣᓡᓦ"), accentColor.ToArgb()));
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓌᓛᓘᓙᓀᓒᓍᓝᓑ"), aspectSize.Width);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓌᓛᓘᓙᒱᓎᓒᓐᓑᓝ"), aspectSize.Height);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓘᓟᓎᓛᓕᓊᓢᒹᓛᓎᓟᓒᓘᓞᓜᒯᓛᓊᓖᓎ"), enableGhosting);
+
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒱᓒᓜᓝᓘᓐᓛᓊᓖ"), StringDecoder.Decode("ᓏᓕᓊᓜᓑᓀᓑᓒᓝᓎ"), flashWhite);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒱᓒᓜᓝᓘᓐᓛᓊᓖ"), StringDecoder.Decode("ᓏᓕᓊᓜᓑᒻᓎᓍ"), flashRed);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒱᓒᓜᓝᓘᓐᓛᓊᓖ"), StringDecoder.Decode("ᓏᓕᓊᓜᓑᒰᓛᓎᓎᓗ"), flashGreen);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒱᓒᓜᓝᓘᓐᓛᓊᓖ"), StringDecoder.Decode("ᓏᓕᓊᓜᓑᒫᓕᓞᓎ"), flashBlue);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓏᓕᓊᓜᓑᒬᓘᓕᓘᓛ"), String.Format(StringDecoder.Decode("ᓤᒙᒣᓡᓦ"), alertColor.ToArgb()));
+
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒹᓛᓎᓟᓒᓎᓠ"), StringDecoder.Decode("ᓖᓘᓟᓒᓎᒹᓛᓎᓟᓒᓎᓠᒸᓗᒫᓢᒭᓎᓏᓊᓞᓕᓝ"), isHistoryExported);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒹᓛᓎᓟᓒᓎᓠ"), StringDecoder.Decode("ᓙᓛᓎᓟᓒᓎᓠᒯᓛᓊᓖᓎᒵᓒᓖᓒᓝᒶᓊᓡᓒᓖᓞᓖ"), frameLimitMaximum);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒹᓛᓎᓟᓒᓎᓠ"), StringDecoder.Decode("ᓙᓛᓎᓟᓒᓎᓠᒯᓛᓊᓖᓎᒵᓒᓖᓒᓝ"), frameLimit);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒹᓛᓎᓟᓒᓎᓠ"), StringDecoder.Decode("ᓙᓛᓎᓟᓒᓎᓠᒯᓛᓊᓖᓎᓜᒹᓎᓛᒼᓎᓌᓘᓗᓍ"), framesPerSecond);
+
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓋᓎᓎᓙᒫᓎᓏᓘᓛᓎ"), beepBefore);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓋᓎᓎᓙᒼᓎᓌᓘᓗᓍᓜ"), beepSeconds);
+
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒼᓎᓝᓝᓒᓗᓐᓜᒼᓊᓟᓎᒸᓗᒭᓒᓜᓌᓘᓗᓗᓎᓌᓝ"), initialSettingsSaveOnDisconnect);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒼᓎᓝᓝᓒᓗᓐᓜᒻᓎᓜᓝᓘᓛᓎᒸᓗᒬᓘᓗᓗᓎᓌᓝ"), hasSavedSettings);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓔᓎᓢᒻᓎᓕᓎᓊᓜᓎ"), (int)prevKey);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓔᓎᓢᒹᓛᓎᓟᓒᓎᓠ"), (int)nextKey);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓊᓕᓕᓘᓠᒶᓞᓕᓝᓒᒹᓛᓘᓌᓎᓜᓜ"), allowMultiProcess);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓙᓛᓎᓏᓜᒼᓊᓟᓎᓍᒸᓗᒮᓡᓒᓝ"), verifyPositionLocation);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓌᓊᓙᓝᓞᓛᓎᒮᓛᓛᓘᓛᒻᓎᓌᓘᓟᓎᓛ"), isRefreshNeeded);
+
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒷᓘᓝᓒᓏᓢᒸᓗ"), emailEnabled);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒷᓘᓝᓒᓏᓢᒮᓗᓊᓋᓕᓎᓍ"), emailNotifyEnabled);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒼᓎᓛᓟᓎᓛ"), emailServer);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒯᓛᓘᓖ"), emailFrom);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒽᓘ"), emailTo);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒬᓌ"), emailCc);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒫᓌᓌ"), emailBcc);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒸᓗᒹᓛᓘᓐᓛᓊᓖᒼᓝᓊᓛᓝᓞᓙ"), emailOnProgramStartup);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒸᓗᒬᓊᓖᓎᓛᓊᒼᓑᓞᓝᓍᓘᓠᓗ"), emailOnCameraShutdown);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒪᓝᒲᓗᓝᓎᓛᓟᓊᓕᓜ"), emailAtIntervals);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒪᓝᒲᓗᓝᓎᓛᓟᓊᓕᓜᒬᓘᓞᓗᓝ"), emailAtIntervalsCount);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᓀᓑᓎᓗᒽᓒᓖᓎᓕᓊᓙᓜᓎᒼᓝᓘᓙᓜ"), emailWhenTimelapseStops);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᓀᓑᓎᓗᒼᓕᓎᓎᓙᒼᓝᓊᓛᓝᓜᒼᓝᓘᓙᓜ"), emailWhenSleepStarts);
+
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᓒᓗᓐᒮᓗᓊᓋᓕᓎᓍ"), isHistoryLoaded);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᓒᓗᓐᒲᓐᓗᓘᓛᓎᒭᒼᒽ"), isHistoryVisible);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒼᓝᓊᓛᓝᒪᓋᓜᓘᓕᓞᓝᓎ"), isHistoryRefresh);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒮᓗᓍᒪᓋᓜᓘᓕᓞᓝᓎ"), isHistoryPaused);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒼᓝᓊᓛᓝᒸᓏᓏᓜᓎᓝ"), historyCount);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒮᓗᓍᒸᓏᓏᓜᓎᓝ"), historyIndex);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒼᓝᓊᓛᓝᒽᓒᓖᓎᒸᓏᒭᓊᓢ"), historyStart.ToString());
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒮᓗᓍᒽᓒᓖᓎᒸᓏᒭᓊᓢ"), historyEnd.ToString());
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒮᓗᓍᒫᓎᓐᓒᓗᒷᓎᓠᒼᓎᓜᓜᓒᓘᓗ"), isHistoryDirty);
+
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), StringDecoder.Decode("ᓜᓎᓕᓎᓌᓝᓎᓍᒵᓘᓌᓊᓝᓒᓘᓗ"), historyMaxItems);
+				// The count is written before the entries so a reader knows how many indexed keys
+				// exist. Keys at indexes at or beyond this count are not touched here.
+				int i = historyItems.Count;
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), StringDecoder.Decode("ᓗᓞᓖᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), i);
+				// Each entry's key is the decoded prefix with the index appended. For three items
+				// the keys are prefix+"0", prefix+"1" and prefix+"2", each holding the item's
+				// ToString().
+				for (int ctr = 0; ctr < i; ctr++) {
+					((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), StringDecoder.Decode("ᓕᓘᓌᓊᓝᓒᓘᓗ") + ctr.ToString(), historyItems[ctr].ToString());
+				}
+
+			} catch (Exception){
+			}
+		}
+		
+		/// <summary>
+		/// Fills cameraCropSizes and cameraNames in step, one slot per entry in camera.Devices, so
+		/// slot i of both arrays always describes the same device.
+		/// </summary>
+		private void RefreshCameraSizes() {
+			// The arrays are allocated only on the first call and keep the device count seen then.
+			// Later calls refill the same slots.
+			if (! cameraSizesLoaded) {
+				if(camera.Devices.Length>0) {
+					cameraCropSizes = new Size[camera.Devices.Length];
+					cameraNames = new string[camera.Devices.Length];
+				}
+				// The flag is set even when no devices were found, so allocation is never
+				// attempted again.
+				cameraSizesLoaded = true;
+			}
+			// Sizes and names are fetched again on every call, so the dialog shows the camera's
+			// current preview size and not one cached from earlier.
+			for (int i = 0; i < cameraCropSizes.Length; i++) {
+				cameraCropSizes[i] = camera.getPreviewSize(camera.Devices[i]);
+				cameraNames[i] = camera.getPreviewName(camera.Devices[i]);
+			}
+		}
+
+        /// <summary>
+        /// Shows the preferences dialog. Returns true only when the user confirms with OK, and only
+        /// then are field values changed. Cancel leaves every field as it was.
+        /// </summary>
+        private bool ShowPreferences()
+        {
+			bool b = false;
+			// The using block disposes the dialog after both the copy-in and the copy-back have
+			// finished, including when OK was chosen.
+			using(NormeLinPrefs ut = new NormeLinPrefs()) {
+				ut.CaptureFolder = captureFolder;
+                ut.SessionPrefix = currentSuffix;
+                ut.SessionName   = currentFormat;
+				ut.FilePrefix    = currentTitle;
+				// Only in isBothMode is a minimum digit count set on the dialog, and it is set
+				// before NumberDigits is assigned.
+				if (isBothMode) {
+					ut.SetMinimumNumberDigits(1);
+				}
+                ut.NumberDigits  = numberDigits;
+
+				ut.ShowMask      = isOverlayVisible;
+				ut.ColorMask     = backColor;
+
+				ut.OverlayPreviousFrame = enableGhosting;
+
+				ut.GridX         = graphLineWidth;
+				ut.ShowGrid      = showGrid;
+				ut.ColorGrid     = gridColor;
+				ut.GridY         = graphPointSize;
+
+				ut.ShowCrop      = isGraphSmooth;
+				ut.ColorCrop     = accentColor;
+				ut.SizeCrop      = aspectSize;
+
+				ut.FlashWhite    = flashWhite;
+				ut.FlashRed      = flashRed;
+				ut.FlashGreen    = flashGreen;
+				ut.FlashBlue     = flashBlue;
+				ut.FlashColor    = alertColor;
+
+				// The camera block runs only when a camera object exists and reports a connection.
+				// Otherwise the size list gets a single fallback entry and the camera controls are
+				// disabled.
+				if(camera!=null && camera.isConnected()) {
+					
+					ut.EnableCameraPreferences(true);
+					ut.CameraName    = camera.getCameraGUID(camera.getSelectedCamera());
+
+					// The arrays are refreshed just before they are read, so cameraCropSizes and
+					// cameraNames have the same length here.
+					this.RefreshCameraSizes();
+					for (int i=0; i < cameraCropSizes.Length; i++) {
+						// An empty size selects the second format, which takes only the camera
+						// name and no dimensions.
+						if (! cameraCropSizes[i].IsEmpty) {
+							ut.AddSize(String.Format(StringDecoder.Decode("ᓤᒙᒕᒖᒠᓦᒣᒉᓤᒚᓦᒉᓡᒉᓤᒛᓦᑶᑳ"), cameraNames[i], cameraCropSizes[i].Width, cameraCropSizes[i].Height));
+						} else {
+							ut.AddSize(String.Format(StringDecoder.Decode("ᓤᒙᒕᒖᒠᓦᒣᒉᒾᓗᓔᓗᓘᓠᓗᑶᑳ"), cameraNames[i]));
+						}
+					}
+				} else {
+					ut.AddSize(StringDecoder.Decode("ᒾᓗᓔᓗᓘᓠᓗ"));
+					ut.EnableCameraPreferences(false);
+				}
+
+				ut.FocalLengthMultiplier = brightnessValue;
+				ut.UseLens1        = isFullscreen;
+				ut.UseLens2        = isLayoutLocked;
+				ut.Lens1Multiplier = contrastValue;
+				ut.Lens2Multiplier = altZoomFactor;
+				ut.ShowEquivalents = autoStart;
+
+				ut.MoviePreviewOnByDefault = isHistoryExported;
+				ut.FrameLimit      = frameLimit;
+				ut.FramesPerSecond = framesPerSecond;
+				// The maximum is passed through its own setter after FrameLimit is assigned, so
+				// the dialog holds both values before it is shown.
+				ut.SetFrameLimitMaximum(frameLimitMaximum);
+
+				ut.BeepBefore      = beepBefore;
+				ut.BeepSeconds     = beepSeconds;
+
+				ut.InitialSettingsSaveOnDisconnect = initialSettingsSaveOnDisconnect;
+				ut.InitialSettingsRestoreOnConnect = hasSavedSettings;
+
+				ut.HotKeyRelease   = (int)prevKey;
+				ut.HotKeyPreview   = (int)nextKey;
+
+				ut.AllowMultiProcess = allowMultiProcess;
+				
+				// The six sleep fields map to history-named fields in this form. The same pairing
+				// is reversed when the dialog's values are copied back.
+				ut.sleepStartAbsolute = isHistoryRefresh;
+				ut.sleepEndAbsolute = isHistoryPaused;
+				ut.sleepStartTimeOfDay = historyStart;
+				ut.sleepEndTimeOfDay = historyEnd;
+				ut.sleepStartOffset = historyCount;
+				ut.sleepEndOffset = historyIndex;
+
+				ut.InitList(historyItems);
+				ut.SelectedLocation = historyMaxItems;
+				
+				ut.EmailNotifyEnabled = emailNotifyEnabled;
+				ut.EmailOnProgramStartup = emailOnProgramStartup;
+				ut.EmailOnCameraShutdown = emailOnCameraShutdown;
+				ut.EmailAtIntervals = emailAtIntervals;
+				ut.EmailAtIntervalsCount = emailAtIntervalsCount;
+				ut.EmailServer = emailServer;
+                ut.EmailTo     = emailTo;
+                ut.EmailFrom   = emailFrom;
+                ut.EmailCc     = emailCc;
+                ut.EmailBcc    = emailBcc;
+                ut.EmailWhenTimelapseStops = emailWhenTimelapseStops;
+                ut.EmailWhenSleepStartsStops = emailWhenSleepStarts;
+
+				// Everything below runs only after OK. The fields are read back in roughly the
+				// order they were loaded.
+				if(ut.ShowDialog() == DialogResult.OK) {
+					b = true;
+					// The naming values are compared before they are overwritten. Any difference
+					// in folder, session names, file prefix or digit count sets isExportEnabled.
+					// The flag is never cleared here.
+					if (captureFolder != ut.CaptureFolder ||
+					    currentSuffix != ut.SessionPrefix ||
+					    currentFormat != ut.SessionName ||
+					    currentTitle != ut.FilePrefix ||
+					    numberDigits != ut.NumberDigits
+					   ) {
+						isExportEnabled = true;
+					}
+					captureFolder = ut.CaptureFolder;
+					currentSuffix = ut.SessionPrefix;
+					currentFormat = ut.SessionName;
+					currentTitle = ut.FilePrefix;
+					numberDigits = ut.NumberDigits;
+
+					isOverlayVisible = ut.ShowMask;
+					backColor      = ut.ColorMask;
+					showGrid       = ut.ShowGrid;
+					gridColor      = ut.ColorGrid;
+					graphLineWidth = ut.GridX;
+					graphPointSize = ut.GridY;
+					isGraphSmooth  = ut.ShowCrop;
+					accentColor    = ut.ColorCrop;
+					aspectSize     = ut.SizeCrop;
+
+					enableGhosting = ut.OverlayPreviousFrame;
+
+					// Both panels are invalidated after the overlay, grid and crop values change
+					// so they repaint with the new settings.
+					framePanel.Invalidate();
+					backgroundPanel.Invalidate();
+
+					// The flash values are compared before assignment. bitmapDirty is set and
+					// flashPanel repainted only when at least one of the four flags or the colour
+					// actually changed.
+					if (! flashWhite.Equals(ut.FlashWhite) ||
+					    ! flashRed.Equals  (ut.FlashRed) ||
+					    ! flashGreen.Equals(ut.FlashGreen) ||
+					    ! flashBlue.Equals (ut.FlashBlue) ||
+					    ! ut.FlashColor.Equals (alertColor)
+					    ) {
+						bitmapDirty = true;
+						flashPanel.Invalidate();
+					}
+					flashWhite = ut.FlashWhite;
+					flashRed   = ut.FlashRed;
+					flashGreen = ut.FlashGreen;
+					flashBlue  = ut.FlashBlue;
+					alertColor = ut.FlashColor;
+
+					brightnessValue  = ut.FocalLengthMultiplier;
+					isFullscreen     = ut.UseLens1;
+					isLayoutLocked   = ut.UseLens2;
+					contrastValue    = ut.Lens1Multiplier;
+					altZoomFactor    = ut.Lens2Multiplier;
+					autoStart        = ut.ShowEquivalents;
+					// Labels are refreshed after the five preview values above are assigned, so
+					// they show the new values.
+					UpdateValueLabels();
+
+					// A new frame limit is handled only when it differs from the current one. An
+					// unchanged limit skips the reset and the confirmation prompt.
+					if (ut.FrameLimit != frameLimit) {
+						bool applyLimit;
+						// With no camera, no pending auto-start, or a negative currentIndex, the
+						// limit is applied at once. Only a camera with auto-start pending and a
+						// non-negative currentIndex leads to the warning.
+						if (camera == null || ! autoStartPending || currentIndex < 0) {
+							applyLimit =  true;
+						} else {
+							applyLimit = false;
+							if (autoStartPending) {
+								// Cancel in this warning keeps the old frameLimit. The dialog's
+								// other values are still applied below.
+								if (MessageBox.Show(
+									String.Concat(StringDecoder.Decode("ᒬᓑᓊᓗᓐᓒᓗᓐᒉᓝᓑᓎᒉᓏᓛᓊᓖᓎᒉᓕᓒᓖᓒᓝᒉᓠᓑᓒᓕᓎᒉᓝᓑᓎᒉᓕᓒᓟᓎᒉ"),
+									              Environment.NewLine,
+									              StringDecoder.Decode("ᓙᓛᓎᓟᓒᓎᓠᒉᓒᓜᒉᓛᓞᓗᓗᓒᓗᓐᒉᓠᓒᓕᓕᒉᓌᓕᓎᓊᓛᒉᓝᓑᓎᒉᓕᓒᓟᓎᒉᓙᓛᓎᓟᓒᓎᓠᒉᓒᓖᓊᓐᓎᓜᒨ"),
+									              Environment.NewLine),
+									productAttribute.Product, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning)
+										== DialogResult.OK) {
+									applyLimit =  true;
+								}
+							}
+						}
+						
+						if (applyLimit) {
+							frameLimit = ut.FrameLimit;
+							// Without a camera, frameCount is simply set to the new limit. For
+							// example, a limit changed to 200 makes frameCount 200.
+							if(camera == null) {
+								frameCount = frameLimit;
+							} else {
+								// autoStartPending is read before ResetFrames runs, so live mode
+								// is re-enabled based on the state from before the reset.
+								bool wasRunning = autoStartPending;
+								ResetFrames();
+								if (wasRunning) EnableLiveMode();
+							}
+						}
+					}
+					// The frame rate is passed through SetFrameRate every time OK is chosen,
+					// whether or not it changed.
+					this.SetFrameRate(ut.FramesPerSecond);
+					isHistoryExported = ut.MoviePreviewOnByDefault;
+					beepBefore = ut.BeepBefore;
+					beepSeconds = ut.BeepSeconds;
+					hasSavedSettings = ut.InitialSettingsRestoreOnConnect;
+					initialSettingsSaveOnDisconnect = ut.InitialSettingsSaveOnDisconnect;
+					// The hot keys are stored as ints in the dialog and cast back to Keys, as they
+					// are in SaveSettings.
+					prevKey = (Keys)ut.HotKeyRelease;
+					nextKey = (Keys)ut.HotKeyPreview;
+					allowMultiProcess = ut.AllowMultiProcess;
+					// Button captions show the key names only while hotKeyLabelsVisible is set.
+					// Otherwise the new keys are stored without any caption change.
+					if (hotKeyLabelsVisible) {
+						clearButton.Text = String.Format(StringDecoder.Decode("ᒬᓊᓙᓝᓞᓛᓎᒉᒯᓛᓊᓖᓎᒉᒑᓤᒙᓦᒒ"), prevKey);
+						nextButton.Text = String.Format(StringDecoder.Decode("ᒹᓛᓎᓟᓒᓎᓠᒉᒑᓤᒙᓦᒒ"), nextKey);
+					}
+
+					// WaitOne has no timeout, so this blocks until the mutex is free. The six
+					// schedule values, the selected location and the list are all replaced before
+					// it is released, so code holding the same mutex sees either the old set or
+					// the new set.
+					historyMutex.WaitOne();// wait for it to be free
+					isHistoryRefresh = ut.sleepStartAbsolute;
+					isHistoryPaused = ut.sleepEndAbsolute;
+					historyStart = ut.sleepStartTimeOfDay;
+					historyEnd = ut.sleepEndTimeOfDay;
+					historyCount = ut.sleepStartOffset;
+					historyIndex = ut.sleepEndOffset;
+					historyMaxItems = ut.SelectedLocation;
+					// historyItems is replaced with whatever GetList returns, and that list is the
+					// one SaveSettings later counts and writes.
+					historyItems = ut.GetList();
+					historyMutex.ReleaseMutex();
+					
+					// Runs after the sleep values are in place and before the email settings are
+					// copied back.
+					SetSettingsInternally();
+
+					emailNotifyEnabled = ut.EmailNotifyEnabled;
+					emailOnProgramStartup = ut.EmailOnProgramStartup;
+					emailOnCameraShutdown = ut.EmailOnCameraShutdown;
+					emailAtIntervals = ut.EmailAtIntervals;
+					emailAtIntervalsCount = ut.EmailAtIntervalsCount;
+					emailServer = ut.EmailServer;
+					emailTo     = ut.EmailTo;
+					emailFrom   = ut.EmailFrom;
+					emailCc     = ut.EmailCc;
+					emailBcc    = ut.EmailBcc;
+					emailWhenTimelapseStops = ut.EmailWhenTimelapseStops;
+					emailWhenSleepStarts = ut.EmailWhenSleepStartsStops;
+					// This line can only turn emailEnabled off, never on. true && false gives
+					// false, and a false emailEnabled stays false whatever emailNotifyEnabled is.
+					emailEnabled = emailEnabled && emailNotifyEnabled;
+				}
+			}// using
+			// b is true only on the OK path. The caller can use it to decide whether to call
+			// SaveSettings.
+			return b;
+		}
+	}
+}

@@ -1,0 +1,898 @@
+/*
+ * Runs the main window's camera session: connecting and restoring exposure settings, reacting to
+ * status and failure callbacks, painting previews with framing guides, and disconnecting again.
+ * RunCaptureSession opens the camera and pushes saved settings to it, FinishCapture waits for
+ * capture to end, saves settings and disconnects, and RunDeferredCapture chains the two to
+ * reconnect without a dialog. The status callbacks update shared counters (skippedCount,
+ * errorCount and four per-code counters) that RunCaptureSession zeroes on connect and
+ * FinishCapture logs on disconnect. PaintPreview and OnFramePaint both hand the guides to
+ * DrawOverlay, and OnFramePaint reads currentFrame only while holding frameMutex.
+ */
+namespace NormeLin
+{
+    using AMS.Profile;
+    using GBAboutBox;
+    using GBCamera;
+    using GBLocation;
+    using Olvio.PlusDock;
+    using System;
+    using System.Drawing;
+    using System.Drawing.Imaging;
+    using System.Threading;
+    using System.Web;
+    using System.Windows.Forms;
+    using Xheo.Licensing;
+    
+    public partial class NormeLinMain : Form
+    {
+		/// <summary>
+		/// Returns true when closing may proceed. If allowMultiProcess is set, the other-program
+		/// check is skipped and the result is always true. Otherwise, while another camera program
+		/// is detected, the user is asked to Abort, Retry or Ignore. Retry checks again, Abort
+		/// calls CheckRunningInstances(true) and forces true, and Ignore leaves the loop with the
+		/// conflict still recorded, so the result is false.
+		/// </summary>
+		private bool ConfirmClose(bool DoWaitDisplay)
+		{
+			// Forces a true result when set, even if a conflict is still detected.
+			bool flag = false;
+			// Controls whether the loop re-checks and asks again. It starts true, so the first
+			// pass always shows the dialog.
+			bool flag2 = true;
+			// True while another instance or camera program is detected.
+			bool flag3 = this.CheckRunningInstances(false);
+			if (this.allowMultiProcess)
+			{
+				flag = true;
+				flag3 = false;
+			}
+			while (flag3 && (flag2 || DoWaitDisplay))
+			{
+				DialogResult wParam;
+				if (DoWaitDisplay)
+				{
+					wParam = DialogResult.Ignore;
+				}
+				else
+				{
+					// The prompt is built from several decoded pieces and shown with Abort, Retry
+					// and Ignore. Abort is the default button.
+					string text1 = StringDecoder.Decode("ᒽᓑᓎᒉᒬᓊᓗᓘᓗᒉᒼᒭᒴᒉᓍᓛᓒᓟᓎᓛᒉᓊᓛᓎᒉᓙᓛᓎᓜᓎᓗᓝᒉᓒᓗᒉᓖᓎᓖᓘᓛᓢᒉᓒᓗᓍᓒᓌᓊᓝᓒᓗᓐᒉᓝᓑᓊᓝ");
+					text1 = text1 + StringDecoder.Decode("ᑶᑳᓎᓒᓝᓑᓎᓛᒉᓝᓑᓎᒉᓌᓊᓖᓎᓛᓊᒉᓌᓘᓗᓗᓎᓌᓝᓒᓘᓗᒉᓑᓊᓜᒉᓎᓗᓌᓘᓞᓗᓝᓎᓛᓎᓍᒉᓊᓗᒉᓎᓛᓛᓘᓛ");
+					text1 = text1 + StringDecoder.Decode("ᑶᑳᓘᓛᒉᓊᓗᓘᓝᓑᓎᓛᒉᓙᓛᓘᓐᓛᓊᓖᒉᓒᓜᒉᓞᓜᓒᓗᓐᒉᓝᓑᓎᒉᓌᓊᓖᓎᓛᓊᒉᓌᓘᓗᓗᓎᓌᓝᓒᓘᓗᒗ");
+					text1 = text1 + StringDecoder.Decode("ᑶᑳ");
+					text1 = text1 + StringDecoder.Decode("ᑶᑳᒹᓛᓎᓜᓜᒉᒪᓋᓘᓛᓝᒉᓝᓘᒉᓛᓎᓜᓎᓝᒉᓝᓑᓎᒉᓍᓛᓒᓟᓎᓛᓜᒕᒉᓌᓕᓎᓊᓛᓒᓗᓐᒉᓝᓑᓎᒉᓎᓛᓛᓘᓛᒉᓊᓗᓍ");
+					text1 = text1 + StringDecoder.Decode("ᑶᑳᓜᓝᓘᓙᓙᓒᓗᓐᒉᓊᓗᓢᒉᓘᓝᓑᓎᓛᒉᓌᓊᓖᓎᓛᓊᒉᓙᓛᓘᓐᓛᓊᓖᓜᒗ");
+					text1 = text1 + StringDecoder.Decode("ᑶᑳ");
+					text1 = text1 + StringDecoder.Decode("ᑶᑳᒹᓕᓎᓊᓜᓎᒉᒻᓎᓝᓛᓢᒉᓒᓏᒉᓢᓘᓞᒉᓑᓊᓟᓎᒉᓎᓗᓍᓎᓍᒉᓝᓑᓎᒉᓘᓝᓑᓎᓛᒉᓌᓊᓖᓎᓛᓊᒉᓙᓛᓘᓐᓛᓊᓖᒗ");
+					text1 = text1 + StringDecoder.Decode("ᑶᑳ");
+					text1 = text1 + StringDecoder.Decode("ᑶᑳᒹᓛᓎᓜᓜᒉᒲᓐᓗᓘᓛᓎᒉᓝᓘᒉᓍᓘᒉᓗᓘᓝᓑᓒᓗᓐᒗᒉ");
+					wParam = MessageBox.Show(text1, this.productAttribute.Product, MessageBoxButtons.AbortRetryIgnore, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+				}
+				// Ignore stops the loop without clearing flag3. The return value is then false
+				// unless flag was set earlier.
+				if (wParam == DialogResult.Ignore)
+				{
+					flag = false;
+					flag2 = false;
+				}
+				else if (wParam == DialogResult.Retry)
+				{
+					flag2 = true;
+				}
+				else if (wParam == DialogResult.Abort)
+				{
+					// Abort runs the check with true and always allows the close, whatever that
+					// check returns.
+					flag3 = this.CheckRunningInstances(true);
+					flag = true;
+					flag2 = false;
+				}
+				if (flag2)
+				{
+					flag3 = this.CheckRunningInstances(false);
+				}
+			}
+			// Example: a conflict is found and the user presses Retry, and the next check finds
+			// nothing. flag3 becomes false, the loop ends, and the method returns true.
+			return flag || !flag3;
+		}
+		
+		/// <summary>
+		/// Status-event callback from the camera; it always returns 0. iWay sets the handling: 3
+		/// tears down the session and alerts the user, and 2 counts the event as skipped or as an
+		/// error. Any other value takes the informational branch, which runs only while isPaused is
+		/// set. Events with iWay of 0 or less are ignored unless isAutoStart or isAutoScale is set.
+		/// </summary>
+		private uint ReportStatusMessage(string strMessage, ref int iWay)
+		{
+            if (this.isAutoStart || this.isAutoScale || iWay > 0)
+            {
+                string text1 = string.Format(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᓎᓟᓎᓗᓝᒣᒉᓤᒙᓦᒉ"), strMessage);
+                bool flag;
+                if (iWay == 3)
+                {
+					// Shutdown order: stop live view, disconnect, end the session, then flush the
+					// log before the optional mail and the modal message box. This keeps the log
+					// on disk even while the dialog is open.
+					this.LogDebug(StringDecoder.Decode("ᒼᓑᓞᓝᓝᓒᓗᓐᒉᓍᓘᓠᓗᒊᒉ") + text1);
+                    this.ShowStoppedState();
+                    this.FinishCapture();
+                    this.EndSessionIfActive();
+                    this.SaveLogToCurrentFile();
+					if (this.emailEnabled && this.emailOnCameraShutdown)
+					{
+						this.SendNotificationMail(true, true, StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᓜᓑᓞᓝᓍᓘᓠᓗ"), strMessage, "");
+					}
+                    // The user's message gets the current time appended, formatted with a decoded
+                    // pattern.
+                    strMessage = (strMessage + StringDecoder.Decode("ᒕᒉᒼᓑᓞᓝᓝᓒᓗᓐᒉᓍᓘᓠᓗᒉᒩᒉ")) + DateTime.Now.ToString(StringDecoder.Decode("ᓑᒣᓖᓖᒣᓜᓜ"));
+                    MessageBox.Show(this, strMessage, StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᒮᓟᓎᓗᓝ"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                }
+                else if (iWay == 2)
+                {
+                    // A message containing this decoded substring only refreshes the camera
+                    // display and counts as skipped. Every other severity-2 message raises
+                    // errorCount.
+                    if (strMessage.IndexOf(StringDecoder.Decode("ᓌᓘᓗᓗᓎᓌᓝᓒᓘᓗᒉᓠᓒᓕᓕᒉᓝᓒᓖᓎᓘᓞᓝ")) >= 0)
+                    {
+                        this.camera.UpdateDisplay();
+                        this.skippedCount++;
+                        if (this.isAutoScale)
+                        {
+                            this.LogMessage(StringDecoder.Decode("ᒮᓟᓎᓗᓝᓜᒉ") + text1 + StringDecoder.Decode("ᒉᓝᓒᓌᓔᓕᓎᓍ"));
+                        }
+                    }
+                    else
+                    {
+                        this.errorCount++;
+                        if (this.isNightMode)
+                        {
+                            this.LogMessage(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᒮᓟᓎᓗᓝᒉᓀᓊᓛᓗᓒᓗᓐᒊᒉ") + text1 + StringDecoder.Decode("ᒉᓏᓒᓕᓎᒬᓘᓞᓗᓝᒦ") + this.cameraCount.ToString());
+                        }
+
+                        // BeginInvoke queues LogDebug on the form's thread and returns at once.
+                        // The log is saved right after the post is queued.
+                        NormeLinMain.ShowMessageDelegate method = new NormeLinMain.ShowMessageDelegate(this.LogDebug);
+                        object[] args = new object[1];
+                        args[0] = StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᒮᓟᓎᓗᓝᒉᓀᓊᓛᓗᓒᓗᓐᒊᒉ") + text1;
+                        base.BeginInvoke(method, args);
+                        this.SaveLogToCurrentFile();
+                    }
+                }
+                else if (this.isPaused)
+                {
+                    // Each of the four recognised codes has its own occurrence counter, and only
+                    // its first occurrence is logged. Example: previewWidth at 0 logs and becomes
+                    // 1, and a repeat finds 1, is not logged, and makes it 2. Messages matching
+                    // none of the codes are always logged.
+                    flag = true;
+                    if (strMessage.IndexOf(StringDecoder.Decode("ᒙᓡᒙᒙᒙᒙᒙᒙᒙᒪ")) >= 0)
+                    {
+                        if (this.previewWidth > 0)
+                        {
+                            flag = false;
+                        }
+                        this.previewWidth++;
+                    }
+					else if (strMessage.IndexOf(StringDecoder.Decode("ᒙᓡᒙᒙᒙᒙᒙᒙᒙᒡ")) >= 0)
+					{
+						if (this.histogramWidth > 0)
+						{
+							flag = false;
+						}
+						this.histogramWidth++;
+					}
+					else if (strMessage.IndexOf(StringDecoder.Decode("ᒙᓡᒙᒙᒙᒙᒙᒙᒙᒮ")) >= 0)
+					{
+						if (this.histogramHeight > 0)
+						{
+							flag = false;
+						}
+						this.histogramHeight++;
+					}
+					else if (strMessage.IndexOf(StringDecoder.Decode("ᒙᓡᒙᒙᒙᒙᒙᒙᒙᒬ")) >= 0)
+					{						
+						if (this.previewHeight > 0)
+						{
+							flag = false;
+						}
+						this.previewHeight++;
+					}
+                    if (flag)
+                    {
+                        this.LogDebug(StringDecoder.Decode("ᒲᓗᓏᓘᒉ") + text1);
+                    }
+                }
+            }
+            return 0;
+		}
+
+		/// <summary>
+		/// Failure callback; it always returns 0. The logged text is the message with iWay appended
+		/// directly. iWay 3 runs the same teardown as ReportStatusMessage. iWay 4 restarts capture
+		/// when clearButton is enabled, and otherwise stops capture with -1.
+		/// </summary>
+		private uint ReportFailure(string strMessage, ref int iWay)
+		{
+            string text1 = StringDecoder.Decode("ᒻᓎᓕᓎᓊᓜᓎᒉᓎᓟᓎᓗᓝᒣᒉ") + strMessage + iWay.ToString();
+            if (this.isAutoStart)
+            {
+                this.LogMessage(text1);
+            }
+			if (iWay == 3)
+			{
+				this.LogDebug(StringDecoder.Decode("ᒼᓑᓞᓝᓝᓒᓗᓐᒉᓍᓘᓠᓗᒊᒉ") + text1);
+				this.ShowStoppedState();
+				this.FinishCapture();
+				this.EndSessionIfActive();
+				this.SaveLogToCurrentFile();
+				if (this.emailEnabled && this.emailOnCameraShutdown)
+				{
+					this.SendNotificationMail(true, true, StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᓜᓑᓞᓝᓍᓘᓠᓗ"), text1, "");
+				}
+				strMessage = (strMessage + StringDecoder.Decode("ᒕᒉᒼᓑᓞᓝᓝᓒᓗᓐᒉᓍᓘᓠᓗᒉᒩᒉ")) + DateTime.Now.ToString(StringDecoder.Decode("ᓑᒣᓖᓖᒣᓜᓜ"));
+				MessageBox.Show(this, strMessage, StringDecoder.Decode("ᒻᓎᓕᓎᓊᓜᓎᒉᒮᓟᓎᓗᓝ"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			}
+			else if (iWay == 4)
+			{
+				if (this.clearButton.Enabled)
+				{
+					this.StartCapture();
+				}
+				else
+				{
+					this.camera.StopCapture(-1);
+				}
+			}
+            return 0;
+		}
+
+        /// <summary>
+        /// Connects the camera and initialises the window from it. Returns 0 on success, -1 when no
+        /// camera is present or the dialog is cancelled, and otherwise the OpenCamera result. If
+        /// the camera is already connected, nothing happens and it returns 0. With bOpen false the
+        /// selection dialog is never shown, which lets RunDeferredCapture reconnect unattended.
+        /// </summary>
+        private int RunCaptureSession(bool bOpen)
+        {
+            int num = 0;
+            if (!this.camera.IsConnected())
+            {
+                this.SetWindowTitle(StringDecoder.Decode("ᒬᓘᓗᓗᓎᓌᓝᓒᓗᓐᒗᒗᒗ"));
+                SetupForm form = new SetupForm(this.camera);
+                bool chosen = false;
+                if (this.camera.GetCameraCount() > 0)
+                {
+                    // Because of short-circuiting, the SetupForm dialog appears only when bOpen is
+                    // true and more than one camera is listed.
+                    if (!bOpen || (this.camera.GetCameraCount() == 1) || (bOpen && form.ShowDialog() == DialogResult.OK))
+                    {
+                        // chosen is set before the selection index is checked, so a negative index
+                        // still counts as chosen and leaves num at 0.
+                        chosen = true;
+                        int nSelect = this.camera.GetCameraSelected();
+                        if (nSelect >= 0)
+                        {
+                            num = this.camera.OpenCamera(this, this.frameCallback, this.histogramState, this.errorCallback, this.graphState, this.completeCallback, this.cancelCallback);
+                            if (num == 0)
+                            {
+                                this.LogDebug(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᓌᓘᓗᓗᓎᓌᓝᓎᓍᒕᒉ") + this.camera.GetCamera(this.camera.GetCameraSelected()));
+                                this.ShowProgressText(StringDecoder.Decode("ᒭᓒᓜᓌᓘᓟᓎᓛᓒᓗᓐᒉᓌᓊᓖᓎᓛᓊᒉᓙᓛᓘᓙᓎᓛᓝᓒᓎᓜᒗᒗᒗ"));
+                                this.PopulateComboBoxes();
+                                this.ShowProgressText(StringDecoder.Decode("ᒵᓘᓊᓍᓒᓗᓐᒉᓌᓊᓖᓎᓛᓊᒉᓙᓛᓘᓏᓒᓕᓎᒗᒗᒗ"));
+                                this.LoadSettings();
+                                // Events are enabled before the mode is set to Auto. OnModeChanged
+                                // is then called directly so the controls match the checked Auto
+                                // radio.
+                                this.camera.SetEventsEnabled(true);
+                                this.camera.SetCaptureMode(CaptureSession.CaptureMode2.Auto);
+                                this.autoRadio.Checked = true;
+                                this.OnModeChanged(this, null);
+                                this.ResetFrames();
+								this.autoScaleCheckBox.Checked = this.isHistoryExported;
+                                if (this.isClosing)
+                                {
+                                    this.camera.SetKeepAlive(true);
+                                }
+                                // The saved colorIndex values are pushed to the camera one setting
+                                // at a time, in this order.
+                                if (this.hasSavedSettings)
+                                {
+                                    this.ShowProgressText(StringDecoder.Decode("ᒻᓎᓜᓝᓘᓛᓒᓗᓐᒉᓌᓊᓖᓎᓛᓊᒉᓜᓎᓝᓝᓒᓗᓐᓜᒗᒗᒗ"));
+                                    this.camera.SetShootingMode(this.colorIndexA);
+                                    this.camera.SetAperture(this.colorIndexB);
+                                    this.camera.SetShutterSpeed(this.colorIndexC);
+                                    this.camera.SetIso(this.colorIndexD);
+                                    this.camera.SetExposureCompensation(this.colorIndexE);
+                                    this.camera.SetImageSize(this.colorIndexG);
+                                    this.camera.SetWhiteBalance(this.colorIndexH);
+                                    this.camera.SetMeteringMode(this.colorIndexI);
+                                    // The extended quality setter is tried only when licensed. If
+                                    // that call returns false, or the build is unlicensed, the
+                                    // plain SetQuality is used instead.
+                                    if (!this.isLicensed || !this.camera.TrySetExtendedQuality(this.colorIndexL))
+                                    {
+                                        this.camera.SetQuality(this.colorIndexL);
+                                    }
+                                    this.camera.SetDriveMode(this.colorIndexJ);
+                                    this.camera.SetFocusMode(this.colorIndexK);
+                                    this.camera.SetColorTemperature(this.colorIndexF);
+                                    this.camera.SetPictureStyle(this.colorIndexM);
+                                    this.autoRestartCheck.Checked = this.isInitialized;
+                                }
+                                else
+                                {
+                                    this.autoRestartCheck.Checked = false;
+                                }
+                                this.ShowProgressText(StringDecoder.Decode("ᒬᓘᓗᓏᓒᓛᓖᓒᓗᓐᒉᓌᓊᓖᓎᓛᓊᒉᓜᓎᓝᓝᓒᓗᓐᓜᒗᒗᒗ"));
+                                this.ApplySettingsToControls();
+                                this.SetControlsEnabled(true);
+                                this.LogSettings(StringDecoder.Decode("ᒲᓗᓒᓝᓒᓊᓕᒉᓜᓎᓝᓝᓒᓗᓐᓜᒣᒉ"));
+                                this.RefreshSummary();
+                                if (this.isLicensed)
+                                {
+                                    this.EnableLicensedFeatures();
+                                }
+                                // These counters are zeroed so that the summary FinishCapture logs
+                                // covers only this session.
+                                this.previewWidth = 0;
+                                this.previewHeight = 0;
+								this.histogramWidth = 0;
+								this.histogramHeight = 0;
+								this.skippedCount = 0;
+                            }
+                            this.ShowProgressText(StringDecoder.Decode("ᒬᓘᓗᓗᓎᓌᓝᓒᓘᓗᒉᓎᓜᓝᓊᓋᓕᓒᓜᓑᓎᓍ"));
+                        }
+                    }
+                }
+                if (!chosen)
+                {
+                    num = -1;
+                    this.SetWindowTitle("");
+                }
+            }
+            // Any non-zero result leaves the window title empty.
+            if (num != 0)
+            {
+                this.SetWindowTitle("");
+            }
+            return num;
+        }
+
+        /// <summary>
+        /// Ends the session: stops live view and capture, saves settings and disconnects. It does
+        /// nothing when there is no camera or it is not connected. The UI controls are disabled at
+        /// the end.
+        /// </summary>
+        private void FinishCapture()
+        {
+            if (this.camera != null && this.camera.IsConnected())
+            {
+                if (this.isConfirmExit)
+                {
+                    this.ShowBalloon(StringDecoder.Decode(""), MessageBoxIcon.None);
+                }
+                bool busy;
+                // The old isBusy value is restored after the checkbox change, so the caller's
+                // state is kept.
+                if (this.autoStartPending)
+                {
+                    busy = this.isBusy;
+                    this.isBusy = true;
+                    this.autoScaleCheckBox.Checked = false;
+                    this.isBusy = busy;
+                    this.DisableLiveMode();
+                    this.ClearFrames();
+                }
+                if (this.camera.IsCapturing())
+                {
+                    // Each OK re-checks IsCapturing, so the modal message repeats until capture
+                    // finishes. After that comes one 500 ms pause.
+                    while (this.camera.IsCapturing())
+                    {
+                        MessageBox.Show(this, StringDecoder.Decode("ᒹᓕᓎᓊᓜᓎᒉᓠᓊᓒᓝᒉᓏᓘᓛᒉᓒᓖᓊᓐᓎᒉᓌᓊᓙᓝᓞᓛᓎᒉᓝᓘᒉᓌᓘᓖᓙᓕᓎᓝᓎ") + Environment.NewLine + StringDecoder.Decode("ᓘᓛᒉᓙᓘᓠᓎᓛᒉᓘᓏᓏᒉᓝᓑᓎᒉᓌᓊᓖᓎᓛᓊᒗ"), StringDecoder.Decode("ᒬᓊᓙᓝᓞᓛᓎᒉᓒᓗᒉᒹᓛᓘᓐᓛᓎᓜᓜ"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    }
+                    Thread.Sleep(500);
+                }
+                if (this.camera.IsLiveViewActive())
+                {
+                    this.ShowStoppedState();
+                }
+                if (this.isLicensed)
+                {
+                    this.DisableLicensedFeatures();
+                }
+                this.ResetCaptureDisplay();
+                // Settings are saved before Disconnect, while the camera is still connected.
+                this.SaveSettings();
+                busy = this.isBusy;
+                this.isBusy = true;
+                this.autoRestartCheck.Checked = false;
+                this.isBusy = busy;
+                this.camera.Disconnect();
+                this.LogDebug(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᓍᓒᓜᓌᓘᓗᓗᓎᓌᓝᓎᓍᒕᒉ") + this.camera.GetCamera(this.camera.GetCameraSelected()));
+                this.SaveLogToCurrentFile();
+                // When isAutoStart is set, the per-code event counts collected by
+                // ReportStatusMessage are logged if non-zero, followed by skippedCount.
+                if (this.isAutoStart)
+                {
+                    if (this.previewWidth > 0)
+                    {
+                        this.LogDebug(StringDecoder.Decode("ᒲᓗᓏᓘᒉᓎᓟᓎᓗᓝᒉᒙᓡᒙᒙᒙᒙᒙᒙᒙᒪᒉᓌᓘᓞᓗᓝᒉᓒᓜᒉ") + this.previewWidth.ToString());
+                    }
+                    if (this.previewHeight > 0)
+                    {
+                        this.LogDebug(StringDecoder.Decode("ᒲᓗᓏᓘᒉᓎᓟᓎᓗᓝᒉᒙᓡᒙᒙᒙᒙᒙᒙᒙᒬᒉᓌᓘᓞᓗᓝᒉᓒᓜᒉ") + this.previewHeight.ToString());
+                    }
+                    if (this.histogramWidth > 0)
+                    {
+                        this.LogDebug(StringDecoder.Decode("ᒲᓗᓏᓘᒉᓎᓟᓎᓗᓝᒉᒙᓡᒙᒙᒙᒙᒙᒙᒙᒡᒉᓌᓘᓞᓗᓝᒉᓒᓜᒉ") + this.histogramWidth.ToString());
+                    }
+                    if (this.histogramHeight > 0)
+                    {
+                        this.LogDebug(StringDecoder.Decode("ᒲᓗᓏᓘᒉᓎᓟᓎᓗᓝᒉᒙᓡᒙᒙᒙᒙᒙᒙᒙᒮᒉᓌᓘᓞᓗᓝᒉᓒᓜᒉ") + this.histogramHeight.ToString());
+                    }
+                    this.LogDebug(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᓝᓒᓖᓎᓘᓞᓝᒉᓎᓟᓎᓗᓝᒉᓙᓛᓎᓟᓎᓗᓝᓎᓍᒕᒉᓝᓒᓌᓔᓕᓎᒉᓌᓘᓞᓗᓝᒉᓒᓜᒉ") + this.skippedCount.ToString());
+                }
+                this.SetControlsEnabled(false);
+            }
+        }
+
+		/// <summary>
+		/// Draws the framing guides over a view of the given size. First it draws translucent bars
+		/// that mask the view down to the aspectSize ratio, then an optional rectangle for the
+		/// aspectSize region within previewSize, then a grid. The bar brush uses borderWidth as its
+		/// alpha, so that value must lie in 0–255 for Color.FromArgb.
+		/// </summary>
+		private void DrawOverlay(Graphics graphics, Rectangle bounds)
+		{
+			int width = bounds.Width;
+			int height = bounds.Height;
+			int x = bounds.X;
+			int y = bounds.Y;
+			int left = x;
+			int top = y;
+			int frameWidth = width;
+			int frameHeight = height;
+			SolidBrush brush = new SolidBrush(Color.FromArgb(this.borderWidth, this.backColor));
+			if (this.isOverlayVisible)
+			{
+				double aspect = (double)this.aspectSize.Width / (double)this.aspectSize.Height;
+				double viewAspect = (double)width / (double)height;
+				// Example: a 640x480 view with a 16:9 aspect gives 1.78 > 1.33, so the bars go top
+				// and bottom. frameHeight = 640*9/16 = 360 and top = 60, and bars fill rows 0–60
+				// and 420–480. The long cast keeps the multiplication from overflowing int.
+				if (aspect > viewAspect)
+				{
+					frameHeight = (int)((long)width * this.aspectSize.Height / this.aspectSize.Width);
+					top = (height - frameHeight) / 2;
+					graphics.FillRectangle(brush, 0, 0, frameWidth, (height - frameHeight) / 2);
+					graphics.FillRectangle(brush, 0, height - top, frameWidth, (height - frameHeight) / 2);
+				}
+				else
+				{
+					frameWidth = (int)((long)height * this.aspectSize.Width / this.aspectSize.Height);
+					left = (width - frameWidth) / 2;
+					graphics.FillRectangle(brush, 0, 0, (width - frameWidth) / 2, frameHeight);
+					graphics.FillRectangle(brush, width - left, 0, (width - frameWidth) / 2, frameHeight);
+				}
+			}
+			// The rectangle replaces left, top and the frame size, so the grid below follows it
+			// and not the bars. Example: previewSize 1920x1080, aspectSize 1280x720 and a 640x360
+			// view give 426x240 at (107, 60).
+			if (this.isGraphSmooth && !this.previewSize.IsEmpty && this.previewSize.Width > this.aspectSize.Width && this.previewSize.Height > this.aspectSize.Height)
+			{
+				frameWidth = this.aspectSize.Width * width / this.previewSize.Width;
+				frameHeight = this.aspectSize.Height * height / this.previewSize.Height;
+				left = (width - frameWidth) / 2;
+				top = (height - frameHeight) / 2;
+				graphics.DrawRectangle(new Pen(this.accentColor), left, top, frameWidth, frameHeight);
+			}
+			if (this.showGrid)
+			{
+				Pen pen = new Pen(this.gridColor);
+				// graphLineWidth columns and graphPointSize rows, with lines at i/N of the frame.
+				// A value of 3 gives thirds, and 1 or less draws no lines in that direction.
+				for (int i = 1; i < this.graphLineWidth; i++)
+				{
+					graphics.DrawLine(pen, left + i * frameWidth / this.graphLineWidth, top, left + i * frameWidth / this.graphLineWidth, top + frameHeight);
+				}
+				for (int j = 1; j < this.graphPointSize; j++)
+				{
+					graphics.DrawLine(pen, left, top + j * frameHeight / this.graphPointSize, left + frameWidth, top + j * frameHeight / this.graphPointSize);
+				}
+			}
+		}
+		
+		/// <summary>
+		/// Paints the live-view panel in layers: the camera image stretched to the panel, then the
+		/// half-transparent ghost snapshot if ghosting is on and one is ready, then the overlay
+		/// guides.
+		/// </summary>
+		private void PaintPreview(object sender, PaintEventArgs e)
+		{
+			int width = this.framePanel.Width;
+			int height = this.framePanel.Height;
+			Graphics graphics = e.Graphics;
+			if (this.camera != null)
+			{
+				this.camera.DrawImage(graphics, 0, 0, width, height);
+			}
+			if (this.enableGhosting && this.ghostReady && (this.ghostImage != null))
+			{
+				graphics.DrawImage(this.ghostImage, 0, 0, this.framePanel.Width, this.framePanel.Height);
+			}
+			if (this.isGraphVisible)
+			{
+				this.DrawOverlay(graphics, new Rectangle(0, 0, width, height));
+			}
+		}
+
+		private void RefreshPreviews()
+		{
+			this.framePanel.Invalidate();
+			// flashPanel is repainted only when the camera reports a frame preview.
+			if (this.camera.HasFramePreview())
+			{
+				this.flashPanel.Invalidate();
+			}
+		}
+
+		/// <summary>
+		/// Stops live view. The controls switch to the stopped look only when StopLiveView returns
+		/// 0, so a failed stop leaves them unchanged.
+		/// </summary>
+		private void ShowStoppedState()
+		{
+			if (this.camera != null && this.camera.IsLiveViewActive() && this.camera.StopLiveView() == 0)
+			{
+				this.autoSaveCheckBox.Checked = false;
+				this.liveButton.Enabled = false;
+				this.graphAxisLabel.Visible = true;
+				this.framePanel.Invalidate();
+			}
+		}
+
+		/// <summary>
+		/// Mirrors ShowStoppedState: the controls switch to the running look only when
+		/// StartLiveView returns 0.
+		/// </summary>
+		private void ShowRunningState()
+		{
+			if (this.camera != null && !this.camera.IsLiveViewActive() && this.camera.StartLiveView() == 0)
+			{
+				this.autoSaveCheckBox.Checked = true;
+				this.liveButton.Enabled = true;
+				this.graphAxisLabel.Visible = false;
+				this.framePanel.Invalidate();
+			}
+		}
+
+		/// <summary>
+		/// Toggles live view to the opposite of its current state and logs how long the switch
+		/// took. MarkStart and LogElapsed bracket the toggle for that timing.
+		/// </summary>
+		private void SyncControlState()
+		{
+			this.MarkStart();
+			if (this.camera != null)
+			{
+				if (this.camera.IsLiveViewActive())
+				{
+					this.ShowStoppedState();
+				}
+				else
+				{
+					this.ShowRunningState();
+				}
+			}
+			else
+			{
+				this.autoSaveCheckBox.Checked = false;
+			}
+			this.LogElapsed(StringDecoder.Decode("ᒽᓘᓐᓐᓕᓎᒉᓟᓒᓎᓠᓏᓒᓗᓍᓎᓛ"));
+		}
+
+		private void OnAutoCheckChanged(object sender, EventArgs e)
+		{
+			if (this.isToolbarShown)
+			{
+				this.LogMessage(StringDecoder.Decode("ᓌᓑᓎᓌᓔᒫᓘᓡᒵᓒᓟᓎᒿᓒᓎᓠᓏᓒᓗᓍᓎᓛᓈᒬᓕᓒᓌᓔᒕᒉᓜᓝᓊᓝᓎᒉᓒᓜᒉ") + this.autoSaveCheckBox.Checked.ToString());
+			}
+			this.SyncControlState();
+		}
+
+		/// <summary>
+		/// While a capture is running, the button cancels it. Otherwise it triggers focus and logs
+		/// how long that took.
+		/// </summary>
+		private void OnStopClicked(object sender, EventArgs e)
+		{
+			if (this.camera.IsCapturing())
+			{
+				this.camera.StopCapture(-1);
+				return;
+			}
+			this.MarkStart();
+			this.camera.TriggerFocus();
+			this.LogElapsed(StringDecoder.Decode("ᒿᓒᓎᓠᓏᓒᓗᓍᓎᓛᒉᒪᒮᒘᒪᒯ"));
+		}
+
+		/// <summary>
+		/// Fits framePanel into contentPanel below the header. It scales down to keep the
+		/// baseWidth:baseHeight ratio, never scales up, and centres the result. Example: 400x300
+		/// free space and a 640x480 base give scale 0.625, so the panel is 400x300 at (0, 0). Any
+		/// exception leaves the panel where it was.
+		/// </summary>
+		private void OnPanelLayout(object sender, LayoutEventArgs e)
+		{
+			try
+			{
+				Size size = this.contentPanel.Size;
+				size.Height -= this.headerPanel.Height;
+				int x = 0;
+				int y = 0;
+				int width, height;
+				if (size.Width <= baseWidth || size.Height <= baseHeight)
+				{
+					double scale = Math.Min((double)size.Width / (double)baseWidth, (double)size.Height / (double)baseHeight);
+					width = (int)(scale * baseWidth);
+					height = (int)(scale * baseHeight);
+				}
+				else
+				{
+					width = baseWidth;
+					height = baseHeight;
+				}
+				x = Math.Max(0, (size.Width - width) / 2);
+				y = Math.Max(0, (size.Height - height) / 2);
+				this.framePanel.SetBounds(x, y, width, height, BoundsSpecified.All);
+			}
+			catch (Exception)
+			{
+			}
+		}
+
+        /// <summary>
+        /// Paints the captured-frame panel while holding frameMutex, so currentFrame is read
+        /// without interleaving with other holders of the mutex. With isRedrawNeeded it only
+        /// stretches the frame. Otherwise it may shrink the panel to the frame and then layers the
+        /// ghost images, the alert bitmap and the overlay.
+        /// </summary>
+        private void OnFramePaint(object sender, PaintEventArgs e)
+        {
+            Graphics graphics = e.Graphics;
+            this.frameMutex.WaitOne();
+			if (this.currentFrame != null)
+			{
+				if (this.isRedrawNeeded)
+				{
+					graphics.DrawImage(this.currentFrame, 0, 0, this.backgroundPanel.Width, this.backgroundPanel.Height);
+				}
+				else
+				{
+					// The panel is only ever shrunk to the frame size, and only when it is larger
+					// in both dimensions.
+					if ((this.backgroundPanel.Width > this.currentFrame.Width) && (this.backgroundPanel.Height > this.currentFrame.Height))
+					{
+						this.backgroundPanel.Width = this.currentFrame.Width;
+						this.backgroundPanel.Height = this.currentFrame.Height;
+					}
+					graphics.DrawImage(this.currentFrame, 0, 0, this.backgroundPanel.Width, this.backgroundPanel.Height);
+					// The translucent copy is drawn before it is rebuilt below, so a paint shows
+					// the copy made on an earlier paint.
+					if (this.enableGhosting && (this.histogramBitmap != null))
+					{
+						graphics.DrawImage(this.histogramBitmap, 0, 0, this.backgroundPanel.Width, this.backgroundPanel.Height);
+					}
+					// The ghost snapshot is built once per ghostReady cycle: a 320x240 copy of the
+					// frame with every pixel's alpha set to 0x80 (128, about half opacity).
+					if (this.enableGhosting && !this.ghostReady)
+					{
+						if (this.ghostImage != null)
+						{
+							this.ghostImage.Dispose();
+						}
+						this.ghostImage = new Bitmap(320, 240, PixelFormat.Format32bppArgb);
+						Graphics g = Graphics.FromImage(this.ghostImage);
+						g.DrawImage(this.currentFrame, 0, 0, this.ghostImage.Width, this.ghostImage.Height);
+						for (int i = 0; i < this.ghostImage.Width; i++)
+						{
+							for (int j = 0; j < this.ghostImage.Height; j++)
+							{
+								Color pixel = this.ghostImage.GetPixel(i, j);
+								this.ghostImage.SetPixel(i, j, Color.FromArgb(0x80, pixel));
+							}
+						}
+						this.ghostReady = true;
+					}
+					// histogramBitmap is rebuilt only while imageLoadFailed is false. It is the
+					// same half-alpha copy, at panel size, and setting the flag stops further
+					// rebuilds.
+					if (this.enableGhosting && !this.imageLoadFailed)
+					{
+						if (this.histogramBitmap != null)
+						{
+							this.histogramBitmap.Dispose();
+						}
+						this.histogramBitmap = new Bitmap(this.backgroundPanel.Width, this.backgroundPanel.Height, PixelFormat.Format32bppArgb);
+						Graphics graphics3 = Graphics.FromImage(this.histogramBitmap);
+						graphics3.DrawImage(this.currentFrame, 0, 0, this.histogramBitmap.Width, this.histogramBitmap.Height);
+						for (int k = 0; k < this.histogramBitmap.Width; k++)
+						{
+							for (int m = 0; m < this.histogramBitmap.Height; m++)
+							{
+								Color color2 = this.histogramBitmap.GetPixel(k, m);
+								this.histogramBitmap.SetPixel(k, m, Color.FromArgb(0x80, color2));
+							}
+						}
+						this.imageLoadFailed = true;
+					}
+					if ((this.loopCheckBox.Checked && (this.alertBitmap != null)) && this.isAlertActive)
+					{
+						graphics.DrawImage(this.alertBitmap, 0, 0, this.backgroundPanel.Width, this.backgroundPanel.Height);
+					}
+				}
+				if (this.isGraphVisible)
+				{
+					this.DrawOverlay(graphics, new Rectangle(0, 0, this.backgroundPanel.Width, this.backgroundPanel.Height));
+				}
+			}
+			this.frameMutex.ReleaseMutex();
+        }
+
+		/// <summary>
+		/// Shows a value on the capture progress bar. Values of 100 or more wrap to 0, so 100 shows
+		/// as 0 and 42 shows as 42.
+		/// </summary>
+		private void SetProgress(ref int value)
+		{
+			int progress = value;
+			if (progress >= 100)
+			{
+				progress = 0;
+			}
+			this.captureProgressBar.Value = progress;
+		}
+
+		private void SetProgressCopy(ref int value)
+		{
+			int progress = value;
+			if (progress >= 100)
+			{
+				progress = 0;
+			}
+			this.captureProgressBar.Value = progress;
+		}
+
+		/// <summary>
+		/// Recovers from an error by reconnecting. It waits one second, then polls every 500 ms
+		/// while capture runs, for at most 30 s in total counting that first second. It then
+		/// disconnects, reconnects without a dialog, and resumes or ends the session depending on
+		/// the result, saving the log in both cases.
+		/// </summary>
+		private void RunDeferredCapture(string strMessage)
+		{
+			this.LogDebug(strMessage);
+			Thread.Sleep(1000);
+			for (int waited = 1000; this.camera.IsCapturing() && waited < 30000; waited += 500)
+			{
+				Thread.Sleep(500);
+			}
+			this.FinishCapture();
+			if (this.RunCaptureSession(false) == 0)
+			{
+				this.ResumeCapture();
+			}
+			else
+			{
+				this.EndSessionIfActive();
+				this.LogDebug(StringDecoder.Decode("ᒮᓛᓛᓘᓛᒉᓛᓎᓌᓘᓟᓎᓛᓢᒉᓏᓊᓒᓕᓎᓍ"));
+			}
+			this.SaveLogToCurrentFile();
+		}
+
+		/// <summary>
+		/// Copies each pending value into its current field and always returns true.
+		/// </summary>
+		private bool CommitPendingSettings()
+		{
+			this.currentName = this.fontName;
+			this.currentFolder = this.pendingFolder;
+			this.captureFolder = this.pendingPrefix;
+			this.currentSuffix = this.footerText;
+			this.currentFormat = this.pendingFormat;
+			this.currentTitle = this.helpText;
+			this.numberDigits = this.pendingCount;
+			this.cameraCount = this.pendingTotal;
+			this.cameraIndex = this.panelMargin;
+			return true;
+		}
+
+		/// <summary>
+		/// Starts timing a new frame: the previous start time becomes lastSave. changeCount ends at
+		/// 0–2. When both changes are reported, the mode change wins and forceReload ends false.
+		/// </summary>
+		private void UpdateFrameTiming()
+		{
+			this.lastSave = this.frameStartTime;
+			this.frameStartTime = DateTime.Now;
+			this.changeCount = 0;
+			if (this.camera.HasSettingsChanged())
+			{
+				this.changeCount++;
+				this.forceReload = true;
+			}
+			if (this.camera.HasModeChanged())
+			{
+				this.changeCount++;
+				this.forceReload = false;
+			}
+		}
+
+		/// <summary>
+		/// Finishes timing a frame. elapsedTime is the frame's own duration, and intervalDuration
+		/// is the gap between this frame's start and the previous one's. Ticks are 100 ns, so
+		/// dividing by 1e7 gives seconds. Both displays go through BeginInvoke.
+		/// </summary>
+		private void ReportElapsed()
+		{
+			this.frameEndTime = DateTime.Now;
+			this.elapsedTime = this.frameEndTime - this.frameStartTime;
+			this.intervalDuration = this.frameStartTime - this.lastSave;
+			NormeLinMain.ShowDoubleDelegate showSeconds = new NormeLinMain.ShowDoubleDelegate(this.ShowElapsedSeconds);
+			object[] args = new object[1];
+			args[0] = this.elapsedTime.Ticks / 1e7;
+			base.BeginInvoke(showSeconds, args);
+			if (this.isDarkTheme)
+			{
+				double seconds = this.intervalDuration.Ticks / 1e7;
+				// The interval text is shown only for gaps under 600 s. Poll and error counts are
+				// added only when non-zero.
+				if (seconds < 600.0)
+				{
+					string text1 = string.Format(StringDecoder.Decode("ᓤᒙᒣᓏᒜᓦ"), seconds);
+					if (this.pollCount > 0 || this.errorCount > 0)
+					{
+						text1 = text1 + StringDecoder.Decode("ᒑ");
+						if (this.pollCount > 0)
+						{
+							text1 = text1 + this.pollCount.ToString() + StringDecoder.Decode("ᒉᒩ") + this.lastFrameNumber.ToString() + StringDecoder.Decode("ᒉ");
+						}
+						if (this.errorCount > 0)
+						{
+							text1 = text1 + StringDecoder.Decode("ᒼᒦ") + this.errorCount.ToString();
+						}
+						text1 = text1 + StringDecoder.Decode("ᒒ");
+					}
+					NormeLinMain.ShowMessageDelegate showText = new NormeLinMain.ShowMessageDelegate(this.ShowIntervalText);
+					args = new object[1];
+					args[0] = text1;
+					base.BeginInvoke(showText, args);
+				}
+			}
+			// When isConfirmExit is set, captureThread2 is interrupted. Any exception from that is
+			// caught and, with isCompactView set, logged.
+			if (this.isConfirmExit)
+			{
+				try
+				{
+					if (this.isCompactView)
+					{
+						this.LogMessage(StringDecoder.Decode("ᒮᓗᓍᒬᓊᓙᓝᓞᓛᓎᒣᒉᓙᓎᓛᓏᓘᓛᓖᓒᓗᓐᒉᓝᓑᓛᓎᓊᓍᒉᓒᓗᓝᓎᓛᓛᓞᓙᓝ"));
+					}
+					this.captureThread2.Interrupt();
+				}
+				catch (Exception ex)
+				{
+					string message = ex.Message;
+					if (this.isCompactView)
+					{
+						this.LogMessage(StringDecoder.Decode("ᒮᓗᓍᒬᓊᓙᓝᓞᓛᓎᒣᒉᓎᓡᓌᓎᓙᓝᓒᓘᓗᒉ") + message);
+					}
+				}
+			}
+		}
+    }
+}
