@@ -8,13 +8,13 @@
  * when a camera is connected. Sleep-schedule fields are replaced while historyMutex is held.
  */
 using System;
+using System.Collections;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Resources;
 using AMS.Profile;
 using GBCamera;
-using Olvio.PlusDock;
 using Xheo.Licensing;
 
 namespace NormeLin
@@ -134,6 +134,138 @@ namespace NormeLin
 
 			} catch (Exception){
 			}
+		}
+
+		/// <summary>
+		/// Reads back every value SaveSettings(bool) writes, under the same section/key pairs. A
+		/// missing or unreadable value keeps the default given here, and the defaults lie inside
+		/// the ranges the preferences dialog accepts. The window bounds are restored only when the
+		/// last save came from a normal close and they still lie on a screen.
+		/// </summary>
+		private void LoadGlobalSettings()
+		{
+			ISettingsWriter settings = (ISettingsWriter)captureEngine;
+			Rectangle bounds = new Rectangle(
+				settings.GetValue(StringDecoder.Decode("ᒶᓊᓒᓗᓀᓒᓗᓍᓘᓠ"), StringDecoder.Decode("ᓕᓎᓏᓝ"), Bounds.Left),
+				settings.GetValue(StringDecoder.Decode("ᒶᓊᓒᓗᓀᓒᓗᓍᓘᓠ"), StringDecoder.Decode("ᓝᓘᓙ"), Bounds.Top),
+				settings.GetValue(StringDecoder.Decode("ᒶᓊᓒᓗᓀᓒᓗᓍᓘᓠ"), StringDecoder.Decode("ᓠᓒᓍᓝᓑ"), Bounds.Width),
+				settings.GetValue(StringDecoder.Decode("ᒶᓊᓒᓗᓀᓒᓗᓍᓘᓠ"), StringDecoder.Decode("ᓑᓎᓒᓐᓑᓝ"), Bounds.Height));
+			if (settings.GetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓙᓛᓎᓏᓜᒼᓊᓟᓎᓍᒸᓗᒮᓡᓒᓝ"), false)) {
+				foreach (Screen screen in Screen.AllScreens) {
+					if (screen.WorkingArea.IntersectsWith(bounds)) {
+						StartPosition = FormStartPosition.Manual;
+						Bounds = bounds;
+						break;
+					}
+				}
+			}
+
+			currentFormat  = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒷᓊᓖᓎ"), StringDecoder.Decode("ᓈᒼᓎᓜᓜᓒᓘᓗ"));
+			currentSuffix  = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒹᓛᓎᓏᓒᓡ"), StringDecoder.Decode("ᓢᓢᒖᒶᒶᒖᓍᓍᓈᒱᒱᓖᓖ"));
+			currentTitle   = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓒᓕᓎᒹᓛᓎᓏᓒᓡ"), StringDecoder.Decode("ᒲᓖᓐᓈ"));
+			numberDigits   = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓗᓞᓖᓋᓎᓛᒭᓒᓐᓒᓝᓜ"), 4);
+			captureFolder  = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓒᓖᓊᓐᓎᒶᓊᓒᓗᒯᓘᓕᓍᓎᓛᓗᓊᓖᓎ"), Environment.CurrentDirectory);
+			baseFolderName = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓒᓖᓊᓐᓎᒽᓎᓖᓙᒯᓘᓕᓍᓎᓛᓗᓊᓖᓎ"), "");
+
+			// The previous session, written only when it had more than one file, comes back into
+			// the pending fields that CommitPendingSettings copies when the user resumes it.
+			pendingFolder = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓞᓕᓕᓗᓊᓖᓎᒼᓎᓜᓜᓒᓘᓗᒹᓛᓎᓟᓒᓘᓞᓜ"), "");
+			fontName      = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒯᓘᓕᓍᓎᓛᒹᓛᓎᓟᓒᓘᓞᓜ"), "");
+			pendingFormat = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒷᓊᓖᓎᒹᓛᓎᓟᓒᓘᓞᓜ"), currentFormat);
+			footerText    = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒹᓛᓎᓏᓒᓡᒹᓛᓎᓟᓒᓘᓞᓜ"), currentSuffix);
+			helpText      = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓒᓕᓎᒹᓛᓎᓏᓒᓡᒹᓛᓎᓟᓒᓘᓞᓜ"), currentTitle);
+			pendingCount  = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓗᓞᓖᓋᓎᓛᒭᓒᓐᓒᓝᓜᒹᓛᓎᓟᓒᓘᓞᓜ"), numberDigits);
+			pendingPrefix = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓒᓖᓊᓐᓎᒶᓊᓒᓗᒯᓘᓕᓍᓎᓛᓗᓊᓖᓎᒹᓛᓎᓟᓒᓘᓞᓜ"), captureFolder);
+			pendingTotal  = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓒᓕᓎᒬᓘᓞᓗᓝᒹᓛᓎᓟᓒᓘᓞᓜ"), 0);
+			panelMargin   = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓒᓕᓎᒬᓘᓞᓗᓝᒶᓊᓡᓒᓖᓞᓖᒹᓛᓎᓟᓒᓘᓞᓜ"), 0);
+			isFontBold = pendingTotal > 1;
+
+			isGraphVisible   = settings.GetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓜᓑᓘᓠᒰᓞᓒᓍᓎᓜ"), true);
+			isOverlayVisible = settings.GetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓜᓑᓘᓠᒶᓊᓜᓔ"), false);
+			backColor        = ReadColor(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓌᓘᓕᓘᓛᒶᓊᓜᓔ"), Color.Black);
+			showGrid         = settings.GetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓜᓑᓘᓠᒰᓛᓒᓍ"), false);
+			gridColor        = ReadColor(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓌᓘᓕᓘᓛᒰᓛᓒᓍ"), Color.White);
+			graphLineWidth   = settings.GetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓐᓛᓒᓍᓁ"), 3);
+			graphPointSize   = settings.GetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓐᓛᓒᓍᓂ"), 3);
+			isGraphSmooth    = settings.GetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓜᓑᓘᓠᒬᓛᓘᓙ"), false);
+			accentColor      = ReadColor(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓌᓘᓕᓘᓛᒬᓛᓘᓙ"), Color.Red);
+			aspectSize       = new Size(settings.GetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓌᓛᓘᓙᓀᓒᓍᓝᓑ"), 1920),
+			                            settings.GetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓌᓛᓘᓙᒱᓎᓒᓐᓑᓝ"), 1080));
+			enableGhosting   = settings.GetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓘᓟᓎᓛᓕᓊᓢᒹᓛᓎᓟᓒᓘᓞᓜᒯᓛᓊᓖᓎ"), false);
+
+			flashWhite = settings.GetValue(StringDecoder.Decode("ᒱᓒᓜᓝᓘᓐᓛᓊᓖ"), StringDecoder.Decode("ᓏᓕᓊᓜᓑᓀᓑᓒᓝᓎ"), true);
+			flashRed   = settings.GetValue(StringDecoder.Decode("ᒱᓒᓜᓝᓘᓐᓛᓊᓖ"), StringDecoder.Decode("ᓏᓕᓊᓜᓑᒻᓎᓍ"), false);
+			flashGreen = settings.GetValue(StringDecoder.Decode("ᒱᓒᓜᓝᓘᓐᓛᓊᓖ"), StringDecoder.Decode("ᓏᓕᓊᓜᓑᒰᓛᓎᓎᓗ"), false);
+			flashBlue  = settings.GetValue(StringDecoder.Decode("ᒱᓒᓜᓝᓘᓐᓛᓊᓖ"), StringDecoder.Decode("ᓏᓕᓊᓜᓑᒫᓕᓞᓎ"), false);
+			alertColor = ReadColor(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓏᓕᓊᓜᓑᒬᓘᓕᓘᓛ"), Color.Red);
+
+			isHistoryExported = settings.GetValue(StringDecoder.Decode("ᒹᓛᓎᓟᓒᓎᓠ"), StringDecoder.Decode("ᓖᓘᓟᓒᓎᒹᓛᓎᓟᓒᓎᓠᒸᓗᒫᓢᒭᓎᓏᓊᓞᓕᓝ"), false);
+			frameLimitMaximum = settings.GetValue(StringDecoder.Decode("ᒹᓛᓎᓟᓒᓎᓠ"), StringDecoder.Decode("ᓙᓛᓎᓟᓒᓎᓠᒯᓛᓊᓖᓎᒵᓒᓖᓒᓝᒶᓊᓡᓒᓖᓞᓖ"), 900);
+			frameLimit        = settings.GetValue(StringDecoder.Decode("ᒹᓛᓎᓟᓒᓎᓠ"), StringDecoder.Decode("ᓙᓛᓎᓟᓒᓎᓠᒯᓛᓊᓖᓎᒵᓒᓖᓒᓝ"), 100);
+			framesPerSecond   = settings.GetValue(StringDecoder.Decode("ᒹᓛᓎᓟᓒᓎᓠ"), StringDecoder.Decode("ᓙᓛᓎᓟᓒᓎᓠᒯᓛᓊᓖᓎᓜᒹᓎᓛᒼᓎᓌᓘᓗᓍ"), 10);
+
+			beepBefore  = settings.GetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓋᓎᓎᓙᒫᓎᓏᓘᓛᓎ"), false);
+			beepSeconds = settings.GetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓋᓎᓎᓙᒼᓎᓌᓘᓗᓍᓜ"), 2);
+			initialSettingsSaveOnDisconnect = settings.GetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒼᓎᓝᓝᓒᓗᓐᓜᒼᓊᓟᓎᒸᓗᒭᓒᓜᓌᓘᓗᓗᓎᓌᓝ"), true);
+			hasSavedSettings = settings.GetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒼᓎᓝᓝᓒᓗᓐᓜᒻᓎᓜᓝᓘᓛᓎᒸᓗᒬᓘᓗᓗᓎᓌᓝ"), true);
+			prevKey = (Keys)settings.GetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓔᓎᓢᒻᓎᓕᓎᓊᓜᓎ"), (int)Keys.F2);
+			nextKey = (Keys)settings.GetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓔᓎᓢᒹᓛᓎᓟᓒᓎᓠ"), (int)Keys.F3);
+			allowMultiProcess = settings.GetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓊᓕᓕᓘᓠᒶᓞᓕᓝᓒᒹᓛᓘᓌᓎᓜᓜ"), false);
+			isRefreshNeeded = settings.GetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓌᓊᓙᓝᓞᓛᓎᒮᓛᓛᓘᓛᒻᓎᓌᓘᓟᓎᓛ"), false);
+
+			emailEnabled          = settings.GetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒷᓘᓝᓒᓏᓢᒸᓗ"), false);
+			emailNotifyEnabled    = settings.GetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒷᓘᓝᓒᓏᓢᒮᓗᓊᓋᓕᓎᓍ"), false);
+			emailServer           = settings.GetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒼᓎᓛᓟᓎᓛ"), "localhost");
+			emailFrom             = settings.GetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒯᓛᓘᓖ"), "");
+			emailTo               = settings.GetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒽᓘ"), "");
+			emailCc               = settings.GetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒬᓌ"), "");
+			emailBcc              = settings.GetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒫᓌᓌ"), "");
+			emailOnProgramStartup = settings.GetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒸᓗᒹᓛᓘᓐᓛᓊᓖᒼᓝᓊᓛᓝᓞᓙ"), false);
+			emailOnCameraShutdown = settings.GetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒸᓗᒬᓊᓖᓎᓛᓊᒼᓑᓞᓝᓍᓘᓠᓗ"), false);
+			emailAtIntervals      = settings.GetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒪᓝᒲᓗᓝᓎᓛᓟᓊᓕᓜ"), false);
+			emailAtIntervalsCount = settings.GetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒪᓝᒲᓗᓝᓎᓛᓟᓊᓕᓜᒬᓘᓞᓗᓝ"), 100);
+			emailWhenTimelapseStops = settings.GetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᓀᓑᓎᓗᒽᓒᓖᓎᓕᓊᓙᓜᓎᒼᓝᓘᓙᓜ"), false);
+			emailWhenSleepStarts  = settings.GetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᓀᓑᓎᓗᒼᓕᓎᓎᓙᒼᓝᓊᓛᓝᓜᒼᓝᓘᓙᓜ"), false);
+
+			isHistoryLoaded  = settings.GetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᓒᓗᓐᒮᓗᓊᓋᓕᓎᓍ"), false);
+			isHistoryVisible = settings.GetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᓒᓗᓐᒲᓐᓗᓘᓛᓎᒭᒼᒽ"), false);
+			isHistoryRefresh = settings.GetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒼᓝᓊᓛᓝᒪᓋᓜᓘᓕᓞᓝᓎ"), true);
+			isHistoryPaused  = settings.GetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒮᓗᓍᒪᓋᓜᓘᓕᓞᓝᓎ"), true);
+			historyCount     = settings.GetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒼᓝᓊᓛᓝᒸᓏᓏᓜᓎᓝ"), 0);
+			historyIndex     = settings.GetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒮᓗᓍᒸᓏᓏᓜᓎᓝ"), 0);
+			if (! TimeSpan.TryParse(settings.GetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒼᓝᓊᓛᓝᒽᓒᓖᓎᒸᓏᒭᓊᓢ"), ""), out historyStart)) {
+				historyStart = new TimeSpan(22, 0, 0);
+			}
+			if (! TimeSpan.TryParse(settings.GetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒮᓗᓍᒽᓒᓖᓎᒸᓏᒭᓊᓢ"), ""), out historyEnd)) {
+				historyEnd = new TimeSpan(6, 0, 0);
+			}
+			isHistoryDirty   = settings.GetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒮᓗᓍᒫᓎᓐᓒᓗᒷᓎᓠᒼᓎᓜᓜᓒᓘᓗ"), false);
+
+			historyMaxItems = settings.GetValue(StringDecoder.Decode("ᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), StringDecoder.Decode("ᓜᓎᓕᓎᓌᓝᓎᓍᒵᓘᓌᓊᓝᓒᓘᓗ"), -1);
+			int count = settings.GetValue(StringDecoder.Decode("ᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), StringDecoder.Decode("ᓗᓞᓖᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), 0);
+			historyItems = new ArrayList();
+			for (int ctr = 0; ctr < count; ctr++) {
+				try {
+					historyItems.Add(GBLocation.Place.Parse(settings.GetValue(StringDecoder.Decode("ᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), StringDecoder.Decode("ᓕᓘᓌᓊᓝᓒᓘᓗ") + ctr.ToString(), "")));
+				} catch (FormatException) {
+				}
+			}
+			if (historyMaxItems >= historyItems.Count) {
+				historyMaxItems = -1;
+			}
+		}
+
+		/// <summary>
+		/// Reads a colour that SaveSettings wrote as hexadecimal ARGB text; anything else gives the
+		/// default.
+		/// </summary>
+		private Color ReadColor(string section, string key, Color defaultColor)
+		{
+			int argb;
+			if (Int32.TryParse(((ISettingsWriter)captureEngine).GetValue(section, key, ""), System.Globalization.NumberStyles.HexNumber, null, out argb)) {
+				return Color.FromArgb(argb);
+			}
+			return defaultColor;
 		}
 		
 		/// <summary>

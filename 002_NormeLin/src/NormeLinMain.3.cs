@@ -12,7 +12,6 @@ namespace NormeLin
 {
 	using System;
 	using System.Drawing;
-	using Olvio.PlusDock;
 	using System.Windows.Forms;
 	using System.Web;
 	using Xheo.Licensing;

@@ -14,7 +14,6 @@ namespace NormeLin
     using GBAboutBox;
     using GBCamera;
     using GBLocation;
-    using Olvio.PlusDock;
     using System;
     using System.Drawing;
     using System.Drawing.Imaging;
@@ -136,7 +135,7 @@ namespace NormeLin
                     // errorCount.
                     if (strMessage.IndexOf(StringDecoder.Decode("ᓌᓘᓗᓗᓎᓌᓝᓒᓘᓗᒉᓠᓒᓕᓕᒉᓝᓒᓖᓎᓘᓞᓝ")) >= 0)
                     {
-                        this.camera.UpdateDisplay();
+                        this.camera.Refresh();
                         this.skippedCount++;
                         if (this.isAutoScale)
                         {
@@ -262,25 +261,25 @@ namespace NormeLin
                 this.SetWindowTitle(StringDecoder.Decode("ᒬᓘᓗᓗᓎᓌᓝᓒᓗᓐᒗᒗᒗ"));
                 SetupForm form = new SetupForm(this.camera);
                 bool chosen = false;
-                if (this.camera.GetCameraCount() > 0)
+                if (this.camera.GetRetryCount() > 0)
                 {
                     // Because of short-circuiting, the SetupForm dialog appears only when bOpen is
                     // true and more than one camera is listed.
-                    if (!bOpen || (this.camera.GetCameraCount() == 1) || (bOpen && form.ShowDialog() == DialogResult.OK))
+                    if (!bOpen || (this.camera.GetRetryCount() == 1) || (bOpen && form.ShowDialog() == DialogResult.OK))
                     {
                         // chosen is set before the selection index is checked, so a negative index
                         // still counts as chosen and leaves num at 0.
                         chosen = true;
-                        int nSelect = this.camera.GetCameraSelected();
+                        int nSelect = this.camera.GetPendingIndex();
                         if (nSelect >= 0)
                         {
                             num = this.camera.OpenCamera(this, this.frameCallback, this.histogramState, this.errorCallback, this.graphState, this.completeCallback, this.cancelCallback);
                             if (num == 0)
                             {
-                                this.LogDebug(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᓌᓘᓗᓗᓎᓌᓝᓎᓍᒕᒉ") + this.camera.GetCamera(this.camera.GetCameraSelected()));
-                                this.ShowProgressText(StringDecoder.Decode("ᒭᓒᓜᓌᓘᓟᓎᓛᓒᓗᓐᒉᓌᓊᓖᓎᓛᓊᒉᓙᓛᓘᓙᓎᓛᓝᓒᓎᓜᒗᒗᒗ"));
+                                this.LogDebug(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᓌᓘᓗᓗᓎᓌᓝᓎᓍᒕᒉ") + this.camera.GetCamera(this.camera.GetPendingIndex()));
+                                this.SetTimeStatusText(StringDecoder.Decode("ᒭᓒᓜᓌᓘᓟᓎᓛᓒᓗᓐᒉᓌᓊᓖᓎᓛᓊᒉᓙᓛᓘᓙᓎᓛᓝᓒᓎᓜᒗᒗᒗ"));
                                 this.PopulateComboBoxes();
-                                this.ShowProgressText(StringDecoder.Decode("ᒵᓘᓊᓍᓒᓗᓐᒉᓌᓊᓖᓎᓛᓊᒉᓙᓛᓘᓏᓒᓕᓎᒗᒗᒗ"));
+                                this.SetTimeStatusText(StringDecoder.Decode("ᒵᓘᓊᓍᓒᓗᓐᒉᓌᓊᓖᓎᓛᓊᒉᓙᓛᓘᓏᓒᓕᓎᒗᒗᒗ"));
                                 this.LoadSettings();
                                 // Events are enabled before the mode is set to Auto. OnModeChanged
                                 // is then called directly so the controls match the checked Auto
@@ -299,40 +298,40 @@ namespace NormeLin
                                 // at a time, in this order.
                                 if (this.hasSavedSettings)
                                 {
-                                    this.ShowProgressText(StringDecoder.Decode("ᒻᓎᓜᓝᓘᓛᓒᓗᓐᒉᓌᓊᓖᓎᓛᓊᒉᓜᓎᓝᓝᓒᓗᓐᓜᒗᒗᒗ"));
-                                    this.camera.SetShootingMode(this.colorIndexA);
-                                    this.camera.SetAperture(this.colorIndexB);
-                                    this.camera.SetShutterSpeed(this.colorIndexC);
-                                    this.camera.SetIso(this.colorIndexD);
-                                    this.camera.SetExposureCompensation(this.colorIndexE);
-                                    this.camera.SetImageSize(this.colorIndexG);
-                                    this.camera.SetWhiteBalance(this.colorIndexH);
-                                    this.camera.SetMeteringMode(this.colorIndexI);
+                                    this.SetTimeStatusText(StringDecoder.Decode("ᒻᓎᓜᓝᓘᓛᓒᓗᓐᒉᓌᓊᓖᓎᓛᓊᒉᓜᓎᓝᓝᓒᓗᓐᓜᒗᒗᒗ"));
+                                    this.camera.TryGetIsoAt(this.colorIndexA);
+                                    this.camera.TryGetAvAt(this.colorIndexB);
+                                    this.camera.TryGetMeteringAt(this.colorIndexC);
+                                    this.camera.TryGetDriveAt(this.colorIndexD);
+                                    this.camera.TryGetAfModeAt(this.colorIndexE);
+                                    this.camera.TryGetImageQualityAt(this.colorIndexG);
+                                    this.camera.TryGetWbAt(this.colorIndexH);
+                                    this.camera.TryGetPictureStyleAt(this.colorIndexI);
                                     // The extended quality setter is tried only when licensed. If
                                     // that call returns false, or the build is unlicensed, the
                                     // plain SetQuality is used instead.
-                                    if (!this.isLicensed || !this.camera.TrySetExtendedQuality(this.colorIndexL))
+                                    if (!this.isLicensed || !this.camera.IsHistogramAlert(this.colorIndexL))
                                     {
-                                        this.camera.SetQuality(this.colorIndexL);
+                                        this.camera.TryGetHistogramAt(this.colorIndexL);
                                     }
-                                    this.camera.SetDriveMode(this.colorIndexJ);
-                                    this.camera.SetFocusMode(this.colorIndexK);
-                                    this.camera.SetColorTemperature(this.colorIndexF);
-                                    this.camera.SetPictureStyle(this.colorIndexM);
+                                    this.camera.TryGetAeModeAt(this.colorIndexJ);
+                                    this.camera.TryGetCompensationAt(this.colorIndexK);
+                                    this.camera.TryGetMeterModeAt(this.colorIndexF);
+                                    this.camera.TrySetValue(this.colorIndexM);
                                     this.autoRestartCheck.Checked = this.isInitialized;
                                 }
                                 else
                                 {
                                     this.autoRestartCheck.Checked = false;
                                 }
-                                this.ShowProgressText(StringDecoder.Decode("ᒬᓘᓗᓏᓒᓛᓖᓒᓗᓐᒉᓌᓊᓖᓎᓛᓊᒉᓜᓎᓝᓝᓒᓗᓐᓜᒗᒗᒗ"));
+                                this.SetTimeStatusText(StringDecoder.Decode("ᒬᓘᓗᓏᓒᓛᓖᓒᓗᓐᒉᓌᓊᓖᓎᓛᓊᒉᓜᓎᓝᓝᓒᓗᓐᓜᒗᒗᒗ"));
                                 this.ApplySettingsToControls();
                                 this.SetControlsEnabled(true);
                                 this.LogSettings(StringDecoder.Decode("ᒲᓗᓒᓝᓒᓊᓕᒉᓜᓎᓝᓝᓒᓗᓐᓜᒣᒉ"));
-                                this.RefreshSummary();
+                                this.UpdateCameraInfo();
                                 if (this.isLicensed)
                                 {
-                                    this.EnableLicensedFeatures();
+                                    this.StartMarkPicThread();
                                 }
                                 // These counters are zeroed so that the summary FinishCapture logs
                                 // covers only this session.
@@ -342,7 +341,7 @@ namespace NormeLin
 								this.histogramHeight = 0;
 								this.skippedCount = 0;
                             }
-                            this.ShowProgressText(StringDecoder.Decode("ᒬᓘᓗᓗᓎᓌᓝᓒᓘᓗᒉᓎᓜᓝᓊᓋᓕᓒᓜᓑᓎᓍ"));
+                            this.SetTimeStatusText(StringDecoder.Decode("ᒬᓘᓗᓗᓎᓌᓝᓒᓘᓗᒉᓎᓜᓝᓊᓋᓕᓒᓜᓑᓎᓍ"));
                         }
                     }
                 }
@@ -371,7 +370,7 @@ namespace NormeLin
             {
                 if (this.isConfirmExit)
                 {
-                    this.ShowBalloon(StringDecoder.Decode(""), MessageBoxIcon.None);
+                    this.StopCaptureThread(StringDecoder.Decode(""), MessageBoxIcon.None);
                 }
                 bool busy;
                 // The old isBusy value is restored after the checkbox change, so the caller's
@@ -395,13 +394,13 @@ namespace NormeLin
                     }
                     Thread.Sleep(500);
                 }
-                if (this.camera.IsLiveViewActive())
+                if (this.camera.IsLiveViewRunning())
                 {
                     this.ShowStoppedState();
                 }
                 if (this.isLicensed)
                 {
-                    this.DisableLicensedFeatures();
+                    this.KillMarkPicThread();
                 }
                 this.ResetCaptureDisplay();
                 // Settings are saved before Disconnect, while the camera is still connected.
@@ -411,7 +410,7 @@ namespace NormeLin
                 this.autoRestartCheck.Checked = false;
                 this.isBusy = busy;
                 this.camera.Disconnect();
-                this.LogDebug(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᓍᓒᓜᓌᓘᓗᓗᓎᓌᓝᓎᓍᒕᒉ") + this.camera.GetCamera(this.camera.GetCameraSelected()));
+                this.LogDebug(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᓍᓒᓜᓌᓘᓗᓗᓎᓌᓝᓎᓍᒕᒉ") + this.camera.GetCamera(this.camera.GetPendingIndex()));
                 this.SaveLogToCurrentFile();
                 // When isAutoStart is set, the per-code event counts collected by
                 // ReportStatusMessage are logged if non-zero, followed by skippedCount.
@@ -517,7 +516,7 @@ namespace NormeLin
 			Graphics graphics = e.Graphics;
 			if (this.camera != null)
 			{
-				this.camera.DrawImage(graphics, 0, 0, width, height);
+				this.camera.DrawLiveImage(graphics, 0, 0, width, height);
 			}
 			if (this.enableGhosting && this.ghostReady && (this.ghostImage != null))
 			{
@@ -533,7 +532,7 @@ namespace NormeLin
 		{
 			this.framePanel.Invalidate();
 			// flashPanel is repainted only when the camera reports a frame preview.
-			if (this.camera.HasFramePreview())
+			if (this.camera.IsHistogramEnabled())
 			{
 				this.flashPanel.Invalidate();
 			}
@@ -545,7 +544,7 @@ namespace NormeLin
 		/// </summary>
 		private void ShowStoppedState()
 		{
-			if (this.camera != null && this.camera.IsLiveViewActive() && this.camera.StopLiveView() == 0)
+			if (this.camera != null && this.camera.IsLiveViewRunning() && this.camera.StopViewfinder() == 0)
 			{
 				this.autoSaveCheckBox.Checked = false;
 				this.liveButton.Enabled = false;
@@ -560,7 +559,7 @@ namespace NormeLin
 		/// </summary>
 		private void ShowRunningState()
 		{
-			if (this.camera != null && !this.camera.IsLiveViewActive() && this.camera.StartLiveView() == 0)
+			if (this.camera != null && !this.camera.IsLiveViewRunning() && this.camera.StartViewfinder() == 0)
 			{
 				this.autoSaveCheckBox.Checked = true;
 				this.liveButton.Enabled = true;
@@ -578,7 +577,7 @@ namespace NormeLin
 			this.MarkStart();
 			if (this.camera != null)
 			{
-				if (this.camera.IsLiveViewActive())
+				if (this.camera.IsLiveViewRunning())
 				{
 					this.ShowStoppedState();
 				}
@@ -615,7 +614,7 @@ namespace NormeLin
 				return;
 			}
 			this.MarkStart();
-			this.camera.TriggerFocus();
+			this.camera.SetViewfinderAutoFunctions();
 			this.LogElapsed(StringDecoder.Decode("ᒿᓒᓎᓠᓏᓒᓗᓍᓎᓛᒉᒪᒮᒘᒪᒯ"));
 		}
 
@@ -783,7 +782,7 @@ namespace NormeLin
 			this.FinishCapture();
 			if (this.RunCaptureSession(false) == 0)
 			{
-				this.ResumeCapture();
+				this.StartCaptureThread();
 			}
 			else
 			{
@@ -841,7 +840,7 @@ namespace NormeLin
 			this.frameEndTime = DateTime.Now;
 			this.elapsedTime = this.frameEndTime - this.frameStartTime;
 			this.intervalDuration = this.frameStartTime - this.lastSave;
-			NormeLinMain.ShowDoubleDelegate showSeconds = new NormeLinMain.ShowDoubleDelegate(this.ShowElapsedSeconds);
+			NormeLinMain.ShowDoubleDelegate showSeconds = new NormeLinMain.ShowDoubleDelegate(this.ShowCaptureTime);
 			object[] args = new object[1];
 			args[0] = this.elapsedTime.Ticks / 1e7;
 			base.BeginInvoke(showSeconds, args);
