@@ -2400,6 +2400,9 @@ public partial class CameraController
 				this.LoadAeModeList();
 			}
 			this.LoadAfModeList();
+			this.LoadMeteringList();
+			this.LoadMeterModeList();
+			this.LoadHistogramList();
 			this.RefreshIso();
 			// Captured after RefreshIso, so it holds the camera's current ISO and not the initial
 			// default.
@@ -3128,7 +3131,8 @@ public partial class CameraController
 
 	/// <summary>
 	/// Boxes value as an int in a one-element array and posts it to progressHandler through the
-	/// owner form; with no handler set it does nothing. It always returns 0.
+	/// owner form; with no handler set it does nothing. It returns 0, or the status StopCapture set
+	/// to cancel the picture.
 	/// </summary>
 	public uint NotifyStatus(uint value, uint param, uint context)
 	{
@@ -3140,7 +3144,7 @@ public partial class CameraController
 			arguments[0] = progress;
 			this.ownerForm.BeginInvoke(this.progressHandler, arguments);
 		}
-		int result = 0;
+		int result = (int)this.captureCancelStatus;
 		return (uint)result;
 	}
 
@@ -3157,7 +3161,7 @@ public partial class CameraController
 			arguments[0] = progress;
 			this.ownerForm.BeginInvoke(this.downloadProgressHandler, arguments);
 		}
-		int result = 0;
+		int result = (int)this.captureCancelStatus;
 		return (uint)result;
 	}
 

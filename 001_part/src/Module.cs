@@ -640,6 +640,77 @@ internal class Module
         uint inObjRef, 
         ushort inDataKind
         ); 
+
+    /// <summary>
+    /// Registers the event callback for a source and writes its registration ID, the one
+    /// CDUnregisterEventCallbackFunction takes.
+    /// </summary>
+    [DllImport("Edsdk.dll")]
+    public extern static unsafe uint CDRegisterEventCallbackFunction(
+        uint inObjRef,
+        EventCallback inCallback,
+        uint inContext,
+        uint* outPriRef
+        );
+
+    /// <summary>
+    /// Enters release control; the callback receives the release events until CDExitReleaseControl.
+    /// </summary>
+    [DllImport("Edsdk.dll")]
+    public extern static uint CDEnterReleaseControl(
+        uint inObjRef,
+        EventCallback inCallback,
+        uint inContext
+        );
+
+    [DllImport("Edsdk.dll")]
+    public extern static unsafe uint CDGetReleaseControlFaculty(
+        uint inObjRef,
+        uint* outFaculty
+        );
+
+    /// <summary>
+    /// Starts the viewfinder; frames of inFormat arrive through inCallback until CDTermViewfinder.
+    /// </summary>
+    [DllImport("Edsdk.dll")]
+    public extern static uint CDStartViewfinder(
+        uint inObjRef,
+        uint inFormat,
+        ViewfinderCallback inCallback,
+        uint inContext
+        );
+
+    /// <summary>
+    /// Releases the shutter and writes how many data items the shot produced.
+    /// </summary>
+    [DllImport("Edsdk.dll")]
+    public extern static unsafe uint CDRelease(
+        uint inObjRef,
+        int inSync,
+        ProgressCallback inCallback,
+        uint inContext,
+        uint inProgressOption,
+        uint* outNumData
+        );
+
+    /// <summary>
+    /// Fills outInfo for the next released item; with outData null nothing is transferred,
+    /// otherwise DataSize bytes are copied into outData with progress reports.
+    /// </summary>
+    [DllImport("Edsdk.dll")]
+    public extern static unsafe uint CDGetReleasedData(
+        uint inObjRef,
+        ProgressCallback inCallback,
+        uint inContext,
+        uint inProgressOption,
+        CameraController.ImageData* outInfo,
+        void* outData
+        );
+
+    [DllImport("Edsdk.dll")]
+    public extern static uint CDEnumRelCamSettingDataRelease(
+        uint inEnumRef
+        );
     #endregion
 
     /// <summary>
@@ -690,21 +761,78 @@ internal class Module
     }
 
     /// <summary>
-    /// Passes the status code and its value to NotifyStatus and always returns 0 to the caller.
+    /// Passes the status code and its value to NotifyStatus and returns its result, non-zero to
+    /// cancel.
     /// </summary>
     public static uint SetDeviceValue(uint status, uint value, uint context)
     {
-        CameraController.GetInstance().NotifyStatus(status, value, context);
-        return 0;
+        return CameraController.GetInstance().NotifyStatus(status, value, context);
     }
 
     /// <summary>
-    /// Passes the error code and its value to NotifyError; it returns 0 even though it reports an
-    /// error.
+    /// Passes the error code and its value to NotifyError and returns its result, non-zero to
+    /// cancel.
     /// </summary>
     public static uint RequestDevice(uint error, uint value, uint context)
     {
-        CameraController.GetInstance().NotifyError(error, value, context);
-        return 0;
+        return CameraController.GetInstance().NotifyError(error, value, context);
+    }
+
+    public unsafe delegate uint EventCallback(uint eventId, void* data, uint size, uint context);
+
+    public unsafe delegate uint ViewfinderCallback(void* data, uint size, uint format, uint context);
+
+    public delegate uint ProgressCallback(uint progress, uint status, uint context);
+
+    // Kept in static fields so the collector does not free them while the SDK holds them.
+    private static unsafe EventCallback invokeDeviceCallback = new EventCallback(InvokeDevice);
+    private static unsafe EventCallback executeDeviceCallback = new EventCallback(ExecuteDevice);
+    private static unsafe ViewfinderCallback submitDeviceCallback = new ViewfinderCallback(SubmitDevice);
+    private static ProgressCallback setDeviceValueCallback = new ProgressCallback(SetDeviceValue);
+    private static ProgressCallback requestDeviceCallback = new ProgressCallback(RequestDevice);
+
+    /// <summary>
+    /// Starts the viewfinder in BMP format (1) with SubmitDevice as the frame callback.
+    /// </summary>
+    public static unsafe int BeginViewfinder(CameraController.CameraHandleData* handle, uint objRef)
+    {
+        handle->Format = 1u;
+        return (int)CDStartViewfinder(objRef, handle->Format, submitDeviceCallback, handle->Context);
+    }
+
+    /// <summary>
+    /// Registers InvokeDevice as the event callback and keeps its ID in the ExposureData, where
+    /// UnregisterCallback finds it.
+    /// </summary>
+    public static unsafe int RegisterCallback(CameraController.ExposureData* callbackRef, uint objRef)
+    {
+        uint id = 0;
+        int result = (int)CDRegisterEventCallbackFunction(objRef, invokeDeviceCallback, callbackRef->Context, &id);
+        *(int*)callbackRef = (int)id;
+        return result;
+    }
+
+    /// <summary>
+    /// Enters release control with ExecuteDevice as the release event callback.
+    /// </summary>
+    public static uint EnterReleaseControl(uint objRef, uint context)
+    {
+        return CDEnterReleaseControl(objRef, executeDeviceCallback, context);
+    }
+
+    /// <summary>
+    /// Releases the shutter synchronously, reporting progress through SetDeviceValue.
+    /// </summary>
+    public static unsafe uint Release(uint objRef, uint context, uint* numData)
+    {
+        return CDRelease(objRef, 1, setDeviceValueCallback, context, 0u, numData);
+    }
+
+    /// <summary>
+    /// Reads the next released item, reporting the transfer through RequestDevice.
+    /// </summary>
+    public static unsafe uint GetReleasedData(uint objRef, uint context, CameraController.ImageData* info, void* data)
+    {
+        return CDGetReleasedData(objRef, requestDeviceCallback, context, 0u, info, data);
     }
 }

@@ -147,11 +147,11 @@ namespace NormeLin
                     if (isLicensed && instanceName.Length > 0 && camera != null)
                     {
                         // choose the jpeg quality according to the camera capture mode
-                        if (camera.a() == CameraController.CaptureMode.None)
+                        if (camera.GetHistogramGroup() == CameraController.HistogramGroup.Large)
                             jpegQuality = 80;
-                        else if (camera.a() == CameraController.CaptureMode.TimeStamp)
+                        else if (camera.GetHistogramGroup() == CameraController.HistogramGroup.Medium1)
                             jpegQuality = 80;
-                        else if (camera.a() == CameraController.CaptureMode.LED)
+                        else if (camera.GetHistogramGroup() == CameraController.HistogramGroup.Medium2)
                             jpegQuality = 92;
                         else
                             jpegQuality = 98;
@@ -184,6 +184,7 @@ namespace NormeLin
                         }
                         catch (Exception exception)
                         {
+                            frameMutex.ReleaseMutex();
                             if (isStatusBarShown)
                             {
                                 ShowMessageDelegate del = new ShowMessageDelegate(this.LogMessage);
@@ -352,13 +353,13 @@ namespace NormeLin
                 this.LogDebug(StringDecoder.Decode("ᒽᓒᓖᓎᒖᓕᓊᓙᓜᓎᒉᓜᓝᓘᓙᓙᓎᓍ"));
                 if (emailEnabled && emailWhenTimelapseStops)
                 {
-                    this.SendNotificationMail(false, true, StringDecoder.Decode("ᒽᓒᓖᓎᒖᓕᓊᓙᓜᓎᒉᓠᓊᓜᒉᓜᓝᓘᓙᓙᓎᓍᒉᓊᓝᒉ") + System.DateTime.Now.ToString(StringDecoder.Decode("ᒰ")),
+                    this.SendNotificationMail(false, true, StringDecoder.Decode("ᒽᓒᓖᓎᒖᓕᓊᓙᓜᓎᒉᓠᓊᓜᒉᓜᓝᓘᓙᓙᓎᓍᒉᓊᓝᒉ") + System.DateTime.Now.ToString(mailTimeFormat),
                          status, "");
                 }
                 isConfirmExit = false;
                 browseButton.Text = StringDecoder.Decode("ᒼᓝᓊᓛᓝ");
                 this.SetRunningState(true, true);
-                m("");
+                ShowIntervalText("");
                 if (status != "")
                     MessageBox.Show(this, status, StringDecoder.Decode("ᒽᓒᓖᓎᒖᒵᓊᓙᓜᓎᒉᒼᓝᓘᓙᓙᓎᓍ"), MessageBoxButtons.OK, icon);
                 return true;
@@ -388,10 +389,10 @@ namespace NormeLin
         // show the camera state
         private void UpdateCameraInfo()
         {
-            if (camera != null && camera.b())
+            if (camera != null && camera.IsLiveViewActive())
             {
-                resolutionLabel.Text = string.Concat(Math.Max(camera.e() - 1, 0).ToString(), StringDecoder.Decode("ᒉᓌᓊᓗᒉᓋᓎᒉᓜᓝᓘᓛᓎᓍᒉᓒᓗᒉᓌᓊᓖᓎᓛᓊ"));
-                testButton.Enabled = !codecComboBox.SelectedItem.Equals(StringDecoder.Decode("ᒶᓊᓗᓞᓊᓕ")) && !exposureText.Equals(StringDecoder.Decode("ᒨ"))
+                resolutionLabel.Text = string.Concat(Math.Max(camera.GetAvailableShots() - 1, 0).ToString(), StringDecoder.Decode("ᒉᓌᓊᓗᒉᓋᓎᒉᓜᓝᓘᓛᓎᓍᒉᓒᓗᒉᓌᓊᓖᓎᓛᓊ"));
+                testButton.Enabled = !StringDecoder.Decode("ᒶᓊᓗᓞᓊᓕ").Equals(codecComboBox.SelectedItem) && !exposureText.Equals(StringDecoder.Decode("ᒨ"))
                     && !apertureText.Equals(StringDecoder.Decode("ᒨ")) && !canonModeText.Equals(StringDecoder.Decode("ᒨ"));
             }
             else
@@ -524,9 +525,9 @@ namespace NormeLin
                 if (camera != null && motionRadioButton.Checked)
                 {
                     // if the camera draws the histogram, then hide the placeholder
-                    if (camera.b(e.Graphics, 0, 0, flashPanel.Width, flashPanel.Height))
+                    if (camera.DrawHistogramOverlay(e.Graphics, 0, 0, flashPanel.Width, flashPanel.Height))
                     {
-                        outputFolderLabel.Text = string.Format(StringDecoder.Decode("ᒶᓎᓊᓗᒉᒵᓞᓖᓒᓗᓊᓗᓌᓎᒉᓤᒙᒣᒯᒛᓦ"), camera.d());
+                        outputFolderLabel.Text = string.Format(StringDecoder.Decode("ᒶᓎᓊᓗᒉᒵᓞᓖᓒᓗᓊᓗᓌᓎᒉᓤᒙᒣᒯᒛᓦ"), camera.GetAverageBrightness());
                         startTimeLabel.Visible = false;
                     }
                     else
@@ -617,7 +618,7 @@ namespace NormeLin
         // handle options menu check feedback
         private void OnOptionsMenuPopup(object sender, EventArgs e)
         {
-            bool camFound = camera != null && camera.b();
+            bool camFound = camera != null && camera.IsLiveViewActive();
             languageMenuItem.Enabled = camFound;
             historyMenuItem.Enabled = camFound;
             historyMenuItem.Checked = historyMenuItem.Enabled && autoStartPending;
@@ -630,9 +631,9 @@ namespace NormeLin
         // handle camera mode selection
         private void OnCaptureModeClicked(object sender, EventArgs e)
         {
-            if (camera.U())
+            if (camera.IsTakingPicture())
             {
-                camera.a(-1);
+                camera.StopCapture(-1);
                 return;
             }
             MarkStart();
@@ -645,10 +646,10 @@ namespace NormeLin
                 }
                 else if (sender == themeMenuItem && !themeMenuItem.Checked)
                 {
-                    camera.a(true);
-                    camera.b(false);
-                    camera.c(false);
-                    camera.d(false);
+                    camera.SetAfOn(true);
+                    camera.SetShutterHalf(false);
+                    camera.SetAeLockFlag(false);
+                    camera.SetFocusLockFlag(false);
                     themeMenuItem.Checked = true;
                     updateMenuItem.Checked = false;
                     logMenuItem.Checked = false;
@@ -656,20 +657,20 @@ namespace NormeLin
                 else if (sender == updateMenuItem && !updateMenuItem.Checked)
                 {
                     int result;
-                    if ((result = camera.c(true)) != 0)
+                    if ((result = camera.SetAeLockFlag(true)) != 0)
                     {
                         // if aborting photo
                         if (result == defaultRate)
-                            camera.a(-1);
+                            camera.StopCapture(-1);
                         else
                             MessageBox.Show(this, StringDecoder.Decode("ᒷᓘᒉᓖᓎᓖᓘᓛᓢᒉᓌᓊᓛᓍᒉᓒᓗᒉᓌᓊᓖᓎᓛᓊᒉᓘᓛᒉᓌᓊᓛᓍᒉᓒᓜᒉᓏᓞᓕᓕ"),
                                 StringDecoder.Decode("ᒮᓛᓛᓘᓛ"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
                     else
                     {
-                        camera.a(false);
-                        camera.b(true);
-                        camera.d(false);
+                        camera.SetAfOn(false);
+                        camera.SetShutterHalf(true);
+                        camera.SetFocusLockFlag(false);
                         themeMenuItem.Checked = false;
                         updateMenuItem.Checked = true;
                         logMenuItem.Checked = false;
@@ -678,20 +679,20 @@ namespace NormeLin
                 else if (sender == logMenuItem && !logMenuItem.Checked)
                 {
                     int result;
-                    if ((result = camera.c(true)) != 0)
+                    if ((result = camera.SetAeLockFlag(true)) != 0)
                     {
                         // if aborting photo
                         if (result == defaultRate)
-                            camera.a(-1);
+                            camera.StopCapture(-1);
                         else
                             MessageBox.Show(this, StringDecoder.Decode("ᒷᓘᒉᓖᓎᓖᓘᓛᓢᒉᓌᓊᓛᓍᒉᓒᓗᒉᓌᓊᓖᓎᓛᓊᒉᓘᓛᒉᓌᓊᓛᓍᒉᓒᓜᒉᓏᓞᓕᓕ"),
                                 StringDecoder.Decode("ᒮᓛᓛᓘᓛ"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
                     else
                     {
-                        camera.a(true);
-                        camera.b(false);
-                        camera.d(false);
+                        camera.SetAfOn(true);
+                        camera.SetShutterHalf(false);
+                        camera.SetFocusLockFlag(false);
                         themeMenuItem.Checked = false;
                         updateMenuItem.Checked = false;
                         logMenuItem.Checked = true;
@@ -722,7 +723,7 @@ namespace NormeLin
         private void OnToggleHistoryClicked(object sender, EventArgs e)
         {
             isHistoryLoaded = !isHistoryLoaded;
-            X();
+            SetSettingsInternally();
         }
 
         // handle enabling / disable e-mail
@@ -751,17 +752,17 @@ namespace NormeLin
         // handle camera menu check feedback
         private void OnCameraMenuPopup(object sender, EventArgs e)
         {
-            bool camFound = camera != null && camera.b();
-            bool canControl = camFound && camera.f();
+            bool camFound = camera != null && camera.IsLiveViewActive();
+            bool canControl = camFound && camera.IsCapturing();
             captureMenuItem.Enabled = !camFound;
             germanMenuItem.Enabled = !camFound && this.CheckRunningInstances(false);
             exportMenuItem.Enabled = camFound;
             pauseCaptureMenuItem.Enabled = !camFound ? false : canControl;
-            pauseCaptureMenuItem.Checked = pauseCaptureMenuItem.Enabled && camera.T();
+            pauseCaptureMenuItem.Checked = pauseCaptureMenuItem.Enabled && camera.IsLiveViewRunning();
             zoomInMenuItem.Enabled = !camFound ? false : canControl;
             resumeCaptureMenuItem.Enabled = !camFound ? false : canControl;
-            darkThemeMenuItem.Enabled = camFound && camera.v();
-            darkThemeMenuItem.Checked = darkThemeMenuItem.Enabled && camera.w();
+            darkThemeMenuItem.Enabled = camFound && camera.IsAutoFlashEnabled();
+            darkThemeMenuItem.Checked = darkThemeMenuItem.Enabled && camera.IsFlashReady();
         }
 
         // handle camera connection
@@ -782,13 +783,13 @@ namespace NormeLin
                 this.LogElapsed(StringDecoder.Decode("ᒬᓘᓗᓗᓎᓌᓝᒉᓌᓊᓖᓎᓛᓊ"));
                 if (result == 201326599)
                 {
-                    MessageBox.Show(this, StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᓍᓘᓎᓜᒉᓗᓘᓝᒉᓜᓞᓙᓙᓘᓛᓝᒉᓛᓎᓖᓘᓝᓎᒉᓌᓊᓙᓝᓞᓛᓎᒗ") + Environment.NewLine + Environment.NewLine + camera.o
+                    MessageBox.Show(this, StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᓍᓘᓎᓜᒉᓗᓘᓝᒉᓜᓞᓙᓙᓘᓛᓝᒉᓛᓎᓖᓘᓝᓎᒉᓌᓊᓙᓝᓞᓛᓎᒗ") + Environment.NewLine + Environment.NewLine + camera.GetErrorText
                         (result), StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᒬᓘᓗᓗᓎᓌᓝᓒᓘᓗᒉᒮᓛᓛᓘᓛ"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
                 else if (result != 0 && result != -1)
                 {
                     MessageBox.Show(this, StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᓖᓊᓢᒉᓋᓎᒉᓍᓒᓜᓌᓘᓗᓗᓎᓌᓝᓎᓍᒉᓘᓛᒉᓘᓏᓏᒗ") + Environment.NewLine +
-                        StringDecoder.Decode("ᒽᓞᓛᓗᒉᓝᓑᓎᒉᓌᓊᓖᓎᓛᓊᒉᓘᓏᓏᒉᓊᓗᓍᒉᓝᓑᓎᓗᒉᓘᓗᒉᓊᓐᓊᓒᓗᒗ") + Environment.NewLine + Environment.NewLine + camera.o(result),
+                        StringDecoder.Decode("ᒽᓞᓛᓗᒉᓝᓑᓎᒉᓌᓊᓖᓎᓛᓊᒉᓘᓏᓏᒉᓊᓗᓍᒉᓝᓑᓎᓗᒉᓘᓗᒉᓊᓐᓊᓒᓗᒗ") + Environment.NewLine + Environment.NewLine + camera.GetErrorText(result),
                         StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᒬᓘᓗᓗᓎᓌᓝᓒᓘᓗᒉᒮᓛᓛᓘᓛ"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
             }

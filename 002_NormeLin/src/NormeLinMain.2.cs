@@ -139,8 +139,9 @@ namespace NormeLin
 		/// <summary>
 		/// Reads back every value SaveSettings(bool) writes, under the same section/key pairs. A
 		/// missing or unreadable value keeps the default given here, and the defaults lie inside
-		/// the ranges the preferences dialog accepts. The window bounds are restored only when the
-		/// last save came from a normal close and they still lie on a screen.
+		/// the ranges the preferences dialog accepts. The window bounds are kept for Load (after the
+		/// form's auto-scaling) only when the last save came from a normal close and they still lie
+		/// on a screen.
 		/// </summary>
 		private void LoadGlobalSettings()
 		{
@@ -154,7 +155,7 @@ namespace NormeLin
 				foreach (Screen screen in Screen.AllScreens) {
 					if (screen.WorkingArea.IntersectsWith(bounds)) {
 						StartPosition = FormStartPosition.Manual;
-						Bounds = bounds;
+						restoredBounds = bounds;
 						break;
 					}
 				}
@@ -336,10 +337,10 @@ namespace NormeLin
 				// The camera block runs only when a camera object exists and reports a connection.
 				// Otherwise the size list gets a single fallback entry and the camera controls are
 				// disabled.
-				if(camera!=null && camera.isConnected()) {
+				if(camera!=null && camera.IsConnected()) {
 					
 					ut.EnableCameraPreferences(true);
-					ut.CameraName    = camera.getCameraGUID(camera.getSelectedCamera());
+					ut.CameraName    = camera.GetCamera(camera.GetPendingIndex());
 
 					// The arrays are refreshed just before they are read, so cameraCropSizes and
 					// cameraNames have the same length here.

@@ -1,6 +1,6 @@
 /*
- * Loads and stores a per-camera profile for the main form. LoadSettings turns the value camera.a
- * returns for camera.b() into a profile file name and creates the CaptureSession held in scheduler
+ * Loads and stores a per-camera profile for the main form. LoadSettings turns the value camera.GetCamera
+ * returns for camera.GetPendingIndex() into a profile file name and creates the CaptureSession held in scheduler
  * on that file. It then reads display options, custom sizes, interval, delay and, when
  * hasSavedSettings is set, initial shooting values into fields and controls. SaveSettings writes
  * the same keys back through the ISettingsWriter view of that scheduler, then records the camera's
@@ -29,11 +29,11 @@ namespace NormeLin
 		/// </summary>
 		private void LoadSettings()
 		{
-			string cameraName = camera.a(camera.b());
+			string cameraName = camera.GetCamera(camera.GetPendingIndex());
 			string fileName = cameraName;
 			// IndexOf(...) == 0 means the name starts with the decoded prefix; only then are its
 			// first six characters removed, so names without that prefix pass through whole.
-			if (cameraName.IndexOf(StringDecoder.Decode("ᒬᓊᓗᓘᓗᒉ")) == 0)
+			if (cameraName.IndexOf(StringDecoder.Decode("ᒬᓊᓗᓘᓗᒉ"), StringComparison.Ordinal) == 0)
 			{
 				fileName = fileName.Remove(0, 6);
 			}
@@ -67,10 +67,10 @@ namespace NormeLin
 					this.cameraNames[index] = ((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓒᓣᓎᓜ"), StringDecoder.Decode("ᓗᓊᓖᓎ") + index.ToString(), StringDecoder.Decode("ᒾᓗᓔᓗᓘᓠᓗ"));
 					this.cameraCropSizes[index].Width = ((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓒᓣᓎᓜ"), StringDecoder.Decode("ᓠᓒᓍᓝᓑ") + index.ToString(), 0);
 					this.cameraCropSizes[index].Height = ((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓒᓣᓎᓜ"), StringDecoder.Decode("ᓑᓎᓒᓐᓑᓝ") + index.ToString(), 0);
-					// Each loaded size is passed to camera.a together with camera.b[index], which
-					// pairs profile slot i with element i of camera.b, so camera.b needs at least
+					// Each loaded size is passed to camera.SetPreviewSize with camera.Devices[index], which
+					// pairs profile slot i with element i of camera.Devices, which needs at least
 					// count elements.
-					this.camera.a(this.camera.b[index], this.cameraCropSizes[index].Width, this.cameraCropSizes[index].Height);
+					this.camera.SetPreviewSize(this.camera.Devices[index], this.cameraCropSizes[index].Width, this.cameraCropSizes[index].Height);
 				}
 				// Set only after every slot has been read; SaveSettings treats it as the sign that
 				// both arrays exist.
@@ -86,19 +86,19 @@ namespace NormeLin
 			{
 				// Each stored string has the same decoded default and goes to a different camera
 				// method, whose result is kept in a colorIndex field. colorIndexG and colorIndexK
-				// both go through camera.h.
-				this.colorIndexA = this.camera.a(((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒼᓑᓘᓘᓝᓒᓗᓐᒶᓘᓍᓎ"), StringDecoder.Decode("ᒖᓡᒖ")));
-				this.colorIndexB = this.camera.c(((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒼᓑᓞᓝᓝᓎᓛᒿᓊᓕᓞᓎ"), StringDecoder.Decode("ᒖᓡᒖ")));
-				this.colorIndexC = this.camera.d(((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒪᓙᓎᓛᓝᓞᓛᓎᒿᓊᓕᓞᓎ"), StringDecoder.Decode("ᒖᓡᒖ")));
-				this.colorIndexD = this.camera.e(((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒲᒼᒸᒿᓊᓕᓞᓎ"), StringDecoder.Decode("ᒖᓡᒖ")));
-				this.colorIndexE = this.camera.j(((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᓀᓑᓒᓝᓎᒫᓊᓕᓊᓗᓌᓎ"), StringDecoder.Decode("ᒖᓡᒖ")));
-				this.colorIndexF = this.camera.k(((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒪᒯᒭᓒᓜᓝᓊᓗᓌᓎ"), StringDecoder.Decode("ᒖᓡᒖ")));
-				this.colorIndexG = this.camera.h(((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒮᓡᓙᓘᓜᓞᓛᓎᒬᓘᓖᓙᓎᓗᓜᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᒖᓡᒖ")));
-				this.colorIndexH = this.camera.f(((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒶᓎᓝᓎᓛᒶᓘᓍᓎᒿᓊᓕᓞᓎ"), StringDecoder.Decode("ᒖᓡᒖ")));
-				this.colorIndexI = this.camera.g(((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒹᓑᓘᓝᓘᒮᓏᓏᓎᓌᓝᒿᓊᓕᓞᓎ"), StringDecoder.Decode("ᒖᓡᒖ")));
-				this.colorIndexJ = this.camera.i(((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒯᓕᓊᓜᓑᒶᓘᓍᓎ"), StringDecoder.Decode("ᒖᓡᒖ")));
-				this.colorIndexK = this.camera.h(((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒯᓕᓊᓜᓑᒬᓘᓖᓙᓎᓗᓜᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᒖᓡᒖ")));
-				this.colorIndexL = this.camera.l(((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒯᓘᓛᓖᓊᓝ"), StringDecoder.Decode("ᒖᓡᒖ")));
+				// both go through camera.IndexOfImageQualityName.
+				this.colorIndexA = this.camera.IndexOfIsoName(((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒼᓑᓘᓘᓝᓒᓗᓐᒶᓘᓍᓎ"), StringDecoder.Decode("ᒖᓡᒖ")));
+				this.colorIndexB = this.camera.IndexOfAvName(((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒼᓑᓞᓝᓝᓎᓛᒿᓊᓕᓞᓎ"), StringDecoder.Decode("ᒖᓡᒖ")));
+				this.colorIndexC = this.camera.IndexOfMeteringName(((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒪᓙᓎᓛᓝᓞᓛᓎᒿᓊᓕᓞᓎ"), StringDecoder.Decode("ᒖᓡᒖ")));
+				this.colorIndexD = this.camera.IndexOfDriveName(((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒲᒼᒸᒿᓊᓕᓞᓎ"), StringDecoder.Decode("ᒖᓡᒖ")));
+				this.colorIndexE = this.camera.IndexOfAfModeName(((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᓀᓑᓒᓝᓎᒫᓊᓕᓊᓗᓌᓎ"), StringDecoder.Decode("ᒖᓡᒖ")));
+				this.colorIndexF = this.camera.IndexOfMeterModeName(((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒪᒯᒭᓒᓜᓝᓊᓗᓌᓎ"), StringDecoder.Decode("ᒖᓡᒖ")));
+				this.colorIndexG = this.camera.IndexOfImageQualityName(((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒮᓡᓙᓘᓜᓞᓛᓎᒬᓘᓖᓙᓎᓗᓜᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᒖᓡᒖ")));
+				this.colorIndexH = this.camera.IndexOfWbName(((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒶᓎᓝᓎᓛᒶᓘᓍᓎᒿᓊᓕᓞᓎ"), StringDecoder.Decode("ᒖᓡᒖ")));
+				this.colorIndexI = this.camera.IndexOfPictureStyleName(((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒹᓑᓘᓝᓘᒮᓏᓏᓎᓌᓝᒿᓊᓕᓞᓎ"), StringDecoder.Decode("ᒖᓡᒖ")));
+				this.colorIndexJ = this.camera.IndexOfAeModeName(((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒯᓕᓊᓜᓑᒶᓘᓍᓎ"), StringDecoder.Decode("ᒖᓡᒖ")));
+				this.colorIndexK = this.camera.IndexOfImageQualityName(((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒯᓕᓊᓜᓑᒬᓘᓖᓙᓎᓗᓜᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᒖᓡᒖ")));
+				this.colorIndexL = this.camera.IndexOfHistogramName(((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒯᓘᓛᓖᓊᓝ"), StringDecoder.Decode("ᒖᓡᒖ")));
 				// This key is read as an int with default -1 and stored directly, without passing
 				// through the camera.
 				this.colorIndexM = ((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᓃᓘᓘᓖᒹᓘᓜᓒᓝᓒᓘᓗ"), -1);
@@ -111,11 +111,11 @@ namespace NormeLin
 		/// <summary>
 		/// Writes the sections and keys that LoadSettings reads, plus a name key and capability
 		/// values and lists that LoadSettings does not read back. The name written first is
-		/// camera.a(camera.b()), the same value LoadSettings turns into the profile file name.
+		/// camera.GetCamera(camera.GetPendingIndex()), the same value LoadSettings turns into the profile file name.
 		/// </summary>
 		private void SaveSettings()
 		{
-			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᒷᓊᓖᓎ"), this.camera.a(this.camera.b()));
+			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᒷᓊᓖᓎ"), this.camera.GetCamera(this.camera.GetPendingIndex()));
 			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓏᓘᓌᓊᓕᒵᓎᓗᓐᓝᓑᒶᓞᓕᓝᓒᓙᓕᓒᓎᓛ"), this.brightnessValue);
 			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓕᓎᓗᓜᒚᒶᓞᓕᓝᓒᓙᓕᓒᓎᓛ"), this.contrastValue);
 			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓕᓎᓗᓜᒛᒶᓞᓕᓝᓒᓙᓕᓒᓎᓛ"), this.altZoomFactor);
@@ -134,11 +134,11 @@ namespace NormeLin
 				{
 					// A Size is empty when Width and Height are both 0, as after a profile slot
 					// held zeros or no value. Such a slot is refilled from
-					// camera.a(camera.b[index]) before it is written, and the refilled value also
+					// camera.getPreviewSize(camera.Devices[index]) before it is written, and the refilled value also
 					// stays in cameraCropSizes.
 					if (this.cameraCropSizes[index].IsEmpty)
 					{
-						this.cameraCropSizes[index] = this.camera.a(this.camera.b[index]);
+						this.cameraCropSizes[index] = this.camera.getPreviewSize(this.camera.Devices[index]);
 					}
 					((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓒᓣᓎᓜ"), StringDecoder.Decode("ᓗᓊᓖᓎ") + index.ToString(), this.cameraNames[index]);
 					((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓒᓣᓎᓜ"), StringDecoder.Decode("ᓠᓒᓍᓝᓑ") + index.ToString(), this.cameraCropSizes[index].Width);
@@ -148,42 +148,42 @@ namespace NormeLin
 			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓝᓒᓖᓎᓕᓊᓙᓜᓎᒲᓗᓝᓎᓛᓟᓊᓕ"), (double)this.intervalBox.Value);
 			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓖᓊᓐᓎᒵᓒᓖᓒᓝ"), (double)this.delayBox.Value);
 			// These keys are written only when initialSettingsSaveOnDisconnect is set. Most take
-			// camera.a(camera.a()). The format key maps formatBox.SelectedIndex through camera.n,
-			// the zoom key takes camera.f(), and the last key stores autoRestartCheck.Checked.
+			// camera.GetName of the current value. The format key maps formatBox.SelectedIndex through
+			// GetHistogramName, the zoom key takes GetCurrentValue(), and the last key stores autoRestartCheck.Checked.
 			if (this.initialSettingsSaveOnDisconnect)
 			{
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒼᓑᓘᓘᓝᓒᓗᓐᒶᓘᓍᓎ"), this.camera.a(this.camera.a()));
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒼᓑᓞᓝᓝᓎᓛᒿᓊᓕᓞᓎ"), this.camera.a(this.camera.a()));
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒪᓙᓎᓛᓝᓞᓛᓎᒿᓊᓕᓞᓎ"), this.camera.a(this.camera.a()));
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒲᒼᒸᒿᓊᓕᓞᓎ"), this.camera.a(this.camera.a()));
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᓀᓑᓒᓝᓎᒫᓊᓕᓊᓗᓌᓎ"), this.camera.a(this.camera.a()));
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒪᒯᒭᓒᓜᓝᓊᓗᓌᓎ"), this.camera.a(this.camera.a()));
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒮᓡᓙᓘᓜᓞᓛᓎᒬᓘᓖᓙᓎᓗᓜᓊᓝᓒᓘᓗ"), this.camera.a(this.camera.a()));
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒶᓎᓝᓎᓛᒶᓘᓍᓎᒿᓊᓕᓞᓎ"), this.camera.a(this.camera.a()));
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒹᓑᓘᓝᓘᒮᓏᓏᓎᓌᓝᒿᓊᓕᓞᓎ"), this.camera.a(this.camera.a()));
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒯᓘᓛᓖᓊᓝ"), this.camera.n(this.formatBox.SelectedIndex));
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒯᓕᓊᓜᓑᒶᓘᓍᓎ"), this.camera.a(this.camera.a()));
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒯᓕᓊᓜᓑᒬᓘᓖᓙᓎᓗᓜᓊᓝᓒᓘᓗ"), this.camera.a(this.camera.b()));
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᓃᓘᓘᓖᒹᓘᓜᓒᓝᓒᓘᓗ"), this.camera.f());
+				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒼᓑᓘᓘᓝᓒᓗᓐᒶᓘᓍᓎ"), this.camera.GetName(this.camera.GetIsoValue()));
+				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒼᓑᓞᓝᓝᓎᓛᒿᓊᓕᓞᓎ"), this.camera.GetName(this.camera.GetAvValue()));
+				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒪᓙᓎᓛᓝᓞᓛᓎᒿᓊᓕᓞᓎ"), this.camera.GetName(this.camera.GetMeteringMode()));
+				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒲᒼᒸᒿᓊᓕᓞᓎ"), this.camera.GetName(this.camera.GetDriveMode()));
+				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᓀᓑᓒᓝᓎᒫᓊᓕᓊᓗᓌᓎ"), this.camera.GetName(this.camera.GetAfMode()));
+				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒪᒯᒭᓒᓜᓝᓊᓗᓌᓎ"), this.camera.GetName(this.camera.GetMeterMode()));
+				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒮᓡᓙᓘᓜᓞᓛᓎᒬᓘᓖᓙᓎᓗᓜᓊᓝᓒᓘᓗ"), this.camera.GetName(this.camera.GetImageQuality()));
+				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒶᓎᓝᓎᓛᒶᓘᓍᓎᒿᓊᓕᓞᓎ"), this.camera.GetName(this.camera.GetWbValue()));
+				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒹᓑᓘᓝᓘᒮᓏᓏᓎᓌᓝᒿᓊᓕᓞᓎ"), this.camera.GetName(this.camera.GetPictureStyle()));
+				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒯᓘᓛᓖᓊᓝ"), this.camera.GetHistogramName(this.formatBox.SelectedIndex));
+				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒯᓕᓊᓜᓑᒶᓘᓍᓎ"), this.camera.GetName(this.camera.GetAeMode()));
+				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒯᓕᓊᓜᓑᒬᓘᓖᓙᓎᓗᓜᓊᓝᓒᓘᓗ"), this.camera.GetName(this.camera.GetExposureCompensation()));
+				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᓃᓘᓘᓖᒹᓘᓜᓒᓝᓒᓘᓗ"), this.camera.GetCurrentValue());
 				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒪᒯᒵᓘᓌᓔ"), this.autoRestartCheck.Checked);
 			}
-			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᓜᓞᓙᓙᓘᓛᓝᓜᓈᒻᓎᓖᓘᓝᓎᒻᓎᓕᓎᓊᓜᓎᒬᓘᓗᓝᓛᓘᓕ"), this.camera.c());
-			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᓜᓞᓙᓙᓘᓛᓝᓜᓈᓃᓘᓘᓖᒬᓘᓗᓝᓛᓘᓕ"), this.camera.d());
-			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᓜᓞᓙᓙᓘᓛᓝᓜᓈᒼᓎᓝᓝᓒᓗᓐᒼᓑᓘᓘᓝᓒᓗᓐᒹᓊᓛᓊᓖᓎᓝᓎᓛᓜ"), this.camera.e());
-			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᓜᓞᓙᓙᓘᓛᓝᓜᓈᒿᓒᓎᓠᓏᓒᓗᓍᓎᓛᒯᓞᓗᓌᓝᓒᓘᓗᓜ"), this.camera.f());
-			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᓖᓞᓜᓝᓈᒽᓎᓛᓖᓒᓗᓊᓝᓎᒿᓒᓎᓠᓏᓒᓗᓍᓎᓛᒫᓎᓏᓘᓛᓎᒬᒭᒻᓎᓕᓎᓊᓜᓎ"), this.camera.g());
-			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᓜᓞᓙᓙᓘᓛᓝᓜᓈᒪᒯᒵᓘᓌᓔᒾᓗᓕᓘᓌᓔ"), this.camera.h());
-			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒶᓒᓗᓃᓘᓘᓖᒹᓘᓜᓒᓝᓒᓘᓗ"), this.camera.g());
-			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒶᓊᓡᓃᓘᓘᓖᒹᓘᓜᓒᓝᓒᓘᓗ"), this.camera.h());
-			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒯᓘᓌᓊᓕᒵᓎᓗᓐᓝᓑᒽᓎᓕᓎ"), this.camera.d());
-			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒯᓘᓌᓊᓕᒵᓎᓗᓐᓝᓑᓀᓒᓍᓎ"), this.camera.e());
+			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᓜᓞᓙᓙᓘᓛᓝᓜᓈᒻᓎᓖᓘᓝᓎᒻᓎᓕᓎᓊᓜᓎᒬᓘᓗᓝᓛᓘᓕ"), this.camera.IsDownloadInProgress());
+			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᓜᓞᓙᓙᓘᓛᓝᓜᓈᓃᓘᓘᓖᒬᓘᓗᓝᓛᓘᓕ"), this.camera.IsBusy());
+			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᓜᓞᓙᓙᓘᓛᓝᓜᓈᒼᓎᓝᓝᓒᓗᓐᒼᓑᓘᓘᓝᓒᓗᓐᒹᓊᓛᓊᓖᓎᓝᓎᓛᓜ"), this.camera.IsRecording());
+			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᓜᓞᓙᓙᓘᓛᓝᓜᓈᒿᓒᓎᓠᓏᓒᓗᓍᓎᓛᒯᓞᓗᓌᓝᓒᓘᓗᓜ"), this.camera.IsCapturing());
+			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᓖᓞᓜᓝᓈᒽᓎᓛᓖᓒᓗᓊᓝᓎᒿᓒᓎᓠᓏᓒᓗᓍᓎᓛᒫᓎᓏᓘᓛᓎᒬᒭᒻᓎᓕᓎᓊᓜᓎ"), this.camera.IsSaving());
+			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᓜᓞᓙᓙᓘᓛᓝᓜᓈᒪᒯᒵᓘᓌᓔᒾᓗᓕᓘᓌᓔ"), this.camera.IsSessionOpen());
+			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒶᓒᓗᓃᓘᓘᓖᒹᓘᓜᓒᓝᓒᓘᓗ"), this.camera.GetMinValue());
+			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒶᓊᓡᓃᓘᓘᓖᒹᓘᓜᓒᓝᓒᓘᓗ"), this.camera.GetMaxValue());
+			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒯᓘᓌᓊᓕᒵᓎᓗᓐᓝᓑᒽᓎᓕᓎ"), this.camera.GetZoomLevel());
+			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒯᓘᓌᓊᓕᒵᓎᓗᓐᓝᓑᓀᓒᓍᓎ"), this.camera.GetAvailableShots());
 			// Each block below saves one list of supported values. Its count comes from a camera
 			// method, and when that count is positive the items are joined with a decoded
 			// separator and stored under one key in the same section as the capability values. A
 			// count of zero or less writes nothing for that list. Each condition reassigns count,
 			// so a block never sees the previous list's count.
 			int count;
-			if ((count = this.camera.i()) > 0)
+			if ((count = this.camera.GetIsoIndex()) > 0)
 			{
 				string values = StringDecoder.Decode("");
 				for (int index = 0; index < count; index++)
@@ -195,12 +195,12 @@ namespace NormeLin
 					{
 						values += StringDecoder.Decode("ᒕ");
 					}
-					values += this.camera.b(index);
+					values += this.camera.GetIsoName(index);
 				}
 				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒼᓑᓘᓘᓝᓒᓗᓐᒶᓘᓍᓎᓜ"), values);
 			}
-			// Same pattern: the count comes from camera.j() and each item from camera.c(index).
-			if ((count = this.camera.j()) > 0)
+			// Same pattern: the count comes from camera.GetTvIndex() and each item from camera.GetTvName(index).
+			if ((count = this.camera.GetTvIndex()) > 0)
 			{
 				string values = StringDecoder.Decode("");
 				for (int index = 0; index < count; index++)
@@ -209,13 +209,13 @@ namespace NormeLin
 					{
 						values += StringDecoder.Decode("ᒕ");
 					}
-					values += this.camera.c(index);
+					values += this.camera.GetTvName(index);
 				}
 				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒭᓛᓒᓟᓎᒶᓘᓍᓎᓜ"), values);
 			}
-			// The count comes from camera.k() and each item from camera.d(index); the separator
+			// The count comes from camera.GetAvIndex() and each item from camera.GetAvName(index); the separator
 			// rule is unchanged.
-			if ((count = this.camera.k()) > 0)
+			if ((count = this.camera.GetAvIndex()) > 0)
 			{
 				string values = StringDecoder.Decode("");
 				for (int index = 0; index < count; index++)
@@ -224,12 +224,12 @@ namespace NormeLin
 					{
 						values += StringDecoder.Decode("ᒕ");
 					}
-					values += this.camera.d(index);
+					values += this.camera.GetAvName(index);
 				}
 				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒼᓑᓞᓝᓝᓎᓛᒿᓊᓕᓞᓎᓜ"), values);
 			}
-			// The count comes from camera.l() and each item from camera.e(index).
-			if ((count = this.camera.l()) > 0)
+			// The count comes from camera.GetMeteringIndex() and each item from camera.GetMeteringName(index).
+			if ((count = this.camera.GetMeteringIndex()) > 0)
 			{
 				string values = StringDecoder.Decode("");
 				for (int index = 0; index < count; index++)
@@ -238,12 +238,12 @@ namespace NormeLin
 					{
 						values += StringDecoder.Decode("ᒕ");
 					}
-					values += this.camera.e(index);
+					values += this.camera.GetMeteringName(index);
 				}
 				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒪᓙᓎᓛᓝᓞᓛᓎᒿᓊᓕᓞᓎᓜ"), values);
 			}
-			// The count comes from camera.m() and each item from camera.f(index).
-			if ((count = this.camera.m()) > 0)
+			// The count comes from camera.GetDriveIndex() and each item from camera.GetDriveName(index).
+			if ((count = this.camera.GetDriveIndex()) > 0)
 			{
 				string values = StringDecoder.Decode("");
 				for (int index = 0; index < count; index++)
@@ -252,12 +252,12 @@ namespace NormeLin
 					{
 						values += StringDecoder.Decode("ᒕ");
 					}
-					values += this.camera.f(index);
+					values += this.camera.GetDriveName(index);
 				}
 				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒲᒼᒸᒿᓊᓕᓞᓎᓜ"), values);
 			}
-			// The count comes from camera.n() and each item from camera.g(index).
-			if ((count = this.camera.n()) > 0)
+			// The count comes from camera.GetWbIndex() and each item from camera.GetWbName(index).
+			if ((count = this.camera.GetWbIndex()) > 0)
 			{
 				string values = StringDecoder.Decode("");
 				for (int index = 0; index < count; index++)
@@ -266,12 +266,12 @@ namespace NormeLin
 					{
 						values += StringDecoder.Decode("ᒕ");
 					}
-					values += this.camera.g(index);
+					values += this.camera.GetWbName(index);
 				}
 				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒶᓎᓝᓎᓛᒶᓘᓍᓎᒿᓊᓕᓞᓎᓜ"), values);
 			}
-			// The count comes from camera.o() and each item from camera.h(index).
-			if ((count = this.camera.o()) > 0)
+			// The count comes from camera.GetPictureStyleIndex() and each item from camera.GetPictureStyleName(index).
+			if ((count = this.camera.GetPictureStyleIndex()) > 0)
 			{
 				string values = StringDecoder.Decode("");
 				for (int index = 0; index < count; index++)
@@ -280,12 +280,12 @@ namespace NormeLin
 					{
 						values += StringDecoder.Decode("ᒕ");
 					}
-					values += this.camera.h(index);
+					values += this.camera.GetPictureStyleName(index);
 				}
 				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒹᓑᓘᓝᓘᒮᓏᓏᓎᓌᓝᒿᓊᓕᓞᓎᓜ"), values);
 			}
-			// The count comes from camera.p() and each item from camera.i(index).
-			if ((count = this.camera.p()) > 0)
+			// The count comes from camera.GetImageQualityIndex() and each item from camera.GetImageQualityName(index).
+			if ((count = this.camera.GetImageQualityIndex()) > 0)
 			{
 				string values = StringDecoder.Decode("");
 				for (int index = 0; index < count; index++)
@@ -294,12 +294,12 @@ namespace NormeLin
 					{
 						values += StringDecoder.Decode("ᒕ");
 					}
-					values += this.camera.i(index);
+					values += this.camera.GetImageQualityName(index);
 				}
 				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒮᓡᓙᓘᓜᓞᓛᓎᒬᓘᓖᓙᓎᓗᓜᓊᓝᓒᓘᓗᓜ"), values);
 			}
-			// The count comes from camera.q() and each item from camera.j(index).
-			if ((count = this.camera.q()) > 0)
+			// The count comes from camera.GetAeModeIndex() and each item from camera.GetAeModeName(index).
+			if ((count = this.camera.GetAeModeIndex()) > 0)
 			{
 				string values = StringDecoder.Decode("");
 				for (int index = 0; index < count; index++)
@@ -308,12 +308,12 @@ namespace NormeLin
 					{
 						values += StringDecoder.Decode("ᒕ");
 					}
-					values += this.camera.j(index);
+					values += this.camera.GetAeModeName(index);
 				}
 				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒯᓕᓊᓜᓑᒶᓘᓍᓎᓜ"), values);
 			}
-			// The count comes from camera.r() and each item from camera.k(index).
-			if ((count = this.camera.r()) > 0)
+			// The count comes from camera.GetImageQualityCount() and each item from camera.GetImageQualityName(index).
+			if ((count = this.camera.GetImageQualityCount()) > 0)
 			{
 				string values = StringDecoder.Decode("");
 				for (int index = 0; index < count; index++)
@@ -322,12 +322,12 @@ namespace NormeLin
 					{
 						values += StringDecoder.Decode("ᒕ");
 					}
-					values += this.camera.k(index);
+					values += this.camera.GetImageQualityName(index);
 				}
 				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒯᓕᓊᓜᓑᒬᓘᓖᓙᓎᓗᓜᓊᓝᓒᓘᓗᓜ"), values);
 			}
-			// The count comes from camera.s() and each item from camera.l(index).
-			if ((count = this.camera.s()) > 0)
+			// The count comes from camera.GetAfModeIndex() and each item from camera.GetAfModeName(index).
+			if ((count = this.camera.GetAfModeIndex()) > 0)
 			{
 				string values = StringDecoder.Decode("");
 				for (int index = 0; index < count; index++)
@@ -336,12 +336,12 @@ namespace NormeLin
 					{
 						values += StringDecoder.Decode("ᒕ");
 					}
-					values += this.camera.l(index);
+					values += this.camera.GetAfModeName(index);
 				}
 				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᓀᓑᓒᓝᓎᒫᓊᓕᓊᓗᓌᓎᓜ"), values);
 			}
-			// The count comes from camera.t() and each item from camera.m(index).
-			if ((count = this.camera.t()) > 0)
+			// The count comes from camera.GetMeterModeIndex() and each item from camera.GetMeterModeName(index).
+			if ((count = this.camera.GetMeterModeIndex()) > 0)
 			{
 				string values = StringDecoder.Decode("");
 				for (int index = 0; index < count; index++)
@@ -350,14 +350,14 @@ namespace NormeLin
 					{
 						values += StringDecoder.Decode("ᒕ");
 					}
-					values += this.camera.m(index);
+					values += this.camera.GetMeterModeName(index);
 				}
 				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒪᒯᒭᓒᓜᓝᓊᓗᓌᓎᓜ"), values);
 			}
-			// The last list: the count comes from camera.u() and each item from camera.n(index).
-			// This is the same camera.n that maps the format index above, here called once per
+			// The last list: the count comes from camera.GetHistogramIndex() and each item from
+			// camera.GetHistogramName(index), the same call that maps the format index above, once per
 			// list position.
-			if ((count = this.camera.u()) > 0)
+			if ((count = this.camera.GetHistogramIndex()) > 0)
 			{
 				string values = StringDecoder.Decode("");
 				for (int index = 0; index < count; index++)
@@ -366,7 +366,7 @@ namespace NormeLin
 					{
 						values += StringDecoder.Decode("ᒕ");
 					}
-					values += this.camera.n(index);
+					values += this.camera.GetHistogramName(index);
 				}
 				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒯᓘᓛᓖᓊᓝᒿᓊᓕᓞᓎᓜ"), values);
 			}

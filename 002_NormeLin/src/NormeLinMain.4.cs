@@ -277,9 +277,9 @@ namespace NormeLin
                             if (num == 0)
                             {
                                 this.LogDebug(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᓌᓘᓗᓗᓎᓌᓝᓎᓍᒕᒉ") + this.camera.GetCamera(this.camera.GetPendingIndex()));
-                                this.SetTimeStatusText(StringDecoder.Decode("ᒭᓒᓜᓌᓘᓟᓎᓛᓒᓗᓐᒉᓌᓊᓖᓎᓛᓊᒉᓙᓛᓘᓙᓎᓛᓝᓒᓎᓜᒗᒗᒗ"));
+                                this.SetWindowTitle(StringDecoder.Decode("ᒭᓒᓜᓌᓘᓟᓎᓛᓒᓗᓐᒉᓌᓊᓖᓎᓛᓊᒉᓙᓛᓘᓙᓎᓛᓝᓒᓎᓜᒗᒗᒗ"));
                                 this.PopulateComboBoxes();
-                                this.SetTimeStatusText(StringDecoder.Decode("ᒵᓘᓊᓍᓒᓗᓐᒉᓌᓊᓖᓎᓛᓊᒉᓙᓛᓘᓏᓒᓕᓎᒗᒗᒗ"));
+                                this.SetWindowTitle(StringDecoder.Decode("ᒵᓘᓊᓍᓒᓗᓐᒉᓌᓊᓖᓎᓛᓊᒉᓙᓛᓘᓏᓒᓕᓎᒗᒗᒗ"));
                                 this.LoadSettings();
                                 // Events are enabled before the mode is set to Auto. OnModeChanged
                                 // is then called directly so the controls match the checked Auto
@@ -292,13 +292,13 @@ namespace NormeLin
 								this.autoScaleCheckBox.Checked = this.isHistoryExported;
                                 if (this.isClosing)
                                 {
-                                    this.camera.SetKeepAlive(true);
+                                    this.camera.SetSoundEnabled(true);
                                 }
                                 // The saved colorIndex values are pushed to the camera one setting
                                 // at a time, in this order.
                                 if (this.hasSavedSettings)
                                 {
-                                    this.SetTimeStatusText(StringDecoder.Decode("ᒻᓎᓜᓝᓘᓛᓒᓗᓐᒉᓌᓊᓖᓎᓛᓊᒉᓜᓎᓝᓝᓒᓗᓐᓜᒗᒗᒗ"));
+                                    this.SetWindowTitle(StringDecoder.Decode("ᒻᓎᓜᓝᓘᓛᓒᓗᓐᒉᓌᓊᓖᓎᓛᓊᒉᓜᓎᓝᓝᓒᓗᓐᓜᒗᒗᒗ"));
                                     this.camera.TryGetIsoAt(this.colorIndexA);
                                     this.camera.TryGetAvAt(this.colorIndexB);
                                     this.camera.TryGetMeteringAt(this.colorIndexC);
@@ -307,9 +307,8 @@ namespace NormeLin
                                     this.camera.TryGetImageQualityAt(this.colorIndexG);
                                     this.camera.TryGetWbAt(this.colorIndexH);
                                     this.camera.TryGetPictureStyleAt(this.colorIndexI);
-                                    // The extended quality setter is tried only when licensed. If
-                                    // that call returns false, or the build is unlicensed, the
-                                    // plain SetQuality is used instead.
+                                    // In the restricted (licensed) mode a format the camera flags
+                                    // with IsHistogramAlert is not set; otherwise it always is.
                                     if (!this.isLicensed || !this.camera.IsHistogramAlert(this.colorIndexL))
                                     {
                                         this.camera.TryGetHistogramAt(this.colorIndexL);
@@ -324,7 +323,7 @@ namespace NormeLin
                                 {
                                     this.autoRestartCheck.Checked = false;
                                 }
-                                this.SetTimeStatusText(StringDecoder.Decode("ᒬᓘᓗᓏᓒᓛᓖᓒᓗᓐᒉᓌᓊᓖᓎᓛᓊᒉᓜᓎᓝᓝᓒᓗᓐᓜᒗᒗᒗ"));
+                                this.SetWindowTitle(StringDecoder.Decode("ᒬᓘᓗᓏᓒᓛᓖᓒᓗᓐᒉᓌᓊᓖᓎᓛᓊᒉᓜᓎᓝᓝᓒᓗᓐᓜᒗᒗᒗ"));
                                 this.ApplySettingsToControls();
                                 this.SetControlsEnabled(true);
                                 this.LogSettings(StringDecoder.Decode("ᒲᓗᓒᓝᓒᓊᓕᒉᓜᓎᓝᓝᓒᓗᓐᓜᒣᒉ"));
@@ -341,7 +340,7 @@ namespace NormeLin
 								this.histogramHeight = 0;
 								this.skippedCount = 0;
                             }
-                            this.SetTimeStatusText(StringDecoder.Decode("ᒬᓘᓗᓗᓎᓌᓝᓒᓘᓗᒉᓎᓜᓝᓊᓋᓕᓒᓜᓑᓎᓍ"));
+                            this.SetWindowTitle(StringDecoder.Decode("ᒬᓘᓗᓗᓎᓌᓝᓒᓘᓗᒉᓎᓜᓝᓊᓋᓕᓒᓜᓑᓎᓍ"));
                         }
                     }
                 }
@@ -384,11 +383,11 @@ namespace NormeLin
                     this.DisableLiveMode();
                     this.ClearFrames();
                 }
-                if (this.camera.IsCapturing())
+                if (this.camera.IsTakingPicture())
                 {
-                    // Each OK re-checks IsCapturing, so the modal message repeats until capture
+                    // Each OK re-checks IsTakingPicture, so the modal message repeats until capture
                     // finishes. After that comes one 500 ms pause.
-                    while (this.camera.IsCapturing())
+                    while (this.camera.IsTakingPicture())
                     {
                         MessageBox.Show(this, StringDecoder.Decode("ᒹᓕᓎᓊᓜᓎᒉᓠᓊᓒᓝᒉᓏᓘᓛᒉᓒᓖᓊᓐᓎᒉᓌᓊᓙᓝᓞᓛᓎᒉᓝᓘᒉᓌᓘᓖᓙᓕᓎᓝᓎ") + Environment.NewLine + StringDecoder.Decode("ᓘᓛᒉᓙᓘᓠᓎᓛᒉᓘᓏᓏᒉᓝᓑᓎᒉᓌᓊᓖᓎᓛᓊᒗ"), StringDecoder.Decode("ᒬᓊᓙᓝᓞᓛᓎᒉᓒᓗᒉᒹᓛᓘᓐᓛᓎᓜᓜ"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
@@ -531,15 +530,15 @@ namespace NormeLin
 		private void RefreshPreviews()
 		{
 			this.framePanel.Invalidate();
-			// flashPanel is repainted only when the camera reports a frame preview.
-			if (this.camera.IsHistogramEnabled())
+			// flashPanel is repainted only while the camera computes histograms (and a controller exists).
+			if (this.camera != null && this.camera.IsHistogramEnabled())
 			{
 				this.flashPanel.Invalidate();
 			}
 		}
 
 		/// <summary>
-		/// Stops live view. The controls switch to the stopped look only when StopLiveView returns
+		/// Stops live view. The controls switch to the stopped look only when StopViewfinder returns
 		/// 0, so a failed stop leaves them unchanged.
 		/// </summary>
 		private void ShowStoppedState()
@@ -555,7 +554,7 @@ namespace NormeLin
 
 		/// <summary>
 		/// Mirrors ShowStoppedState: the controls switch to the running look only when
-		/// StartLiveView returns 0.
+		/// StartViewfinder returns 0.
 		/// </summary>
 		private void ShowRunningState()
 		{
@@ -608,7 +607,7 @@ namespace NormeLin
 		/// </summary>
 		private void OnStopClicked(object sender, EventArgs e)
 		{
-			if (this.camera.IsCapturing())
+			if (this.camera.IsTakingPicture())
 			{
 				this.camera.StopCapture(-1);
 				return;
@@ -775,7 +774,7 @@ namespace NormeLin
 		{
 			this.LogDebug(strMessage);
 			Thread.Sleep(1000);
-			for (int waited = 1000; this.camera.IsCapturing() && waited < 30000; waited += 500)
+			for (int waited = 1000; this.camera.IsTakingPicture() && waited < 30000; waited += 500)
 			{
 				Thread.Sleep(500);
 			}
@@ -892,6 +891,534 @@ namespace NormeLin
 					}
 				}
 			}
+		}
+
+		/// <summary>
+		/// Sets the window title: the product name, followed by the given state unless it is empty.
+		/// </summary>
+		private void SetWindowTitle(string text)
+		{
+			if (text.Length > 0)
+			{
+				this.Text = this.productAttribute.Product + " - " + text;
+			}
+			else
+			{
+				this.Text = this.productAttribute.Product;
+			}
+		}
+
+		/// <summary>
+		/// Gate before connecting. The licence itself was validated when the window was made, so
+		/// only the camera library is asked: 0 lets the connection go on, any other value is the
+		/// status the error box explains.
+		/// </summary>
+		private int CheckLicenseState()
+		{
+			return this.camera.GetDeviceStatus();
+		}
+
+		/// <summary>
+		/// True while another copy of this program runs. With kill set, those copies are ended
+		/// first, and the result tells whether one is still left.
+		/// </summary>
+		private bool CheckRunningInstances(bool kill)
+		{
+			bool found = false;
+			int self = System.Diagnostics.Process.GetCurrentProcess().Id;
+			foreach (System.Diagnostics.Process process in System.Diagnostics.Process.GetProcessesByName(typeof(NormeLinMain).Assembly.GetName().Name))
+			{
+				if (process.Id != self)
+				{
+					bool left = true;
+					if (kill)
+					{
+						try
+						{
+							process.Kill();
+							left = !process.WaitForExit(5000);
+						}
+						catch (Exception)
+						{
+						}
+					}
+					found = found || left;
+				}
+			}
+			return found;
+		}
+
+		/// <summary>
+		/// Ends the camera library's SDK session once no camera is connected any more (after a
+		/// disconnect, a shutdown event or a failed connect) and drops the controller, so the next
+		/// connect starts a new one. Nothing happens without a controller or while connected.
+		/// </summary>
+		private void EndSessionIfActive()
+		{
+			if (this.camera != null && !this.camera.IsConnected())
+			{
+				this.camera.Close();
+				this.camera = null;
+				this.SetWindowTitle("");
+			}
+		}
+
+		/// <summary>
+		/// Fills the twelve setting lists with the camera's values and sets the zoom range. isBusy
+		/// is set meanwhile, so the list handlers send nothing to the camera.
+		/// </summary>
+		private void PopulateComboBoxes()
+		{
+			bool busy = this.isBusy;
+			this.isBusy = true;
+			this.FillList(this.codecComboBox, this.camera.GetIsoIndex(), this.camera.GetIsoName);
+			this.FillList(this.dayComboBox, this.camera.GetAvIndex(), this.camera.GetAvName);
+			this.FillList(this.intervalUnitComboBox, this.camera.GetMeteringIndex(), this.camera.GetMeteringName);
+			this.FillList(this.formatComboBox, this.camera.GetDriveIndex(), this.camera.GetDriveName);
+			this.FillList(this.minuteComboBox, this.camera.GetAfModeIndex(), this.camera.GetAfModeName);
+			this.FillList(this.minuteUnitComboBox, this.camera.GetMeterModeIndex(), this.camera.GetMeterModeName);
+			this.FillList(this.fileNameComboBox, this.camera.GetImageQualityIndex(), this.camera.GetImageQualityName);
+			this.FillList(this.monthComboBox, this.camera.GetWbIndex(), this.camera.GetWbName);
+			this.FillList(this.filterComboBox, this.camera.GetPictureStyleIndex(), this.camera.GetPictureStyleName);
+			this.FillList(this.formatComboBox2, this.camera.GetAeModeIndex(), this.camera.GetAeModeName);
+			this.FillList(this.outputComboBox, this.camera.GetImageQualityCount(), this.camera.GetImageQualityName);
+			this.FillList(this.formatBox, this.camera.GetHistogramIndex(), this.camera.GetHistogramName);
+			this.brightnessTrackBar.SetRange(this.camera.GetMinValue(), this.camera.GetMaxValue());
+			this.isBusy = busy;
+		}
+
+		private void FillList(ComboBox box, int count, Converter<int, string> name)
+		{
+			box.Items.Clear();
+			for (int index = 0; index < count; index++)
+			{
+				box.Items.Add(name(index));
+			}
+		}
+
+		/// <summary>
+		/// Selects in each list the camera's current value and moves the zoom slider to the current
+		/// position, with isBusy set so nothing is sent back to the camera.
+		/// </summary>
+		private void ApplySettingsToControls()
+		{
+			bool busy = this.isBusy;
+			this.isBusy = true;
+			this.codecComboBox.SelectedIndex = this.camera.IndexOfIsoName(this.camera.GetName(this.camera.GetIsoValue()));
+			this.dayComboBox.SelectedIndex = this.camera.IndexOfAvName(this.camera.GetName(this.camera.GetAvValue()));
+			this.intervalUnitComboBox.SelectedIndex = this.camera.IndexOfMeteringName(this.camera.GetName(this.camera.GetMeteringMode()));
+			this.formatComboBox.SelectedIndex = this.camera.IndexOfDriveName(this.camera.GetName(this.camera.GetDriveMode()));
+			this.minuteComboBox.SelectedIndex = this.camera.IndexOfAfModeName(this.camera.GetName(this.camera.GetAfMode()));
+			this.minuteUnitComboBox.SelectedIndex = this.camera.IndexOfMeterModeName(this.camera.GetName(this.camera.GetMeterMode()));
+			this.fileNameComboBox.SelectedIndex = this.camera.IndexOfImageQualityName(this.camera.GetName(this.camera.GetImageQuality()));
+			this.monthComboBox.SelectedIndex = this.camera.IndexOfWbName(this.camera.GetName(this.camera.GetWbValue()));
+			this.filterComboBox.SelectedIndex = this.camera.IndexOfPictureStyleName(this.camera.GetName(this.camera.GetPictureStyle()));
+			this.formatComboBox2.SelectedIndex = this.camera.IndexOfAeModeName(this.camera.GetName(this.camera.GetAeMode()));
+			this.outputComboBox.SelectedIndex = this.camera.IndexOfImageQualityName(this.camera.GetName(this.camera.GetExposureCompensation()));
+			this.formatBox.SelectedIndex = this.camera.GetHistogramPosition();
+			this.brightnessTrackBar.Value = Math.Max(this.brightnessTrackBar.Minimum, Math.Min(this.brightnessTrackBar.Maximum, this.camera.GetCurrentValue()));
+			this.UpdateValueLabels();
+			this.isBusy = busy;
+		}
+
+		/// <summary>
+		/// Enables or disables what needs a connected camera. The setting and zoom groups stay
+		/// locked while hideOnStartCheckBox is checked; live view needs the viewfinder capability.
+		/// </summary>
+		private void SetControlsEnabled(bool enable)
+		{
+			this.captureGroupBox.Enabled = enable;
+			this.outputGroupBox.Enabled = enable && !this.hideOnStartCheckBox.Checked;
+			this.emailGroupBox.Enabled = enable && !this.hideOnStartCheckBox.Checked;
+			this.previewPanel.Enabled = enable;
+			this.autoSaveCheckBox.Enabled = enable && this.camera.IsCapturing();
+			this.autoScaleCheckBox.Enabled = enable;
+			this.clearHistoryButton.Enabled = enable;
+			if (enable)
+			{
+				this.OnDisplayModeChanged(this, EventArgs.Empty);
+			}
+		}
+
+		/// <summary>
+		/// Clears what the ended session showed: the progress bar, the capture time, the last
+		/// picture and the histogram built from it. The lists keep their selection, because
+		/// SaveSettings reads formatBox right after.
+		/// </summary>
+		private void ResetCaptureDisplay()
+		{
+			this.captureProgressBar.Value = 0;
+			this.sourceLabel.Text = "";
+			this.frameMutex.WaitOne();
+			this.currentFrame = null;
+			this.ghostReady = false;
+			this.imageLoadFailed = false;
+			this.isMemoryLow = false;
+			this.frameMutex.ReleaseMutex();
+			this.backgroundPanel.Invalidate();
+			this.flashPanel.Invalidate();
+		}
+
+		/// <summary>
+		/// Logs prefix followed by the text of each setting list and the zoom position.
+		/// </summary>
+		private void LogSettings(string prefix)
+		{
+			string text = prefix;
+			foreach (ComboBox box in new ComboBox[] { this.codecComboBox, this.dayComboBox, this.intervalUnitComboBox, this.formatComboBox, this.minuteComboBox, this.minuteUnitComboBox, this.fileNameComboBox, this.monthComboBox, this.filterComboBox, this.formatComboBox2, this.outputComboBox, this.formatBox })
+			{
+				text += box.Text + " ";
+			}
+			this.LogDebug(text + this.brightnessTrackBar.Value.ToString());
+		}
+
+		/// <summary>
+		/// Common body of the setting lists: unless isBusy is set (the window fills or selects the
+		/// lists itself), the selected position goes to the camera through apply, timed with
+		/// MarkStart and LogElapsed, and the camera read-outs are refreshed.
+		/// </summary>
+		private void ApplyListChange(ComboBox box, Predicate<int> apply)
+		{
+			if (!this.isBusy && this.camera != null)
+			{
+				this.MarkStart();
+				apply(box.SelectedIndex);
+				this.LogElapsed(box.Name);
+				this.UpdateCameraInfo();
+			}
+		}
+
+		private void OnFirstListChanged(object sender, EventArgs e)
+		{
+			this.ApplyListChange(this.codecComboBox, index => this.camera.TryGetIsoAt(index));
+		}
+
+		private void OnSecondListChanged(object sender, EventArgs e)
+		{
+			this.ApplyListChange(this.dayComboBox, index => this.camera.TryGetAvAt(index));
+		}
+
+		private void OnThirdListChanged(object sender, EventArgs e)
+		{
+			this.ApplyListChange(this.intervalUnitComboBox, index => this.camera.TryGetMeteringAt(index));
+		}
+
+		private void OnFourthListChanged(object sender, EventArgs e)
+		{
+			this.ApplyListChange(this.formatComboBox, index => this.camera.TryGetDriveAt(index));
+		}
+
+		private void OnSeventhListChanged(object sender, EventArgs e)
+		{
+			this.ApplyListChange(this.fileNameComboBox, index => this.camera.TryGetImageQualityAt(index));
+		}
+
+		private void OnEighthListChanged(object sender, EventArgs e)
+		{
+			this.ApplyListChange(this.minuteComboBox, index => this.camera.TryGetAfModeAt(index));
+		}
+
+		private void OnNinthListChanged(object sender, EventArgs e)
+		{
+			this.ApplyListChange(this.minuteUnitComboBox, index => this.camera.TryGetMeterModeAt(index));
+		}
+
+		private void OnTenthListChanged(object sender, EventArgs e)
+		{
+			this.ApplyListChange(this.monthComboBox, index => this.camera.TryGetWbAt(index));
+		}
+
+		private void OnEleventhListChanged(object sender, EventArgs e)
+		{
+			this.ApplyListChange(this.filterComboBox, index => this.camera.TryGetPictureStyleAt(index));
+		}
+
+		private void OnTwelfthListChanged(object sender, EventArgs e)
+		{
+			this.ApplyListChange(this.formatComboBox2, index => this.camera.TryGetAeModeAt(index));
+		}
+
+		private void OnThirteenthListChanged(object sender, EventArgs e)
+		{
+			this.ApplyListChange(this.outputComboBox, index => this.camera.TryGetCompensationAt(index));
+		}
+
+		/// <summary>
+		/// The format list. As RunCaptureSession does for the saved format, the restricted (licensed)
+		/// mode refuses a format the camera flags with IsHistogramAlert; the list then goes back to
+		/// the camera's format.
+		/// </summary>
+		private void OnDeviceListChanged(object sender, EventArgs e)
+		{
+			this.ApplyListChange(this.formatBox, delegate(int index)
+			{
+				if (!this.isLicensed || !this.camera.IsHistogramAlert(index))
+				{
+					return this.camera.TryGetHistogramAt(index);
+				}
+				this.isBusy = true;
+				this.formatBox.SelectedIndex = this.camera.GetHistogramPosition();
+				this.isBusy = false;
+				return false;
+			});
+		}
+
+		/// <summary>
+		/// The option check box (restored on connect from isInitialized) switches the camera's AF
+		/// lock.
+		/// </summary>
+		private void OnOptionCheckChanged(object sender, EventArgs e)
+		{
+			if (!this.isBusy && this.camera != null)
+			{
+				this.MarkStart();
+				this.camera.SetEvfEnabled(this.autoRestartCheck.Checked);
+				this.LogElapsed(this.autoRestartCheck.Name);
+			}
+		}
+
+		/// <summary>
+		/// The zoom slider: only a mouse release sends the position to the camera (the keyboard is
+		/// kept off the slider by OnKeyPreview).
+		/// </summary>
+		private void OnIntervalSliderMouseUp(object sender, MouseEventArgs e)
+		{
+			if (!this.isBusy && this.camera != null)
+			{
+				this.MarkStart();
+				this.camera.TrySetValue(this.brightnessTrackBar.Value);
+				this.LogElapsed(this.brightnessTrackBar.Name);
+			}
+		}
+
+		/// <summary>
+		/// While the slider moves, the label above it shows the value for its position.
+		/// </summary>
+		private void UpdateSliderLabel(object sender, EventArgs e)
+		{
+			this.gammaLabel.Text = this.FormatZoomValue(this.brightnessTrackBar.Value);
+		}
+
+		/// <summary>
+		/// Rewrites the zoom slider's labels (both ends and the current position) after the lens
+		/// values changed: a converter lens in use multiplies by its factor, and with equivalents
+		/// shown the focal length multiplier is applied too.
+		/// </summary>
+		private void UpdateValueLabels()
+		{
+			this.contrastLabel.Text = this.FormatZoomValue(this.brightnessTrackBar.Minimum);
+			this.brightnessLabel.Text = this.FormatZoomValue(this.brightnessTrackBar.Maximum);
+			this.gammaLabel.Text = this.FormatZoomValue(this.brightnessTrackBar.Value);
+		}
+
+		private string FormatZoomValue(int position)
+		{
+			double value = position;
+			if (this.isFullscreen)
+			{
+				value *= this.contrastValue;
+			}
+			if (this.isLayoutLocked)
+			{
+				value *= this.altZoomFactor;
+			}
+			if (this.autoStart)
+			{
+				value *= this.brightnessValue;
+			}
+			return value.ToString("0.#");
+		}
+
+		/// <summary>
+		/// Selects the list entry named in testButton's caption in codecComboBox, then in the other
+		/// lists the entries equal to the last picture's read-outs, and sends them to the camera.
+		/// </summary>
+		private void RestoreComboSelections(object sender, EventArgs e)
+		{
+			int entry = this.codecComboBox.FindStringExact(StringDecoder.Decode("ᒶᓊᓗᓞᓊᓕ"));
+			if (entry >= 0)
+			{
+				this.codecComboBox.SelectedIndex = entry;
+			}
+			foreach (ComboBox box in new ComboBox[] { this.dayComboBox, this.intervalUnitComboBox, this.formatComboBox, this.minuteComboBox, this.minuteUnitComboBox, this.fileNameComboBox, this.monthComboBox, this.filterComboBox, this.formatComboBox2, this.outputComboBox })
+			{
+				foreach (string text in new string[] { this.exposureText, this.apertureText, this.canonModeText })
+				{
+					entry = box.FindStringExact(text);
+					if (entry >= 0)
+					{
+						box.SelectedIndex = entry;
+					}
+				}
+			}
+			this.UpdateCameraInfo();
+		}
+
+		/// <summary>
+		/// The camera information page refreshes its read-outs whenever it is painted.
+		/// </summary>
+		private void OnPreviewPaint(object sender, PaintEventArgs e)
+		{
+			this.UpdateCameraInfo();
+		}
+
+		/// <summary>
+		/// Live-view option menu: the three radio items choose the camera's viewfinder output 0, 1
+		/// or 2; the check moves only when the camera took it.
+		/// </summary>
+		private void OnModeRadioChanged(object sender, EventArgs e)
+		{
+			if (this.camera == null || this.isBusy)
+			{
+				return;
+			}
+			this.MarkStart();
+			MenuItem[] items = new MenuItem[] { this.zoomResetMenuItem, this.startCaptureMenuItem, this.stopCaptureMenuItem };
+			int index = Array.IndexOf(items, sender);
+			if (this.camera.TryGetViewfinderAt(index))
+			{
+				for (int item = 0; item < items.Length; item++)
+				{
+					items[item].Checked = item == index;
+				}
+			}
+			this.LogElapsed(((MenuItem)sender).Text);
+		}
+
+		/// <summary>
+		/// The camera menu's on/off option: turns the camera's automatic flash to the opposite of
+		/// the check mark, which then shows what the camera reports.
+		/// </summary>
+		private void OnToggleOptionChanged(object sender, EventArgs e)
+		{
+			if (this.camera == null || this.isBusy)
+			{
+				return;
+			}
+			this.MarkStart();
+			this.camera.SetAutoFlash(!this.darkThemeMenuItem.Checked);
+			this.darkThemeMenuItem.Checked = this.camera.IsFlashReady();
+			this.LogElapsed(this.darkThemeMenuItem.Text);
+		}
+
+		/// <summary>
+		/// Histogram source (timed = none, motion = the camera's, manual = the program's own from
+		/// the last picture). The camera computes histograms only while its source is chosen; the
+		/// over-exposure highlight belongs to the program's own histogram.
+		/// </summary>
+		private void OnDisplayModeChanged(object sender, EventArgs e)
+		{
+			if (this.camera != null)
+			{
+				this.camera.SetLiveViewActive(this.motionRadioButton.Checked);
+			}
+			this.loopCheckBox.Enabled = this.manualRadioButton.Checked;
+			this.loopCountNumericUpDown.Enabled = this.loopCheckBox.Enabled && this.loopCheckBox.Checked;
+			this.loopCountLabel.Enabled = this.loopCountNumericUpDown.Enabled;
+			if (this.manualRadioButton.Checked)
+			{
+				this.bitmapDirty = true;
+			}
+			this.flashPanel.Invalidate();
+		}
+
+		/// <summary>
+		/// The over-exposure highlight on or off: its threshold can be set only while it is on.
+		/// </summary>
+		private void OnOverlayEnabledChanged(object sender, EventArgs e)
+		{
+			this.loopCountNumericUpDown.Enabled = this.loopCheckBox.Enabled && this.loopCheckBox.Checked;
+			this.loopCountLabel.Enabled = this.loopCountNumericUpDown.Enabled;
+			this.isAlertActive = false;
+			this.OnOverlayInvalidated(sender, e);
+		}
+
+		/// <summary>
+		/// The highlight or its threshold changed: the histogram and the highlight bitmap are built
+		/// again on the next paint.
+		/// </summary>
+		private void OnOverlayInvalidated(object sender, EventArgs e)
+		{
+			this.bitmapDirty = true;
+			this.flashPanel.Invalidate();
+			this.backgroundPanel.Invalidate();
+		}
+
+		/// <summary>
+		/// Builds the program's own histogram of the last picture: luminance (from the tables of
+		/// BuildLuminanceTables) and red, green and blue, each scaled by its peak for DrawHistogram,
+		/// the mean luminance, and alertBitmap, which paints alertColor over every pixel whose chosen
+		/// channels (flashWhite = luminance, flashRed, flashGreen, flashBlue) reach the threshold.
+		/// </summary>
+		private void U()
+		{
+			for (int level = 0; level < 256; level++)
+			{
+				this.frameSizes[level] = 0;
+				this.frameOffsets[level] = 0;
+				this.frameTimestamps[level] = 0;
+				this.frameHashes[level] = 0;
+			}
+			this.frameMutex.WaitOne();
+			try
+			{
+				this.isMemoryLow = this.currentFrame != null;
+				if (this.currentFrame != null)
+				{
+					int width = this.currentFrame.Width;
+					int height = this.currentFrame.Height;
+					Bitmap bitmap = new Bitmap(width, height, PixelFormat.Format32bppArgb);
+					using (Graphics graphics = Graphics.FromImage(bitmap))
+					{
+						graphics.DrawImage(this.currentFrame, 0, 0, width, height);
+					}
+					BitmapData data = bitmap.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadWrite, PixelFormat.Format32bppArgb);
+					byte[] pixels = new byte[data.Stride * height];
+					System.Runtime.InteropServices.Marshal.Copy(data.Scan0, pixels, 0, pixels.Length);
+					int threshold = (int)this.loopCountNumericUpDown.Value;
+					double total = 0.0;
+					for (int y = 0; y < height; y++)
+					{
+						for (int x = y * data.Stride; x < y * data.Stride + width * 4; x += 4)
+						{
+							int blue = pixels[x];
+							int green = pixels[x + 1];
+							int red = pixels[x + 2];
+							int luma = Math.Min(255, (int)(this.brightnessHistory[red] + this.contrastHistory[green] + this.gammaHistory[blue]));
+							this.frameSizes[luma]++;
+							this.frameOffsets[red]++;
+							this.frameTimestamps[green]++;
+							this.frameHashes[blue]++;
+							total += luma;
+							bool over = (this.flashWhite && luma >= threshold) || (this.flashRed && red >= threshold) || (this.flashGreen && green >= threshold) || (this.flashBlue && blue >= threshold);
+							pixels[x] = over ? this.alertColor.B : (byte)0;
+							pixels[x + 1] = over ? this.alertColor.G : (byte)0;
+							pixels[x + 2] = over ? this.alertColor.R : (byte)0;
+							pixels[x + 3] = over ? (byte)255 : (byte)0;
+						}
+					}
+					System.Runtime.InteropServices.Marshal.Copy(pixels, 0, data.Scan0, pixels.Length);
+					bitmap.UnlockBits(data);
+					if (this.alertBitmap != null)
+					{
+						this.alertBitmap.Dispose();
+					}
+					this.alertBitmap = bitmap;
+					this.averageFrameTime = total / (width * height);
+				}
+			}
+			finally
+			{
+				this.frameMutex.ReleaseMutex();
+			}
+			this.totalDiskSpace = 1;
+			this.totalFrameBytes = 1;
+			for (int level = 0; level < 256; level++)
+			{
+				this.totalDiskSpace = Math.Max(this.totalDiskSpace, this.frameSizes[level]);
+				this.totalFrameBytes = Math.Max(this.totalFrameBytes, Math.Max(this.frameOffsets[level], Math.Max(this.frameTimestamps[level], this.frameHashes[level])));
+			}
+			this.bitmapDirty = false;
 		}
     }
 }

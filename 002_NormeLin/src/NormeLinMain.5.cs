@@ -10,8 +10,11 @@
 #region
 
 using System;
+using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
+using Olvio.Windows.Forms.Docking;
+using Xheo.Licensing;
 
 #endregion
 
@@ -341,7 +344,7 @@ namespace NormeLin
             followLatestRadio.Enabled = true;
             autoStartPending = true;
             cursorLabel.Visible = false;
-            camera.SetEnabled(true);
+            camera.SetLiveViewActive(true);
             graphFlickerPanel.Invalidate();
             if (isDayMode)
             {
@@ -366,7 +369,7 @@ namespace NormeLin
             autoRadio.Enabled = false;
             ascendingRadioButton.Enabled = false;
             followLatestRadio.Enabled = false;
-            camera.SetEnabled(false);
+            camera.SetLiveViewActive(false);
             if (isDayMode)
             {
                 LogEvent(StringDecoder.Decode("ᒼᓝᓘᓙᓎᓍ"));
@@ -398,7 +401,7 @@ namespace NormeLin
             frameScrollBar.Value = 0;
             frameScrollBar.Maximum = 0;
             graphFlickerPanel.Invalidate();
-            SetFrameCaption("");
+            UpdateCountLabel("");
             if (isDayMode)
             {
                 LogEvent(StringDecoder.Decode("ᒬᓕᓎᓊᓛᓎᓍ"));
@@ -543,7 +546,7 @@ namespace NormeLin
             {
                 if (nextButton.Enabled && e.KeyData == nextKey)
                 {
-                    TriggerNext();
+                    BeginCapture();
                     e.Handled = true;
                     return;
                 }
@@ -566,6 +569,314 @@ namespace NormeLin
             // Unlike OnKeyDown, this path marks every key as handled, even ones that matched no
             // shortcut, so no further handler sees them.
             e.Handled = true;
+        }
+
+        /// <summary>
+        /// Same centring as OnDockLayout, for the statistics panel in its page body.
+        /// </summary>
+        private void CenterPanelInParent(object sender, LayoutEventArgs e)
+        {
+            int x = Math.Max(0, (scheduleToolBody.Width - histogramPanel.Width) / 2);
+            int y = Math.Max(0, (scheduleToolBody.Height - histogramPanel.Height) / 2);
+            histogramPanel.SetBounds(x, y, histogramPanel.Width, histogramPanel.Height, BoundsSpecified.Location);
+        }
+
+        /// <summary>
+        /// Fits the last-picture panel into its host like OnPanelLayout does for live view, without
+        /// a header: scaled down to the base ratio, never up, centred; errors leave it as it was.
+        /// </summary>
+        private void OnPanelLayout2(object sender, LayoutEventArgs e)
+        {
+            try
+            {
+                Size size = canvasHost.Size;
+                int width = baseWidth;
+                int height = baseHeight;
+                if (size.Width <= baseWidth || size.Height <= baseHeight)
+                {
+                    double scale = Math.Min((double)size.Width / (double)baseWidth, (double)size.Height / (double)baseHeight);
+                    width = (int)(scale * baseWidth);
+                    height = (int)(scale * baseHeight);
+                }
+                int x = Math.Max(0, (size.Width - width) / 2);
+                int y = Math.Max(0, (size.Height - height) / 2);
+                backgroundPanel.SetBounds(x, y, width, height, BoundsSpecified.All);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        /// <summary>
+        /// The crop frame is drawn against the pixel size of the camera's current image size: the
+        /// stored size of the entry selected in the image-size list, or none without a camera.
+        /// </summary>
+        private void UpdatePreviewSize()
+        {
+            int index = (camera != null && camera.IsConnected()) ? fileNameComboBox.SelectedIndex : -1;
+            if (cameraCropSizes != null && index >= 0 && index < cameraCropSizes.Length)
+            {
+                previewSize = cameraCropSizes[index];
+            }
+            else
+            {
+                previewSize = Size.Empty;
+            }
+        }
+
+        /// <summary>
+        /// Main event log: one time-stamped line in the log page. Safe from any thread.
+        /// </summary>
+        private void LogDebug(string message)
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new ShowMessageDelegate(LogDebug), new object[] { message });
+                return;
+            }
+            logTextBox.AppendText(DateTime.Now.ToString(logTimeFormat) + " " + message + Environment.NewLine);
+        }
+
+        /// <summary>
+        /// Diagnostic trace; its callers write only while their diagnostic flag is set.
+        /// </summary>
+        private void LogMessage(string message)
+        {
+            LogDebug(message);
+        }
+
+        /// <summary>
+        /// Log lines carry only the time, so this one also gives the date.
+        /// </summary>
+        private void LogTimestamped(string message)
+        {
+            LogDebug(message + " " + DateTime.Now.ToShortDateString());
+        }
+
+        private void MarkStart()
+        {
+            markStartTime = DateTime.Now;
+        }
+
+        /// <summary>
+        /// Logs how long the step since MarkStart took, while the diagnostic log is on.
+        /// </summary>
+        private void LogElapsed(string label)
+        {
+            if (debugLogEnabled)
+            {
+                LogMessage(String.Format("{0}: {1} ms", label, (int)(DateTime.Now - markStartTime).TotalMilliseconds));
+            }
+        }
+
+        /// <summary>
+        /// Appends the log lines not yet written to the log file, so the log is on disk before a
+        /// mail or a modal box. A failure to write is ignored and retried on the next call.
+        /// </summary>
+        private void SaveLogToCurrentFile()
+        {
+            if (InvokeRequired)
+            {
+                Invoke(new MethodInvoker(SaveLogToCurrentFile));
+                return;
+            }
+            try
+            {
+                string text = logTextBox.Text;
+                if (savedLogLength > text.Length)
+                {
+                    savedLogLength = 0;
+                }
+                System.IO.File.AppendAllText(currentFilePath, text.Substring(savedLogLength));
+                savedLogLength = text.Length;
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        /// <summary>
+        /// The six page items carry the page caption after a common prefix.
+        /// </summary>
+        private DockPanelToolWindowPage PageOfMenuItem(MenuItem item)
+        {
+            foreach (DictionaryEntry entry in pagesByText)
+            {
+                if (item.Text.EndsWith((string)entry.Key, StringComparison.Ordinal))
+                {
+                    return (DockPanelToolWindowPage)entry.Value;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Window menu popup: each page item is checked while its page is shown.
+        /// </summary>
+        private void UpdatePageCheckStates(object sender, EventArgs e)
+        {
+            foreach (MenuItem item in new MenuItem[] { viewFullMenuItem, viewCompactMenuItem, recentMenuItem, clearRecentMenuItem, openFolderMenuItem, frenchMenuItem })
+            {
+                DockPanelToolWindowPage page = PageOfMenuItem(item);
+                item.Checked = page != null && page.Visible;
+            }
+        }
+
+        private void TogglePageVisibility(object sender, EventArgs e)
+        {
+            DockPanelToolWindowPage page = PageOfMenuItem((MenuItem)sender);
+            if (page != null)
+            {
+                page.Visible = !page.Visible;
+                ((MenuItem)sender).Checked = page.Visible;
+            }
+        }
+
+        private void SaveLayoutClicked(object sender, EventArgs e)
+        {
+            try
+            {
+                dockModel.SaveLayout(defaultLayoutPath);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, ex.Message, productName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void RestoreLayoutClicked(object sender, EventArgs e)
+        {
+            LoadLayoutFile(defaultLayoutPath);
+        }
+
+        /// <summary>
+        /// Back to the designer's layout, copied at Load before the saved one was applied.
+        /// </summary>
+        private void RestoreDefaultLayoutClicked(object sender, EventArgs e)
+        {
+            LoadLayoutFile(defaultLayoutCopy);
+        }
+
+        /// <summary>
+        /// A missing or broken layout file leaves the layout as it is and says why.
+        /// </summary>
+        private void LoadLayoutFile(string path)
+        {
+            try
+            {
+                dockModel.LoadLayout(path);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, ex.Message, productName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            UpdatePageCheckStates(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Help menu popup: its items are always available, so nothing changes.
+        /// </summary>
+        private void OnPlaceholderClicked(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Opens the help file beside the program with its viewer; a missing file or viewer ends in
+        /// an error box.
+        /// </summary>
+        private void ShowHelpClicked(object sender, EventArgs e)
+        {
+            string helpFile = System.IO.Path.ChangeExtension(Application.ExecutablePath, ".chm");
+            try
+            {
+                System.Diagnostics.Process.Start(helpFile);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, ex.Message + Environment.NewLine + helpFile, productName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// Opens the web address the watermark shows in the default browser; without one the error
+        /// box gives the address to open by hand.
+        /// </summary>
+        private void OpenUrlClicked(object sender, EventArgs e)
+        {
+            InitWatermark();
+            string url = StringDecoder.Decode("ᓑᓝᓝᓙᒣᒘᒘ") + machineId;
+            try
+            {
+                System.Diagnostics.Process.Start(url);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, ex.Message + Environment.NewLine + url, productName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void OnAboutMenuClick(object sender, EventArgs e)
+        {
+            using (GBAboutBox.AboutBox box = new GBAboutBox.AboutBox())
+            {
+                box.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// Diagnostics menu popup: the trace item shows its state, activation is offered while the
+        /// licence is a trial, and the recovery test needs a camera.
+        /// </summary>
+        private void OnSpareEventOne(object sender, EventArgs e)
+        {
+            lockLayoutMenuItem.Checked = debugLogEnabled;
+            saveLayoutMenuItem.Enabled = isTrial;
+            lastMenuItem.Enabled = camera != null;
+        }
+
+        /// <summary>
+        /// Computes the sleep window from the current settings and logs it.
+        /// </summary>
+        private void OnSpareEventTwo(object sender, EventArgs e)
+        {
+            SetSettingsInternally();
+            LogDebug(String.Format("{0}: {1} - {2}", largeIconsMenuItem.Text, sleepStartTime, sleepEndTime));
+        }
+
+        /// <summary>
+        /// Switches the diagnostic log (the step timings) on or off.
+        /// </summary>
+        private void OnSpareEventThree(object sender, EventArgs e)
+        {
+            debugLogEnabled = !debugLogEnabled;
+            LogDebug(lockLayoutMenuItem.Text + ": " + debugLogEnabled.ToString());
+        }
+
+        /// <summary>
+        /// Licence activation; a licence it gets is validated as at start.
+        /// </summary>
+        private void OnSpareEventFour(object sender, EventArgs e)
+        {
+            if (activationForm == null)
+            {
+                activationForm = new ActivationForm();
+            }
+            if (activationForm.ShowDialog(this) == DialogResult.OK)
+            {
+                licenseHandle.Dispose();
+                ValidateLicense();
+            }
+        }
+
+        /// <summary>
+        /// Runs the error recovery (reconnect without a dialog) as a camera error would.
+        /// </summary>
+        private void OnSpareEventFive(object sender, EventArgs e)
+        {
+            if (camera != null)
+            {
+                RunDeferredCapture(lastMenuItem.Text);
+            }
         }
     }
 }

@@ -11,6 +11,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.IO;
 using System.Media;
 using System.Reflection;
 using System.Threading;
@@ -324,12 +325,12 @@ namespace NormeLin
         private CameraController camera;
         private bool allowMultiProcess;
         private bool isBusy;
-        private CameraController.CameraState frameCallback;
-        private CameraController.FrameSource histogramState;
-        private CameraController.FrameBuffer errorCallback;
-        private CameraController.ExposureControl graphState;
-        private CameraController.ColorControl completeCallback;
-        private CameraController.MotionDetector cancelCallback;
+        private CameraController.StatusHandler frameCallback;
+        private CameraController.ObjectEventHandler histogramState;
+        private CameraController.ImageReadyHandler errorCallback;
+        private CameraController.ProgressHandler graphState;
+        private CameraController.DownloadProgressHandler completeCallback;
+        private CameraController.ErrorHandler cancelCallback;
         private int previewWidth;
         private int previewHeight;
         private int histogramWidth;
@@ -488,6 +489,151 @@ namespace NormeLin
         private bool hotKeyLabelsVisible;
         private System.Windows.Forms.Keys prevKey;
         private System.Windows.Forms.Keys nextKey;
+        private string defaultLayoutCopy;
+        private DateTime markStartTime;
+        private int savedLogLength;
+        private Rectangle restoredBounds;
+
+        /// <summary>
+        /// Validates the licence first, so a LicenseException escapes to Main before any window
+        /// exists. Then it builds the controls, joins the drawing panels, the shared state and the
+        /// camera callbacks, and reads the settings of the last run from defaultSettingsPath.
+        /// </summary>
+        public NormeLinMain()
+        {
+            ValidateLicense();
+            InitializeComponent();
+            // Without an AssemblyProduct attribute the designer's caption stands for the product.
+            productAttribute = (AssemblyProductAttribute)Attribute.GetCustomAttribute(Assembly.GetExecutingAssembly(), typeof(AssemblyProductAttribute));
+            if (productAttribute == null)
+            {
+                productAttribute = new AssemblyProductAttribute(Text);
+            }
+            productName = productAttribute.Product;
+
+            // The designer creates these four panels as FlickerFreePanel; the drawing code reaches
+            // them under these names.
+            framePanel = (NormeLinMain.FlickerFreePanel)graphPanel;
+            flashPanel = (NormeLinMain.FlickerFreePanel)footerPanel;
+            backgroundPanel = (NormeLinMain.FlickerFreePanel)controlsPanel;
+            graphFlickerPanel = (NormeLinMain.FlickerFreePanel)legendPanel;
+
+            frameMutex = new Mutex();
+            historyMutex = new Mutex();
+            brightnessHistory = new double[256];
+            contrastHistory = new double[256];
+            gammaHistory = new double[256];
+            motionPoints = new Point[258];
+            frameSizes = new ulong[256];
+            frameOffsets = new ulong[256];
+            frameTimestamps = new ulong[256];
+            frameHashes = new ulong[256];
+            historyItems = new ArrayList();
+            pagesByText = new Hashtable();
+            foreach (DockPanelToolWindowPage page in new DockPanelToolWindowPage[] { historyTabPage, infoTabPage, scheduleTabPage, advancedTabPage, logPage, logWindowPage })
+            {
+                pagesByText[page.Text] = page;
+            }
+            InitHistogramPoints(flashPanel.Width, flashPanel.Height);
+
+            // Handed to OpenCamera in this order; the camera posts them to this form's thread.
+            frameCallback = new CameraController.StatusHandler(ReportStatusMessage);
+            histogramState = new CameraController.ObjectEventHandler(ReportFailure);
+            errorCallback = new CameraController.ImageReadyHandler(RefreshPreviews);
+            graphState = new CameraController.ProgressHandler(SetProgress);
+            completeCallback = new CameraController.DownloadProgressHandler(SetProgressCopy);
+            cancelCallback = new CameraController.ErrorHandler(OnCameraError);
+
+            // Strings that are compared, measured or formatted before anything else assigns them.
+            // The watermark's middle part is the one character InitWatermark puts between its two
+            // pieces (the same character joins them in the time-lapse messages).
+            machineId = StringDecoder.Decode("ᒖ");
+            instanceName = "";
+            capturedFilePath = "";
+            exposureText = "";
+            apertureText = "";
+            canonModeText = "";
+            logTimeFormat = "HH:mm:ss";
+            mailTimeFormat = "yyyy-MM-dd HH:mm:ss";
+            currentFilePath = Path.ChangeExtension(defaultSettingsPath, ".log");
+            currentName = "";
+            currentFolder = "";
+
+            // Values no global setting holds: the mask alpha, the highlight blink period, the
+            // slow-down of the day-mode trace, and the hot keys that are on with their captions.
+            borderWidth = 128;
+            alertThreshold = 500;
+            slowdownFactor = 3;
+            hotKeyLabelsVisible = true;
+            isDaytime = true;
+            // Lens factors until a camera's profile gives its own (its loader's defaults).
+            brightnessValue = 1.0;
+            contrastValue = 1.0;
+            altZoomFactor = 1.0;
+
+            captureEngine = new CaptureSession(defaultSettingsPath);
+            LoadGlobalSettings();
+
+            clearButton.Text = String.Format(StringDecoder.Decode("ᒬᓊᓙᓝᓞᓛᓎᒉᒯᓛᓊᓖᓎᒉᒑᓤᒙᓦᒒ"), prevKey);
+            nextButton.Text = String.Format(StringDecoder.Decode("ᒹᓛᓎᓟᓒᓎᓠᒉᒑᓤᒙᓦᒒ"), nextKey);
+            ResetFrames();
+            UpdateValueLabels();
+            SetSettingsInternally();
+            SetWindowTitle("");
+        }
+
+        /// <summary>
+        /// Gets the licence through the provider named in the class attribute. The stand-in gives
+        /// only trial licences, and a trial switches the restrictions on (isLicensed).
+        /// </summary>
+        private void ValidateLicense()
+        {
+            licenseHandle = LicenseManager.Validate(typeof(NormeLinMain), this);
+            extendedLicense = licenseHandle as ExtendedLicense;
+            isTrial = extendedLicense == null || extendedLicense.IsTrial;
+            isLicensed = isTrial;
+        }
+
+        /// <summary>
+        /// Error callback of the camera (the sixth handler given to OpenCamera): the camera is
+        /// reconnected without a dialog and the session goes on.
+        /// </summary>
+        private void OnCameraError(ref int err)
+        {
+            RunDeferredCapture(String.Format("Camera error {0}", err));
+        }
+
+        /// <summary>
+        /// Load: puts the window where it was closed, keeps a copy of the designer's dock layout
+        /// for the reset item, then applies the layout the user saved and, if so set, mails the
+        /// start.
+        /// </summary>
+        private void InitializeLayout(object sender, EventArgs e)
+        {
+            if (!restoredBounds.IsEmpty)
+            {
+                Bounds = restoredBounds;
+            }
+            defaultLayoutCopy = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + Path.GetFileName(defaultLayoutPath));
+            dockModel.SaveLayout(defaultLayoutCopy);
+            if (File.Exists(defaultLayoutPath))
+            {
+                try
+                {
+                    dockModel.LoadLayout(defaultLayoutPath);
+                }
+                catch (Exception ex)
+                {
+                    LogDebug(ex.Message);
+                }
+            }
+            UpdatePageCheckStates(this, EventArgs.Empty);
+            isLoaded = true;
+            if (emailEnabled && emailOnProgramStartup)
+            {
+                SendNotificationMail(false, true, productName, DateTime.Now.ToString(mailTimeFormat), "");
+            }
+        }
 
 		/// <summary>
 		/// Standard dispose pattern: managed resources are released only when disposing is true,
@@ -512,6 +658,14 @@ namespace NormeLin
                 {
                     licenseHandle.Dispose();
                     licenseHandle = null;
+                }
+                // The picture threads sleep until interrupted and are not background threads, so
+                // the process would not end while they run.
+                KillCopyPicThread();
+                KillMarkPicThread();
+                if (defaultLayoutCopy != null)
+                {
+                    File.Delete(defaultLayoutCopy);
                 }
 			}
 			

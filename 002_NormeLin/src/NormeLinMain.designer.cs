@@ -73,7 +73,7 @@ namespace NormeLin
    this.historyTabPage = new DockPanelToolWindowPage();
    this.mainToolBody = new DockPanelToolWindowBody();
    this.contentPanel = new Panel();
-   this.graphPanel = new Panel();
+   this.graphPanel = new NormeLinMain.FlickerFreePanel();
    this.graphTitleLabel = new Label();
    this.graphAxisLabel = new Label();
    this.headerPanel = new Panel();
@@ -89,7 +89,7 @@ namespace NormeLin
    this.motionRadioButton = new RadioButton();
    this.timedRadioButton = new RadioButton();
    this.outputFolderLabel = new Label();
-   this.footerPanel = new Panel();
+   this.footerPanel = new NormeLinMain.FlickerFreePanel();
    this.startTimeLabel = new Label();
    this.scheduleTabPage = new DockPanelToolWindowPage();
    this.scheduleToolBody = new DockPanelToolWindowBody();
@@ -116,14 +116,14 @@ namespace NormeLin
    this.followLatestRadio = new RadioButton();
    this.ascendingRadioButton = new RadioButton();
    this.autoRadio = new RadioButton();
-   this.legendPanel = new Panel();
+   this.legendPanel = new NormeLinMain.FlickerFreePanel();
    this.emptyLabel = new Label();
    this.cursorLabel = new Label();
    this.previewToolWindow = new DockPanelToolWindow();
    this.logPage = new DockPanelToolWindowPage();
    this.logToolBody = new DockPanelToolWindowBody();
    this.canvasHost = new Panel();
-   this.controlsPanel = new Panel();
+   this.controlsPanel = new NormeLinMain.FlickerFreePanel();
    this.logWindowPage = new DockPanelToolWindowPage();
    this.statsToolBody = new DockPanelToolWindowBody();
    this.notesPanel = new Panel();
@@ -257,31 +257,31 @@ namespace NormeLin
             this.exportMenuItem2,
             this.zoomOutMenuItem});
    this.shortcutsMenuItem.Text = global::StringDecoder.Decode("ᒯᓒᓕᓎ");
-   this.shortcutsMenuItem.Popup += new EventHandler(this.OnShortcutsMenuPopup);
+   this.shortcutsMenuItem.Popup += new EventHandler(this.UpdateMenuItemsEnabled);
    // 
    // importMenuItem
    // 
    this.importMenuItem.Index = 0;
    this.importMenuItem.Text = global::StringDecoder.Decode("ᒫᓎᓐᓒᓗᒉᒷᓎᓠᒉᒼᓎᓜᓜᓒᓘᓗ");
-   this.importMenuItem.Click += new System.EventHandler(this.OnImportMenuClick);
+   this.importMenuItem.Click += new System.EventHandler(this.EnableExportFlag);
    // 
    // englishMenuItem
    // 
    this.englishMenuItem.Index = 1;
    this.englishMenuItem.Text = global::StringDecoder.Decode("ᒻᓎᓜᓞᓖᓎᒉᒹᓛᓎᓟᓒᓘᓞᓜᒉᒼᓎᓜᓜᓒᓘᓗ");
-   this.englishMenuItem.Click += new System.EventHandler(this.OnEnglishMenuClick);
+   this.englishMenuItem.Click += new System.EventHandler(this.OnResetSessionClicked);
    // 
    // exportMenuItem2
    // 
    this.exportMenuItem2.Index = 2;
    this.exportMenuItem2.Text = global::StringDecoder.Decode("ᒹᓛᓎᓏᓎᓛᓎᓗᓌᓎᓜ");
-   this.exportMenuItem2.Click += new System.EventHandler(this.OnExportMenu2Click);
+   this.exportMenuItem2.Click += new System.EventHandler(this.OnPreferencesClicked);
    // 
    // zoomOutMenuItem
    // 
    this.zoomOutMenuItem.Index = 3;
    this.zoomOutMenuItem.Text = global::StringDecoder.Decode("ᒮᓡᓒᓝ");
-   this.zoomOutMenuItem.Click += new System.EventHandler(this.OnZoomOutMenuClick);
+   this.zoomOutMenuItem.Click += new System.EventHandler(this.OnExitClicked);
    // 
    // checkUpdateMenuItem
    // 
@@ -295,7 +295,7 @@ namespace NormeLin
             this.showToolbarMenuItem,
             this.resetLayoutMenuItem});
    this.checkUpdateMenuItem.Text = global::StringDecoder.Decode("ᒲᓖᓊᓐᓎᓜ");
-   this.checkUpdateMenuItem.Popup += new System.EventHandler(this.OnCheckUpdateMenuPopup);
+   this.checkUpdateMenuItem.Popup += new System.EventHandler(this.OnOptionsMenuPopup);
    // 
    // languageMenuItem
    // 
@@ -311,19 +311,19 @@ namespace NormeLin
    this.themeMenuItem.Checked = true;
    this.themeMenuItem.Index = 0;
    this.themeMenuItem.Text = global::StringDecoder.Decode("ᒹᒬ");
-   this.themeMenuItem.Click += new System.EventHandler(this.OnLanguageOptionClick);
+   this.themeMenuItem.Click += new System.EventHandler(this.OnCaptureModeClicked);
    // 
    // updateMenuItem
    // 
    this.updateMenuItem.Index = 1;
    this.updateMenuItem.Text = global::StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ");
-   this.updateMenuItem.Click += new System.EventHandler(this.OnLanguageOptionClick);
+   this.updateMenuItem.Click += new System.EventHandler(this.OnCaptureModeClicked);
    // 
    // logMenuItem
    // 
    this.logMenuItem.Index = 2;
    this.logMenuItem.Text = global::StringDecoder.Decode("ᒫᓘᓝᓑ");
-   this.logMenuItem.Click += new System.EventHandler(this.OnLanguageOptionClick);
+   this.logMenuItem.Click += new System.EventHandler(this.OnCaptureModeClicked);
    // 
    // preferencesMenuItem
    // 
@@ -334,13 +334,13 @@ namespace NormeLin
    // 
    this.historyMenuItem.Index = 2;
    this.historyMenuItem.Text = global::StringDecoder.Decode("ᒵᓒᓟᓎᒉᒶᓘᓟᓒᓎᒉᒹᓛᓎᓟᓒᓎᓠ");
-   this.historyMenuItem.Click += new System.EventHandler(this.OnHistoryMenuClick);
+   this.historyMenuItem.Click += new System.EventHandler(this.OnLiveModeClicked);
    // 
    // websiteMenuItem
    // 
    this.websiteMenuItem.Index = 3;
    this.websiteMenuItem.Text = global::StringDecoder.Decode("ᒼᓑᓘᓠᒉᒰᓞᓒᓍᓎᓜ");
-   this.websiteMenuItem.Click += new System.EventHandler(this.OnWebsiteMenuClick);
+   this.websiteMenuItem.Click += new System.EventHandler(this.OnGraphToggleClicked);
    // 
    // showStatusBarMenuItem
    // 
@@ -351,13 +351,13 @@ namespace NormeLin
    // 
    this.showToolbarMenuItem.Index = 5;
    this.showToolbarMenuItem.Text = global::StringDecoder.Decode("ᒮᓗᓊᓋᓕᓎᒉᒼᓕᓎᓎᓙᒉᒬᓢᓌᓕᓎ");
-   this.showToolbarMenuItem.Click += new System.EventHandler(this.OnShowToolbarMenuClick);
+   this.showToolbarMenuItem.Click += new System.EventHandler(this.OnToggleHistoryClicked);
    // 
    // resetLayoutMenuItem
    // 
    this.resetLayoutMenuItem.Index = 6;
    this.resetLayoutMenuItem.Text = global::StringDecoder.Decode("ᒼᓎᓗᓍᒉᒮᓖᓊᓒᓕᒉᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗᓜ");
-   this.resetLayoutMenuItem.Click += new System.EventHandler(this.OnResetLayoutMenuClick);
+   this.resetLayoutMenuItem.Click += new System.EventHandler(this.OnEmailToggleClicked);
    // 
    // fileMenuItem
    // 
@@ -372,25 +372,25 @@ namespace NormeLin
             this.resumeCaptureMenuItem,
             this.darkThemeMenuItem});
    this.fileMenuItem.Text = global::StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ");
-   this.fileMenuItem.Popup += new System.EventHandler(this.OnFileMenuPopup);
+   this.fileMenuItem.Popup += new System.EventHandler(this.OnCameraMenuPopup);
    // 
    // captureMenuItem
    // 
    this.captureMenuItem.Index = 0;
    this.captureMenuItem.Text = global::StringDecoder.Decode("ᒬᓘᓗᓗᓎᓌᓝ");
-   this.captureMenuItem.Click += new System.EventHandler(this.OnCaptureMenuClick);
+   this.captureMenuItem.Click += new System.EventHandler(this.OnConnectCameraClicked);
    // 
    // exportMenuItem
    // 
    this.exportMenuItem.Index = 1;
    this.exportMenuItem.Text = global::StringDecoder.Decode("ᒭᓒᓜᓌᓘᓗᓗᓎᓌᓝ");
-   this.exportMenuItem.Click += new System.EventHandler(this.OnExportMenuClick);
+   this.exportMenuItem.Click += new System.EventHandler(this.OnDisconnectCameraClicked);
    // 
    // germanMenuItem
    // 
    this.germanMenuItem.Index = 2;
    this.germanMenuItem.Text = global::StringDecoder.Decode("ᒻᓎᓜᓎᓝᒉᒬᓊᓗᓘᓗᒉᒭᓛᓒᓟᓎᓛᓜ");
-   this.germanMenuItem.Click += new System.EventHandler(this.OnGermanMenuClick);
+   this.germanMenuItem.Click += new System.EventHandler(this.OnCheckConnectionClicked);
    // 
    // helpMenuItem
    // 
@@ -401,7 +401,7 @@ namespace NormeLin
    // 
    this.pauseCaptureMenuItem.Index = 4;
    this.pauseCaptureMenuItem.Text = global::StringDecoder.Decode("ᒵᓒᓟᓎᒉᒿᓒᓎᓠᓏᓒᓗᓍᓎᓛ");
-   this.pauseCaptureMenuItem.Click += new System.EventHandler(this.OnPauseCaptureMenuClick);
+   this.pauseCaptureMenuItem.Click += new System.EventHandler(this.OnSyncClicked);
    // 
    // zoomInMenuItem
    // 
@@ -438,7 +438,7 @@ namespace NormeLin
    // 
    this.resumeCaptureMenuItem.Index = 6;
    this.resumeCaptureMenuItem.Text = global::StringDecoder.Decode("ᒿᓒᓎᓠᓏᓒᓗᓍᓎᓛᒉᒪᒮᒘᒪᒯ");
-   this.resumeCaptureMenuItem.Click += new System.EventHandler(this.OnStopClicked2);
+   this.resumeCaptureMenuItem.Click += new System.EventHandler(this.OnStopClicked);
    // 
    // darkThemeMenuItem
    // 
@@ -768,7 +768,7 @@ namespace NormeLin
    this.outputToolBody.BackColor = System.Drawing.Color.White;
    this.outputToolBody.Controls.Add(this.previewPanel);
    this.outputToolBody.Name = global::StringDecoder.Decode("ᓝᓘᓘᓕᓀᓒᓗᓍᓘᓠᒫᓘᓍᓢᒱᓒᓜᓝᓘᓐᓛᓊᓖ");
-   this.outputToolBody.Layout += new System.Windows.Forms.LayoutEventHandler(this.OnOutputBodyLayout);
+   this.outputToolBody.Layout += new System.Windows.Forms.LayoutEventHandler(this.CenterPreviewPanel);
    // 
    // previewPanel
    // 
@@ -889,7 +889,7 @@ namespace NormeLin
    this.footerPanel.Name = global::StringDecoder.Decode("ᓙᓊᓗᓎᓕᒱᓒᓜᓝᓘᓐᓛᓊᓖ");
    this.footerPanel.Size = new System.Drawing.Size(160, 120);
    this.footerPanel.TabIndex = 9;
-   this.footerPanel.Paint += new System.Windows.Forms.PaintEventHandler(this.OnFooterPaint);
+   this.footerPanel.Paint += new System.Windows.Forms.PaintEventHandler(this.OnHistogramPaint);
    // 
    // startTimeLabel
    // 
@@ -1436,7 +1436,7 @@ namespace NormeLin
    this.nextButton.Size = new System.Drawing.Size(80, 23);
    this.nextButton.TabIndex = 2;
    this.nextButton.Text = global::StringDecoder.Decode("ᒹᓛᓎᓟᓒᓎᓠ");
-   this.nextButton.Click += new System.EventHandler(this.OnNextButtonClick);
+   this.nextButton.Click += new System.EventHandler(this.OnBeginCaptureClicked);
    this.nextButton.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
    // 
    // clearButton
@@ -1447,7 +1447,7 @@ namespace NormeLin
    this.clearButton.Size = new System.Drawing.Size(120, 23);
    this.clearButton.TabIndex = 1;
    this.clearButton.Text = global::StringDecoder.Decode("ᒬᓊᓙᓝᓞᓛᓎᒉᒯᓛᓊᓖᓎ");
-   this.clearButton.Click += new System.EventHandler(this.OnClearButtonClick);
+   this.clearButton.Click += new System.EventHandler(this.OnStartCaptureClicked);
    this.clearButton.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
    // 
    // startTimePicker
@@ -1524,7 +1524,7 @@ namespace NormeLin
    this.browseButton.Size = new System.Drawing.Size(96, 23);
    this.browseButton.TabIndex = 0;
    this.browseButton.Text = global::StringDecoder.Decode("ᒼᓝᓊᓛᓝᒉᒽᓒᓖᓎᓕᓊᓙᓜᓎ");
-   this.browseButton.Click += new System.EventHandler(this.OnBrowseButtonClick);
+   this.browseButton.Click += new System.EventHandler(this.OnToggleCaptureClicked);
    this.browseButton.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
    // 
    // intervalBox

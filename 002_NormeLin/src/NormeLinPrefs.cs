@@ -16,6 +16,8 @@ namespace NormeLin {
     using System.Windows.Forms;
     using System.IO;
     using System.Web.Mail;
+    using System.Collections;
+    using GBLocation;
     
     /// <summary>
     /// Dialog for specifying time lapse preferences.
@@ -181,6 +183,27 @@ namespace NormeLin {
         /// suspendSleepSummary, so either refresh can be held back on its own.
         /// </summary>
         private bool suspendLocationSummary;
+
+        public NormeLinPrefs() {
+            InitializeComponent();
+            // The designer texts of the three summary labels are their patterns, kept before
+            // the summaries overwrite them.
+            this.sunriseSunsetFormat = this.labelSunriseSunset.Text;
+            this.sleepStartFormat = this.labelSleepStart.Text;
+            this.sleepEndFormat = this.labelSleepEnd.Text;
+            // Standard crop sizes, one combo entry each; the last slot stays free for a custom size.
+            this.sizes = new Size[] { new Size(640, 480), new Size(720, 480), new Size(720, 576), new Size(1280, 720), new Size(1920, 1080), Size.Empty };
+            for(int ndx = 0; ndx < this.sizes.Length - 1; ndx++)
+                this.comboCrop.Items.Add(this.GetSize(this.sizes[ndx]));
+            // Hot key entry i stands for key code 112 + i, the function keys F1 to F12.
+            for(int key = 112; key <= 123; key++) {
+                this.comboReleaseKey.Items.Add(((Keys)key).ToString());
+                this.comboPreviewKey.Items.Add(((Keys)key).ToString());
+            }
+            this.comboTimeZone.Items.AddRange(Place.GetTimeZones());
+            // UpdateSample needs a selected prefix, and the folder is set before the prefix.
+            this.comboPrefix.SelectedIndex = 0;
+        }
 
         /// <summary>
         /// Releases the components container when it is non-null, then lets the base form dispose
@@ -2604,6 +2627,34 @@ namespace NormeLin {
                 this.labelSleepEnd.Text = "";
             }
         }
+        /// <summary>
+        /// The next sleep start: the chosen time of day, or sunset at the place in the location
+        /// fields plus the offset in minutes. GetSleepEndTime does the same with sunrise.
+        /// </summary>
+        private DateTime GetSleepStartTime() {
+            return SleepSchedule.Next(DateTime.Now, this.sleepStartAbsolute, this.sleepStartTimeOfDay, this.sleepStartOffset,
+                this.sleepStartAbsolute ? null : this.GetFieldPlace(), true);
+        }
+        private DateTime GetSleepEndTime() {
+            return SleepSchedule.Next(DateTime.Now, this.sleepEndAbsolute, this.sleepEndTimeOfDay, this.sleepEndOffset,
+                this.sleepEndAbsolute ? null : this.GetFieldPlace(), false);
+        }
+        /// <summary>
+        /// Today's sunrise and sunset at the place in the location fields fill the two slots of
+        /// sunriseSunsetFormat. A time zone that does not parse, or a day without sunrise or
+        /// sunset, blanks the label.
+        /// </summary>
+        private void UpdateLocationSummary() {
+            try {
+                Place place = this.GetFieldPlace();
+                this.labelSunriseSunset.Text = String.Format(sunriseSunsetFormat, place.Sunrise(DateTime.Today).ToShortTimeString(), place.Sunset(DateTime.Today).ToShortTimeString());
+            } catch(Exception) {
+                this.labelSunriseSunset.Text = "";
+            }
+        }
+        private Place GetFieldPlace() {
+            return new Place(this.textPlaceName.Text, (double)this.numLatitude.Value, (double)this.numLongitude.Value, Place.ParseTimeZone(this.comboTimeZone.Text));
+        }
         private void radioSleepStartAbsolute_CheckedChanged(object sender, System.EventArgs e) {
             // Every sleep and location handler runs this same pair of refreshes. Each refresh is
             // skipped while its suspend flag is set, so loading several values at once avoids a
@@ -2647,6 +2698,96 @@ namespace NormeLin {
             // Each match is replaced by a longer fixed string, so the result grows by the same
             // amount per match. A string with no match comes back unchanged.
             return s.Replace(StringDecoder.Decode("ᒘ"), StringDecoder.Decode("ᒉᒉᒉᒉᒉᒉᒉᒉᒉᒉᒉᒉᒉᒉᒉᒉᒉᒉᒉᒉᒉᒉᒉᒉᒉᒉᒉᒉᒉᒉᒉᒉᒉᒉᒉᒉᒉᒉᒉᒉᒉᒉᒉᒉᒘ"));
+        }
+        /// <summary>
+        /// Shows the places, each padded so the list shows only its name and sorts by it.
+        /// </summary>
+        public void InitList(ArrayList list) {
+            this.listBoxLocations.Items.Clear();
+            foreach(object item in list)
+                this.listBoxLocations.Items.Add(this.PadSlashes(item.ToString()));
+        }
+        /// <summary>
+        /// The places in list order, so SelectedLocation indexes the same place in the result.
+        /// </summary>
+        public ArrayList GetList() {
+            ArrayList list = new ArrayList();
+            for(int ndx = 0; ndx < this.listBoxLocations.Items.Count; ndx++)
+                list.Add(this.GetListPlace(ndx));
+            return list;
+        }
+        private Place GetListPlace(int ndx) {
+            return Place.Parse(this.listBoxLocations.Items[ndx].ToString().Replace(this.PadSlashes(Place.Separator), Place.Separator));
+        }
+        private void listBoxLocations_SelectedIndexChanged(object sender, System.EventArgs e) {
+            if(this.listBoxLocations.SelectedIndex < 0)
+                return;
+            Place place = this.GetListPlace(this.listBoxLocations.SelectedIndex);
+            // The four fields are loaded with the summaries held back, then refreshed once.
+            suspendSleepSummary = true;
+            suspendLocationSummary = true;
+            this.textPlaceName.Text = place.Name;
+            this.numLatitude.Value = (decimal)place.Latitude;
+            this.numLongitude.Value = (decimal)place.Longitude;
+            this.comboTimeZone.Text = Place.TimeZoneText(place.TimeZone);
+            suspendSleepSummary = false;
+            suspendLocationSummary = false;
+            UpdateSleepSummary();
+            UpdateLocationSummary();
+        }
+        /// <summary>
+        /// Clears the selection and the place fields for a place to be added with Save New.
+        /// </summary>
+        private void buttonNewLocation_Click(object sender, System.EventArgs e) {
+            this.listBoxLocations.SelectedIndex = -1;
+            suspendSleepSummary = true;
+            suspendLocationSummary = true;
+            this.textPlaceName.Text = "";
+            this.numLatitude.Value = 0;
+            this.numLongitude.Value = 0;
+            suspendSleepSummary = false;
+            suspendLocationSummary = false;
+            UpdateSleepSummary();
+            UpdateLocationSummary();
+            this.textPlaceName.Focus();
+        }
+        /// <summary>
+        /// Replaces the selected place with the fields; with nothing selected it adds them.
+        /// </summary>
+        private void buttonSaveLocation_Click(object sender, System.EventArgs e) {
+            int ndx = this.listBoxLocations.SelectedIndex;
+            if(this.textPlaceName.Text.Length == 0)
+                return;
+            if(ndx >= 0)
+                this.listBoxLocations.Items.RemoveAt(ndx);
+            this.buttonSaveNewLocation_Click(sender, e);
+        }
+        /// <summary>
+        /// Adds the fields as a new place and selects it. A place needs a name; a time zone that
+        /// does not parse puts the focus on the time zone instead.
+        /// </summary>
+        private void buttonSaveNewLocation_Click(object sender, System.EventArgs e) {
+            if(this.textPlaceName.Text.Length == 0)
+                return;
+            Place place;
+            try {
+                place = this.GetFieldPlace();
+            } catch(FormatException) {
+                this.comboTimeZone.Focus();
+                return;
+            }
+            // The list is sorted, so Add returns the place's sorted position.
+            this.listBoxLocations.SelectedIndex = this.listBoxLocations.Items.Add(this.PadSlashes(place.ToString()));
+        }
+        /// <summary>
+        /// Removes the selected place and selects the one that takes its position, if any.
+        /// </summary>
+        private void buttonRemoveLocation_Click(object sender, System.EventArgs e) {
+            int ndx = this.listBoxLocations.SelectedIndex;
+            if(ndx < 0)
+                return;
+            this.listBoxLocations.Items.RemoveAt(ndx);
+            this.listBoxLocations.SelectedIndex = Math.Min(ndx, this.listBoxLocations.Items.Count - 1);
         }
         public int SelectedLocation {
             get {
@@ -2750,7 +2891,7 @@ namespace NormeLin {
                     // The timestamp uses the invariant culture, so its form does not depend on
                     // regional settings.
                     msg.Body = System.DateTime.Now.ToString(
-                        StringDecoder.Decode("ᒯ"), System.Globalization.DateTimeFormatInfo.InvariantInfo) +
+                        System.Globalization.DateTimeFormatInfo.InvariantInfo) +
                         StringDecoder.Decode("ᒉᒻᓞᓗᓗᓒᓗᓐᒉᓘᓗᒉ") + System.Environment.MachineName + 
                         System.Environment.NewLine + StringDecoder.Decode("ᒽᓎᓜᓝᒉᓌᓘᓖᓙᓕᓎᓝᓎᓍᒉᓜᓞᓌᓌᓎᓜᓜᓏᓞᓕᓕᓢᒊ");
     
