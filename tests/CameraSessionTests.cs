@@ -169,7 +169,7 @@ public class CameraSessionTests
     }
 
     [Fact]
-    public void ZoomSliderOptionBoxAndLiveViewOptionMenuSetTheCamera()
+    public void ZoomSliderOptionBoxAndCameraMenuOptionsSetTheCamera()
     {
         using (ProgramFixture p = new ProgramFixture(1))
         {
@@ -186,6 +186,12 @@ public class CameraSessionTests
             Assert.Equal(1, (int)camera.GetViewfinderState());
             Assert.True(p.Get<MenuItem>("startCaptureMenuItem").Checked);
             Assert.False(p.Get<MenuItem>("zoomResetMenuItem").Checked);
+            p.Popup("fileMenuItem");
+            bool flash = camera.IsFlashReady();
+            Assert.True(p.Get<MenuItem>("darkThemeMenuItem").Enabled);
+            p.Click("darkThemeMenuItem");
+            Assert.Equal(!flash, camera.IsFlashReady());
+            Assert.Equal(!flash, p.Get<MenuItem>("darkThemeMenuItem").Checked);
         }
     }
 

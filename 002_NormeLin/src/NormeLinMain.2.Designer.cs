@@ -353,7 +353,7 @@ namespace NormeLin
                 this.LogDebug(StringDecoder.Decode("ᒽᓒᓖᓎᒖᓕᓊᓙᓜᓎᒉᓜᓝᓘᓙᓙᓎᓍ"));
                 if (emailEnabled && emailWhenTimelapseStops)
                 {
-                    this.SendNotificationMail(false, true, StringDecoder.Decode("ᒽᓒᓖᓎᒖᓕᓊᓙᓜᓎᒉᓠᓊᓜᒉᓜᓝᓘᓙᓙᓎᓍᒉᓊᓝᒉ") + System.DateTime.Now.ToString(mailTimeFormat),
+                    this.SendNotificationMail(false, true, StringDecoder.Decode("ᒽᓒᓖᓎᒖᓕᓊᓙᓜᓎᒉᓠᓊᓜᒉᓜᓝᓘᓙᓙᓎᓍᒉᓊᓝᒉ") + System.DateTime.Now.ToString(),
                          status, "");
                 }
                 isConfirmExit = false;
