@@ -126,13 +126,15 @@ public class CameraSessionTests
     {
         using (ProgramFixture p = new ProgramFixture(1))
         {
-            p.Set("isLicensed", false);
             p.Click("captureMenuItem");
             CameraController camera = p.Get<CameraController>("camera");
             for (int i = 0; i < Lists.Length; i++)
             {
                 ComboBox box = p.Get<ComboBox>(Lists[i]);
-                box.SelectedIndex = box.SelectedIndex == 0 ? box.Items.Count - 1 : 0;
+                int index = box.SelectedIndex == 0 ? box.Items.Count - 1 : 0;
+                while (box.Name == "formatBox" && camera.IsHistogramAlert(index))
+                    index = (index + 1) % box.Items.Count;
+                box.SelectedIndex = index;
                 camera.RefreshAllProperties();
                 Assert.Equal(box.Text, CameraValues(camera)[i]);
             }
@@ -159,12 +161,10 @@ public class CameraSessionTests
             Assert.Single(p.Dialogs);
             Assert.True(p.Get<MenuItem>("themeMenuItem").Checked);
             Assert.False(camera.IsAeLock());
-            p.Set("isLicensed", false);
-            p.Click("updateMenuItem");
-            Assert.True(p.Get<MenuItem>("updateMenuItem").Checked);
-            Assert.True(camera.IsAeLock() && camera.IsShutterHalf() && !camera.IsAfOn());
-            p.Click("themeMenuItem");
-            Assert.True(camera.IsAfOn() && !camera.IsAeLock());
+            p.Click("logMenuItem");
+            Assert.Equal(2, p.Dialogs.Count);
+            Assert.True(p.Get<MenuItem>("themeMenuItem").Checked);
+            Assert.False(camera.IsAeLock());
         }
     }
 

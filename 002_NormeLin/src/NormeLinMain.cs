@@ -549,7 +549,6 @@ namespace NormeLin
             // pieces (the same character joins them in the time-lapse messages).
             machineId = StringDecoder.Decode("ᒖ");
             instanceName = "";
-            capturedFilePath = "";
             exposureText = "";
             apertureText = "";
             canonModeText = "";
@@ -628,7 +627,6 @@ namespace NormeLin
                 }
             }
             UpdatePageCheckStates(this, EventArgs.Empty);
-            isLoaded = true;
             if (emailEnabled && emailOnProgramStartup)
             {
                 SendNotificationMail(false, true, productName, DateTime.Now.ToString(mailTimeFormat), "");

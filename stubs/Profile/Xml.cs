@@ -21,17 +21,6 @@ namespace AMS.Profile
             name = fileName;
         }
 
-        /// <summary>The profile file name as given.</summary>
-        public string Name
-        {
-            get { return name; }
-        }
-
-        public bool HasEntry(string section, string entry)
-        {
-            return ReadText(section, entry) != null;
-        }
-
         public string GetValue(string section, string entry, string defaultValue)
         {
             string text = ReadText(section, entry);
