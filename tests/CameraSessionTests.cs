@@ -207,8 +207,11 @@ public class CameraSessionTests
             Assert.True(p.Get<CheckBox>("autoSaveCheckBox").Checked);
             Bitmap shot = new Bitmap(64, 48);
             Assert.True(WaitFor(() => camera.DrawLiveImage(Graphics.FromImage(shot), 0, 0, 64, 48)));
-            p.Get<RadioButton>("motionRadioButton").PerformClick();
+            // the camera histogram follows the movie-preview box, not the histogram source
+            p.Get<CheckBox>("autoScaleCheckBox").Checked = true;
+            p.Get<RadioButton>("manualRadioButton").PerformClick();
             Assert.True(camera.IsHistogramEnabled());
+            p.Get<RadioButton>("motionRadioButton").PerformClick();
             Control footer = p.Get<Control>("flashPanel");
             Assert.True(WaitFor(() => { footer.DrawToBitmap(new Bitmap(footer.Width, footer.Height), footer.ClientRectangle); return !p.Get<Label>("startTimeLabel").Visible; }));
             Button aeaf = p.Get<Button>("liveButton");

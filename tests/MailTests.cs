@@ -139,7 +139,7 @@ public class MailTests
             ClickStartStop(fx);
             SmtpListener.Mail mail = Wait(smtp, 1, 20000)[0];
             ClickStartStop(fx);
-            Assert.Equal("Time-lapse: 2 pictures taken.", mail.Header("Subject"));
+            Assert.Equal("2", mail.Header("Subject"));
             Assert.Single(Wait(smtp, 2, 1500));
         }
     }
@@ -161,7 +161,7 @@ public class MailTests
             ClickStartStop(fx);
             SmtpListener.Mail mail = Wait(smtp, 1)[0];
             ClickStartStop(fx);
-            Assert.StartsWith("Sleeping until", mail.Header("Subject"));
+            Assert.Equal(fx.Get<DateTime>("sleepEndTime").ToString(), mail.Header("Subject"));
         }
     }
 

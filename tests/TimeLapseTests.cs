@@ -44,6 +44,17 @@ public class TimeLapseTests
             "img" + n.ToString("D4") + StringDecoder.Decode("ᒗᓓᓙᓐ"));
     }
 
+    // switches on an absolute sleep window from a minute ago until wake
+    static void SleepUntil(ProgramFixture f, DateTime wake)
+    {
+        f.Set("isHistoryRefresh", true);
+        f.Set("isHistoryPaused", true);
+        f.Set("historyStart", DateTime.Now.AddMinutes(-1).TimeOfDay);
+        f.Set("historyEnd", wake.TimeOfDay);
+        f.Set("isHistoryLoaded", false);
+        f.Call("OnToggleHistoryClicked", null, EventArgs.Empty);
+    }
+
     static bool Idle(ProgramFixture f)
     {
         return !f.Get<bool>("isConfirmExit") && f.Get<Button>("clearButton").Enabled;
@@ -112,6 +123,10 @@ public class TimeLapseTests
             Assert.True(DateTime.Now >= start.AddSeconds(-1));
             Assert.True(File.Exists(Picture(f, 2)));
             Assert.False(File.Exists(Picture(f, 3)));
+            // the counters show the final count after the end
+            f.Call("ShowTickMessage", "");
+            Assert.Equal("2", f.Get<Label>("remainingLabel").Text);
+            Assert.Equal("0", f.Get<Label>("framesLabel").Text);
             Assert.Contains(StringDecoder.Decode("ᒽᓒᓖᓎᒖᒵᓊᓙᓜᓎᒉᒼᓝᓘᓙᓙᓎᓍ") + "|MessageBoxForm", f.Dialogs);
         }
     }
@@ -137,19 +152,45 @@ public class TimeLapseTests
     {
         using (ProgramFixture f = Connected())
         {
-            // absolute sleep window from a minute ago until three seconds from now
+            // asleep until three seconds from now
             DateTime wake = DateTime.Now.AddSeconds(3);
-            f.Set("isHistoryRefresh", true);
-            f.Set("isHistoryPaused", true);
-            f.Set("historyStart", DateTime.Now.AddMinutes(-1).TimeOfDay);
-            f.Set("historyEnd", wake.TimeOfDay);
-            f.Set("isHistoryLoaded", false);
-            f.Call("OnToggleHistoryClicked", null, EventArgs.Empty);
+            SleepUntil(f, wake);
             Assert.True(f.Get<DateTime>("sleepStartTime") <= DateTime.Now);
             f.Get<Button>("browseButton").PerformClick();
             Pump(() => File.Exists(Picture(f, 1)));
             Assert.True(DateTime.Now >= wake.AddSeconds(-1));
             Pump(() => File.Exists(Picture(f, 2)));
+            f.Get<Button>("browseButton").PerformClick();
+            Pump(() => Idle(f));
+        }
+    }
+
+    [Fact]
+    public void SleepSwitchedOffTakesTheNextPictureAfterAnInterval()
+    {
+        using (ProgramFixture f = Connected())
+        {
+            SleepUntil(f, DateTime.Now.AddHours(1));
+            f.Get<Button>("browseButton").PerformClick();
+            Pump(() => f.Get<DateTime>("nextPictureTime") > DateTime.Now.AddMinutes(30));
+            f.Call("OnToggleHistoryClicked", null, EventArgs.Empty);
+            Pump(() => File.Exists(Picture(f, 1)));
+            f.Get<Button>("browseButton").PerformClick();
+            Pump(() => Idle(f));
+        }
+    }
+
+    [Fact]
+    public void RecoveryReconnectsAndResumesOnlyARunningTimeLapse()
+    {
+        using (ProgramFixture f = Connected())
+        {
+            f.Click("lastMenuItem");
+            Assert.True(f.Get<CameraController>("camera").IsConnected());
+            Assert.False(f.Get<bool>("isConfirmExit"));
+            f.Get<Button>("browseButton").PerformClick();
+            f.Click("lastMenuItem");
+            Assert.True(f.Get<bool>("isConfirmExit"));
             f.Get<Button>("browseButton").PerformClick();
             Pump(() => Idle(f));
         }

@@ -365,6 +365,7 @@ namespace NormeLin
         /// </summary>
         private void FinishCapture()
         {
+            this.resumeTimelapse = this.isConfirmExit;
             if (this.camera != null && this.camera.IsConnected())
             {
                 if (this.isConfirmExit)
@@ -781,7 +782,7 @@ namespace NormeLin
 			this.FinishCapture();
 			if (this.RunCaptureSession(false) == 0)
 			{
-				this.StartCaptureThread();
+				this.ResumeCapture();
 			}
 			else
 			{
@@ -789,6 +790,17 @@ namespace NormeLin
 				this.LogDebug(StringDecoder.Decode("ᒮᓛᓛᓘᓛᒉᓛᓎᓌᓘᓟᓎᓛᓢᒉᓏᓊᓒᓕᓎᓍ"));
 			}
 			this.SaveLogToCurrentFile();
+		}
+
+		/// <summary>
+		/// Starts the time-lapse again when FinishCapture stopped a running one.
+		/// </summary>
+		private void ResumeCapture()
+		{
+			if (this.resumeTimelapse)
+			{
+				this.StartCaptureThread();
+			}
 		}
 
 		/// <summary>
@@ -1303,15 +1315,10 @@ namespace NormeLin
 
 		/// <summary>
 		/// Histogram source (timed = none, motion = the camera's, manual = the program's own from
-		/// the last picture). The camera computes histograms only while its source is chosen; the
-		/// over-exposure highlight belongs to the program's own histogram.
+		/// the last picture). The over-exposure highlight belongs to the program's own histogram.
 		/// </summary>
 		private void OnDisplayModeChanged(object sender, EventArgs e)
 		{
-			if (this.camera != null)
-			{
-				this.camera.SetLiveViewActive(this.motionRadioButton.Checked);
-			}
 			this.loopCheckBox.Enabled = this.manualRadioButton.Checked;
 			this.loopCountNumericUpDown.Enabled = this.loopCheckBox.Enabled && this.loopCheckBox.Checked;
 			this.loopCountLabel.Enabled = this.loopCountNumericUpDown.Enabled;

@@ -665,7 +665,7 @@ namespace NormeLin
         {
             if (debugLogEnabled)
             {
-                LogMessage(String.Format("{0}: {1} ms", label, (int)(DateTime.Now - markStartTime).TotalMilliseconds));
+                LogMessage(String.Format("{0}: {1}", label, (int)(DateTime.Now - markStartTime).TotalMilliseconds));
             }
         }
 

@@ -33,15 +33,17 @@ namespace NormeLin
         private int timelapseLimit;
         // true while the picture being handed on is a preview picture
         private bool isPreviewPicture;
+        // true when FinishCapture stopped a running time-lapse, which ResumeCapture starts again
+        private bool resumeTimelapse;
 
         // true when a picture can be taken now
         private bool CheckCameraReady(bool showMessage)
         {
             string message = null;
             if (camera == null || !camera.IsConnected())
-                message = "No camera is connected.";
+                message = StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᓖᓊᓢᒉᓋᓎᒉᓍᓒᓜᓌᓘᓗᓗᓎᓌᓝᓎᓍᒉᓘᓛᒉᓘᓏᓏᒗ");
             else if (camera.IsTakingPicture())
-                message = "A picture is being taken.";
+                message = StringDecoder.Decode("ᒹᓕᓎᓊᓜᓎᒉᓠᓊᓒᓝᒉᓏᓘᓛᒉᓒᓖᓊᓐᓎᒉᓌᓊᓙᓝᓞᓛᓎᒉᓝᓘᒉᓌᓘᓖᓙᓕᓎᓝᓎ");
             if (message != null && showMessage)
                 MessageBox.Show(this, message, productAttribute.Product, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             return message == null;
@@ -125,16 +127,16 @@ namespace NormeLin
                     isPreviewPicture = preview;
                     frameMutex.ReleaseMutex();
                     updateThread.Interrupt();
-                    LogDebug("Picture " + fileName);
+                    LogDebug(fileName);
                 }
                 else
                 {
-                    LogDebug("Picture failed: " + camera.GetErrorText(result));
+                    LogDebug(camera.GetErrorText(result));
                 }
             }
             catch (Exception exception)
             {
-                LogDebug("Picture failed: " + exception.Message);
+                LogDebug(exception.Message);
             }
             ReportElapsed();
             if (!isConfirmExit)
@@ -172,7 +174,7 @@ namespace NormeLin
                     DateTime now = DateTime.Now;
                     if (stopAtTime && now >= endTime)
                     {
-                        status = string.Format("Time-lapse ended at {0}: {1} pictures taken.", endTime, timelapseCount);
+                        status = StringDecoder.Decode("ᒽᓒᓖᓎᒖᓕᓊᓙᓜᓎᒉᓠᓊᓜᒉᓜᓝᓘᓙᓙᓎᓍᒉᓊᓝᒉ") + endTime + Environment.NewLine + timelapseCount;
                         break;
                     }
                     // sleep schedule: pause inside the window, take up the next one after it
@@ -193,7 +195,9 @@ namespace NormeLin
                     if (asleep != sleeping)
                     {
                         sleeping = asleep;
-                        string text = asleep ? "Sleeping until " + wakeTime : "Sleep ended";
+                        if (!asleep)
+                            nextPictureTime = now.AddSeconds((double)interval);
+                        string text = (asleep ? wakeTime : now).ToString();
                         LogDebug(text);
                         if (emailEnabled && emailWhenSleepStarts)
                             BeginInvoke(new SendEmailDelegate(this.SendNotificationMail), new object[] { false, true, text, text, "" });
@@ -236,15 +240,19 @@ namespace NormeLin
                     catch (ThreadInterruptedException)
                     {
                     }
-                    timelapseCount++;
+                    finally
+                    {
+                        // a stop aborts the wait, and the picture in progress is still finished
+                        timelapseCount++;
+                    }
                     if (emailEnabled && emailAtIntervals && emailAtIntervalsCount > 0 && timelapseCount % emailAtIntervalsCount == 0)
                     {
-                        string text = string.Format("Time-lapse: {0} pictures taken.", timelapseCount);
+                        string text = timelapseCount.ToString();
                         BeginInvoke(new SendEmailDelegate(this.SendNotificationMail), new object[] { false, true, text, text, "" });
                     }
                     if (timelapseLimit > 0 && timelapseCount >= timelapseLimit)
                     {
-                        status = string.Format("Time-lapse ended: {0} pictures taken.", timelapseCount);
+                        status = StringDecoder.Decode("ᒽᓒᓖᓎᒖᓕᓊᓙᓜᓎᒉᓠᓊᓜᒉᓜᓝᓘᓙᓙᓎᓍᒉᓊᓝᒉ") + DateTime.Now + Environment.NewLine + timelapseCount;
                         break;
                     }
                 }
@@ -310,7 +318,7 @@ namespace NormeLin
                 sleepStartTime = DateTime.MaxValue;
                 sleepEndTime = DateTime.MaxValue;
                 if (isHistoryLoaded)
-                    LogDebug("Sleep schedule: " + exception.Message);
+                    LogDebug(exception.Message);
             }
             finally
             {
@@ -331,16 +339,17 @@ namespace NormeLin
             {
                 TimeSpan elapsed = DateTime.Now - timelapseStartTime;
                 double next = Math.Max(0, Math.Ceiling((nextPictureTime - DateTime.Now).TotalSeconds));
-                modeLabel.Text = string.Format("Elapsed {0}:{1:00}:{2:00}, next picture in {3} s", (int)elapsed.TotalHours, elapsed.Minutes, elapsed.Seconds, next);
-                remainingLabel.Text = timelapseCount.ToString();
-                framesLabel.Text = timelapseLimit > 0 ? (timelapseLimit - timelapseCount).ToString() : "";
-                if (timelapseCount > 0)
-                    elapsedLabel.Text = frameEndTime.ToLongTimeString();
+                modeLabel.Text = string.Format("{0}:{1:00}:{2:00}, {3}", (int)elapsed.TotalHours, elapsed.Minutes, elapsed.Seconds, next);
             }
             else
             {
                 modeLabel.Text = "";
             }
+            // the counters keep their final values after the time-lapse ends
+            remainingLabel.Text = timelapseCount.ToString();
+            framesLabel.Text = timelapseLimit > 0 ? (timelapseLimit - timelapseCount).ToString() : "";
+            if (timelapseCount > 0)
+                elapsedLabel.Text = frameEndTime.ToLongTimeString();
         }
 
         // copy thread: put the new stored picture into the movie-preview ring
@@ -358,7 +367,7 @@ namespace NormeLin
             }
             catch (Exception exception)
             {
-                LogDebug("Movie preview: " + exception.Message);
+                LogDebug(exception.Message);
                 return;
             }
             finally
@@ -426,7 +435,7 @@ namespace NormeLin
             }
             catch (Exception exception)
             {
-                LogDebug("Last picture: " + exception.Message);
+                LogDebug(exception.Message);
             }
             finally
             {

@@ -599,7 +599,7 @@ namespace NormeLin
         /// </summary>
         private void OnCameraError(ref int err)
         {
-            RunDeferredCapture(String.Format("Camera error {0}", err));
+            RunDeferredCapture(err.ToString());
         }
 
         /// <summary>
