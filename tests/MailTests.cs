@@ -54,7 +54,7 @@ public class MailTests
     }
 
     [Fact]
-    public void TestMailArrivesAndAMissingServerGivesTheErrorBox()
+    public void TestMailArrivesAndAnEmptyFromOrAMissingServerGivesTheErrorBox()
     {
         using (ProgramFixture fx = new ProgramFixture())
         {
@@ -83,13 +83,19 @@ public class MailTests
                 Assert.Equal("<cc@localhost>", mail.Header("Cc"));
                 Assert.Contains(Environment.MachineName, mail.Header("Subject"));
                 Assert.Contains(Environment.MachineName, mail.Data);
+                // an empty from address (Mono: NullReferenceException): the dialog's own error box
+                fx.Set("emailFrom", "");
+                fx.OnDialog(sendTest);
+                fx.Answer(DialogResult.Yes);
+                fx.Click("exportMenuItem2");
+                fx.Set("emailFrom", "camera@localhost");
             }
-            // nothing listens now, and an empty server keeps "localhost": the dialog's own error box
+            // nothing listens now, and an empty server keeps "localhost": the error box again
             fx.Set("emailServer", "");
             fx.OnDialog(sendTest);
             fx.Answer(DialogResult.Yes);
             fx.Click("exportMenuItem2");
-            Assert.Contains(fx.Dialogs, d => d.StartsWith(StringDecoder.Decode("ᒽᓎᓜᓝᒉᒮᓖᓊᓒᓕᒉᒮᓛᓛᓘᓛ") + "|"));
+            Assert.Equal(2, fx.Dialogs.FindAll(d => d.StartsWith(StringDecoder.Decode("ᒽᓎᓜᓝᒉᒮᓖᓊᓒᓕᒉᒮᓛᓛᓘᓛ") + "|", StringComparison.Ordinal)).Count);
         }
     }
 

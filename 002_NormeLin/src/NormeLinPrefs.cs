@@ -2900,11 +2900,11 @@ namespace NormeLin {
                     if (this.textEmailServer.Text.Length > 0) {
                         SmtpMail.SmtpServer = this.textEmailServer.Text;
                     }
-                    // SmtpMail reports send failures as HttpException, and the handler below shows
-                    // that error to the user. Other exception types are not caught here.
+                    // SmtpMail reports send failures as HttpException, Mono's a NullReferenceException
+                    // for an empty from address; the handler below shows either to the user.
                     SmtpMail.Send(msg);
                 }
-                catch (System.Web.HttpException ex) {
+                catch (Exception ex) {
                     MessageBox.Show(this,ex.Message,StringDecoder.Decode("ᒽᓎᓜᓝᒉᒮᓖᓊᓒᓕᒉᒮᓛᓛᓘᓛ"),MessageBoxButtons.OK,MessageBoxIcon.Error);
                 }
             }
