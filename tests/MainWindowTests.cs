@@ -35,7 +35,14 @@ public class MainWindowTests
         using (ProgramFixture p = new ProgramFixture())
         {
             int shown = 0;
-            p.OnDialog(f => { shown = ((NormeLinPrefs)f).BeepSeconds; ((NormeLinPrefs)f).BeepSeconds = 7; f.DialogResult = DialogResult.OK; });
+            p.OnDialog(f =>
+            {
+                NormeLinPrefs prefs = (NormeLinPrefs)f;
+                shown = prefs.BeepSeconds;
+                prefs.BeepSeconds = 7;
+                prefs.ColorMask = prefs.ColorGrid = prefs.ColorCrop = prefs.FlashColor = Color.Teal;
+                f.DialogResult = DialogResult.OK;
+            });
             p.Click("exportMenuItem2");
             Assert.Equal(2, shown);
             p.OnDialog(f => { ((NormeLinPrefs)f).BeepSeconds = 9; f.DialogResult = DialogResult.Cancel; });
@@ -43,6 +50,8 @@ public class MainWindowTests
             Assert.Equal(7, p.Get<int>("beepSeconds"));
             p.Restart();
             Assert.Equal(7, p.Get<int>("beepSeconds"));
+            foreach (string colour in new[] { "backColor", "gridColor", "accentColor", "alertColor" })
+                Assert.Equal(Color.Teal.ToArgb(), p.Get<Color>(colour).ToArgb());
         }
     }
 

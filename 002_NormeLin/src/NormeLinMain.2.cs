@@ -60,16 +60,16 @@ namespace NormeLin
 				
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓜᓑᓘᓠᒰᓞᓒᓍᓎᓜ"), isGraphVisible);
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓜᓑᓘᓠᒶᓊᓜᓔ"), isOverlayVisible);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓌᓘᓕᓘᓛᒶᓊᓜᓔ"), String.Format(StringDecoder.Decode("ᓤᒙᒣᓡᓦ"), backColor.ToArgb()));
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓌᓘᓕᓘᓛᒶᓊᓜᓔ"), backColor.ToArgb());
 
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓜᓑᓘᓠᒰᓛᓒᓍ"), showGrid);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓌᓘᓕᓘᓛᒰᓛᓒᓍ"), String.Format(StringDecoder.Decode("ᓤᒙᒣᓡᓦ"), gridColor.ToArgb()));
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓌᓘᓕᓘᓛᒰᓛᓒᓍ"), gridColor.ToArgb());
 
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓐᓛᓒᓍᓁ"), graphLineWidth);
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓐᓛᓒᓍᓂ"), graphPointSize);
 
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓜᓑᓘᓠᒬᓛᓘᓙ"), isGraphSmooth);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓌᓘᓕᓘᓛᒬᓛᓘᓙ"), String.Format(StringDecoder.Decode("ᓤᒙᒣᓡᓦ"), accentColor.ToArgb()));
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓌᓘᓕᓘᓛᒬᓛᓘᓙ"), accentColor.ToArgb());
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓌᓛᓘᓙᓀᓒᓍᓝᓑ"), aspectSize.Width);
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓌᓛᓘᓙᒱᓎᓒᓐᓑᓝ"), aspectSize.Height);
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓘᓟᓎᓛᓕᓊᓢᒹᓛᓎᓟᓒᓘᓞᓜᒯᓛᓊᓖᓎ"), enableGhosting);
@@ -78,7 +78,7 @@ namespace NormeLin
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒱᓒᓜᓝᓘᓐᓛᓊᓖ"), StringDecoder.Decode("ᓏᓕᓊᓜᓑᒻᓎᓍ"), flashRed);
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒱᓒᓜᓝᓘᓐᓛᓊᓖ"), StringDecoder.Decode("ᓏᓕᓊᓜᓑᒰᓛᓎᓎᓗ"), flashGreen);
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒱᓒᓜᓝᓘᓐᓛᓊᓖ"), StringDecoder.Decode("ᓏᓕᓊᓜᓑᒫᓕᓞᓎ"), flashBlue);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓏᓕᓊᓜᓑᒬᓘᓕᓘᓛ"), String.Format(StringDecoder.Decode("ᓤᒙᒣᓡᓦ"), alertColor.ToArgb()));
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓏᓕᓊᓜᓑᒬᓘᓕᓘᓛ"), alertColor.ToArgb());
 
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒹᓛᓎᓟᓒᓎᓠ"), StringDecoder.Decode("ᓖᓘᓟᓒᓎᒹᓛᓎᓟᓒᓎᓠᒸᓗᒫᓢᒭᓎᓏᓊᓞᓕᓝ"), isHistoryExported);
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒹᓛᓎᓟᓒᓎᓠ"), StringDecoder.Decode("ᓙᓛᓎᓟᓒᓎᓠᒯᓛᓊᓖᓎᒵᓒᓖᓒᓝᒶᓊᓡᓒᓖᓞᓖ"), frameLimitMaximum);
@@ -257,13 +257,13 @@ namespace NormeLin
 		}
 
 		/// <summary>
-		/// Reads a colour that SaveSettings wrote as hexadecimal ARGB text; anything else gives the
-		/// default.
+		/// Reads a colour that SaveSettings wrote as its ARGB value in invariant-culture decimal
+		/// text; anything else gives the default.
 		/// </summary>
 		private Color ReadColor(string section, string key, Color defaultColor)
 		{
 			int argb;
-			if (Int32.TryParse(((ISettingsWriter)captureEngine).GetValue(section, key, ""), System.Globalization.NumberStyles.HexNumber, null, out argb)) {
+			if (Int32.TryParse(((ISettingsWriter)captureEngine).GetValue(section, key, ""), System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out argb)) {
 				return Color.FromArgb(argb);
 			}
 			return defaultColor;
