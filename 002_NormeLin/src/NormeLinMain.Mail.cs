@@ -42,14 +42,14 @@ namespace NormeLin
             try
             {
                 SmtpMail.Send(msg);
-                result = "E-mail sent: " + msg.Subject;
+                result = msg.Subject;
             }
             catch (Exception exception)
             {
                 // SmtpMail reports send failures as HttpException; Mono's gives a
                 // NullReferenceException for an empty from address. Either would end the program
                 // on a worker thread.
-                result = "E-mail not sent: " + exception.Message;
+                result = exception.Message;
             }
             try
             {
