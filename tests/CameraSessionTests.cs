@@ -86,7 +86,7 @@ public class CameraSessionTests
     }
 
     [Fact]
-    public void WithoutACameraConnectShowsTheErrorBox()
+    public void WithoutACameraConnectShowsTheErrorBoxAndACameraAttachedThenIsFound()
     {
         using (ProgramFixture p = new ProgramFixture(0))
         {
@@ -96,6 +96,10 @@ public class CameraSessionTests
             p.Popup("fileMenuItem");
             Assert.True(p.Get<MenuItem>("captureMenuItem").Enabled);
             Assert.False(p.Get<GroupBox>("outputGroupBox").Enabled);
+            Environment.SetEnvironmentVariable(ProgramFixture.CameraCountVariable, "1");
+            p.Click("captureMenuItem");
+            Assert.Single(p.Dialogs);
+            Assert.True(p.Get<CameraController>("camera").IsConnected());
         }
     }
 

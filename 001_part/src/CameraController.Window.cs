@@ -243,11 +243,17 @@ public partial class CameraController
 
 	/// <summary>
 	/// 0 when the SDK found at least one device, otherwise the SDK's device-not-found status (the code
-	/// GetErrorText names), so the window can say why there is nothing to connect.
+	/// GetErrorText names), so the window can say why there is nothing to connect. When none was
+	/// found before, the devices are listed again first, so a camera attached since is found.
 	/// </summary>
 	public int GetDeviceStatus()
 	{
 		int result = 0;
+		if (this.retryCount == 0)
+		{
+			this.EnumerateDevices();
+			this.SetPendingIndex(0);
+		}
 		if (this.retryCount == 0)
 		{
 			result = 0xF5;
