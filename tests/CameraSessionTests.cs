@@ -5,9 +5,12 @@
  */
 using System;
 using System.Drawing;
+using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Xunit;
 
 public class CameraSessionTests
@@ -122,6 +125,20 @@ public class CameraSessionTests
             Assert.Equal(chosen, av.SelectedIndex);
             Assert.Equal(av.Text, camera.GetName(camera.GetAvValue()));
             Assert.True(p.Get<CheckBox>("autoRestartCheck").Checked);
+        }
+    }
+
+    [Fact]
+    public void DisconnectWithNoFormatChosenSavesAnEmptyFormatName()
+    {
+        using (ProgramFixture p = new ProgramFixture(1))
+        {
+            p.Set("initialSettingsSaveOnDisconnect", true);
+            p.Click("captureMenuItem");
+            Assert.Equal(-1, p.Get<ComboBox>("formatBox").SelectedIndex);
+            p.Click("exportMenuItem");
+            string profile = Directory.GetFiles(Directory.GetDirectories(p.Folder).Single()).Single();
+            Assert.Contains(XDocument.Load(profile).Descendants("entry"), e => e.Value == "");
         }
     }
 

@@ -1248,10 +1248,15 @@ public partial class CameraController
 	}
 
 	/// <summary>
-	/// Name of histogram-list entry index: its group and sub names.
+	/// Name of histogram-list entry index: its group and sub names. A negative index reads nothing
+	/// and gives an empty name, which no entry has.
 	/// </summary>
 	public unsafe string GetHistogramName(int index)
 	{
+		if (index < 0)
+		{
+			return string.Empty;
+		}
 		int code = this.histogramList[index];
 		HistogramGroup group = (HistogramGroup)(code / CameraController.histogramSubCodes.Length);
 		HistogramSub sub = (HistogramSub)(code % CameraController.histogramSubCodes.Length);
