@@ -407,31 +407,11 @@ public partial class CameraController
 	}
 
 	/// <summary>
-	/// Text for an SDK status code.
+	/// Text for an SDK status code: the code as a hexadecimal number.
 	/// </summary>
 	public string GetErrorText(int code)
 	{
-		switch (code & 0xFFFF)
-		{
-			case 0x00:
-				return "No error";
-			case 0x07:
-				return "Not supported";
-			case 0x60:
-				return "Invalid parameter";
-			case 0x61:
-				return "Invalid handle";
-			case 0x81:
-				return "Busy";
-			case 0xF3:
-				return "Operation cancelled";
-			case 0xF5:
-				return "Device not found";
-			case 0xF6:
-				return "No data";
-			default:
-				return string.Format("Error 0x{0:X8}", code);
-		}
+		return string.Format("0x{0:X8}", code);
 	}
 
 	/// <summary>

@@ -243,7 +243,7 @@ public partial class CameraController
 
 	/// <summary>
 	/// 0 when the SDK found at least one device, otherwise the SDK's device-not-found status (the code
-	/// GetErrorText names), so the window can say why there is nothing to connect. When none was
+	/// GetErrorText shows), so the window can say why there is nothing to connect. When none was
 	/// found before, the devices are listed again first, so a camera attached since is found.
 	/// </summary>
 	public int GetDeviceStatus()
