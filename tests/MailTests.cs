@@ -127,7 +127,7 @@ public class MailTests
             fx.Set("emailOnCameraShutdown", true);
             fx.Call("ReportStatusMessage", "Battery empty", 3);
             SmtpListener.Mail mail = Wait(smtp, 1)[0];
-            Assert.StartsWith(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᓜᓑᓞᓝᓍᓘᓠᓗ") + " " + DateTime.Now.ToString("yyyy-MM-dd"), mail.Header("Subject"));
+            Assert.StartsWith(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᓜᓑᓞᓝᓍᓘᓠᓗ") + " " + DateTime.Now.ToString("yyyy-MM-dd"), mail.Header("Subject"), StringComparison.Ordinal);
             Assert.Contains("Battery empty", mail.Data);
         }
     }
@@ -182,7 +182,7 @@ public class MailTests
             ClickStartStop(fx);
             ClickStartStop(fx);
             SmtpListener.Mail mail = Wait(smtp, 1)[0];
-            Assert.StartsWith(StringDecoder.Decode("ᒽᓒᓖᓎᒖᓕᓊᓙᓜᓎᒉᓠᓊᓜᒉᓜᓝᓘᓙᓙᓎᓍᒉᓊᓝᒉ"), mail.Header("Subject"));
+            Assert.StartsWith(StringDecoder.Decode("ᒽᓒᓖᓎᒖᓕᓊᓙᓜᓎᒉᓠᓊᓜᒉᓜᓝᓘᓙᓙᓎᓍᒉᓊᓝᒉ"), mail.Header("Subject"), StringComparison.Ordinal);
         }
     }
 }
