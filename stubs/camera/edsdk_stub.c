@@ -9,7 +9,10 @@
  *    sent from a thread to the registered callback while the viewfinder runs;
  *  - a release that produces a JPEG picture (640x480, 72 dpi, made with libjpeg) and a 160x120
  *    BMP thumbnail when asked for, downloaded with progress callbacks; a non-zero callback result
- *    cancels.
+ *    cancels;
+ *  - with EDSDK_STUB_SHUTDOWN set to n > 0, an opened camera turns itself off n seconds later: it
+ *    stops, reports severity 3 (shutdown, the high half of the event id) from a thread to the
+ *    registered event callback, and its calls fail with CD_INVALID_HANDLE from then on.
  * Built by 001_part/CameraPart.csproj with gcc into libEdsdk.so; CameraPart.dll.config maps
  * Edsdk.dll, User32.dll and Kernel32.dll to it.
  */
@@ -93,7 +96,9 @@ typedef struct {
 	event_cb release_cb;
 	u32 release_ctx;
 	event_cb event_cb_fn;
+	u32 event_ctx;
 	u32 event_id;
+	u32 session;
 	u32 shots;
 	/* viewfinder */
 	volatile int vf_running;
@@ -115,6 +120,7 @@ static camera cameras[MAX_DEVICES];
 static enumeration enums[MAX_ENUMS];
 static int started;
 static u32 next_event_id = 1;
+static u32 sessions;
 static u32 execution_state = 0x80000000u;
 
 static int device_count(void)
@@ -124,6 +130,12 @@ static int device_count(void)
 	if (n < 0) n = 0;
 	if (n > MAX_DEVICES) n = MAX_DEVICES;
 	return n;
+}
+
+static int shutdown_seconds(void)
+{
+	const char *text = getenv("EDSDK_STUB_SHUTDOWN");
+	return text ? atoi(text) : 0;
 }
 
 /* Source handles are 1 + device index. */
@@ -256,6 +268,29 @@ static void drop_items(camera *cam)
 	cam->item_count = 0;
 }
 
+/* Turns the camera off unless it was closed or opened again meanwhile. */
+static void *shutdown_thread(void *arg)
+{
+	camera *cam = (camera *)arg;
+	u32 session = cam->session;
+	event_cb cb = NULL;
+	u32 context = 0;
+	sleep((unsigned)shutdown_seconds());
+	pthread_mutex_lock(&lock);
+	int current = cam->open && cam->session == session;
+	if (current) {
+		drop_items(cam);
+		cam->open = 0;
+		cb = cam->event_cb_fn;
+		context = cam->event_ctx;
+	}
+	pthread_mutex_unlock(&lock);
+	if (!current) return NULL;
+	stop_viewfinder(cam);
+	if (cb) cb(0x00030000u, NULL, 0u, context);
+	return NULL;
+}
+
 /* ---- SDK session and devices ---- */
 
 u32 CDStartSDK(void *version, u32 reserved)
@@ -335,7 +370,11 @@ u32 CDOpenSource(device_info *device, u32 *out_source)
 	for (u32 i = 0; i < RELCAM_COUNT; i++) cam->relcam[i] = relcam_settings[i].codes[0];
 	cam->relcam[0] = 0x50;
 	cam->shots = 999;
+	cam->session = ++sessions;
 	pthread_mutex_unlock(&lock);
+	pthread_t thread;
+	if (shutdown_seconds() > 0 && pthread_create(&thread, NULL, shutdown_thread, cam) == 0)
+		pthread_detach(thread);
 	*out_source = index + 1;
 	return CD_OK;
 }
@@ -382,6 +421,7 @@ u32 CDRegisterEventCallbackFunction(u32 src, event_cb cb, u32 context, u32 *out_
 	if (!cam || !cb) return CD_INVALID_HANDLE;
 	pthread_mutex_lock(&lock);
 	cam->event_cb_fn = cb;
+	cam->event_ctx = context;
 	cam->event_id = next_event_id++;
 	*out_id = cam->event_id;
 	pthread_mutex_unlock(&lock);
