@@ -21,7 +21,7 @@ namespace Olvio.Windows.Forms.Docking
         private DockModelTreeNode rootNode;
         private ThemeTemplate themeTemplate;
         private bool initializing;
-        // panels made by the current layout, disposed when it is rebuilt
+        // panels and splitters made by the current layout, disposed when it is rebuilt
         private readonly List<Control> hostPanels = new List<Control>();
 
         public DockModel()
@@ -193,6 +193,7 @@ namespace Olvio.Windows.Forms.Docking
                     control.Width = shown[i].Size.Width;
                 ordered.Add(control);
                 Splitter splitter = new Splitter();
+                hostPanels.Add(splitter);
                 splitter.Dock = side;
                 int minimum = vertical ? control.MinimumSize.Height : control.MinimumSize.Width;
                 if (minimum > 0)
