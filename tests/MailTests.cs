@@ -123,12 +123,21 @@ public class MailTests
         using (SmtpListener smtp = new SmtpListener())
         using (ProgramFixture fx = new ProgramFixture())
         {
-            MailOn(fx);
+            // the stand-in camera turns itself off a second after it opens
+            Environment.SetEnvironmentVariable("EDSDK_STUB_SHUTDOWN", "1");
+            try
+            {
+                ConnectAndMailOn(fx);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("EDSDK_STUB_SHUTDOWN", null);
+            }
             fx.Set("emailOnCameraShutdown", true);
-            fx.Call("ReportStatusMessage", "Battery empty", 3);
             SmtpListener.Mail mail = Wait(smtp, 1)[0];
             Assert.StartsWith(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᓜᓑᓞᓝᓍᓘᓠᓗ") + " " + DateTime.Now.ToString("yyyy-MM-dd"), mail.Header("Subject"), StringComparison.Ordinal);
-            Assert.Contains("Battery empty", mail.Data);
+            Assert.Contains("0x00030000", mail.Data);
+            Assert.False(fx.Get<CameraController>("camera") != null && fx.Get<CameraController>("camera").IsConnected());
         }
     }
 
