@@ -122,6 +122,9 @@ public class PrefsTests
             Assert.Equal(SleepSchedule.Next(DateTime.Now, false, TimeSpan.Zero, 10, lima, true), start);
 
             Field<Button>(prefs, "buttonRemoveLocation").PerformClick();
+            // Save with a time zone that does not parse keeps the selected place.
+            Field<ComboBox>(prefs, "comboTimeZone").Text = "XYZ";
+            Field<Button>(prefs, "buttonSaveLocation").PerformClick();
             Assert.Equal("Paris", ((Place)prefs.GetList()[0]).Name);
             Assert.Single(prefs.GetList());
         }

@@ -197,6 +197,55 @@ public class TimeLapseTests
     }
 
     [Fact]
+    public void ResumedTimeLapseKeepsItsCountAndLimit()
+    {
+        using (ProgramFixture f = Connected())
+        {
+            f.Get<NumericUpDown>("intervalBox").Value = 1;
+            f.Get<RadioButton>("intervalRadioButton").Checked = true;
+            f.Get<NumericUpDown>("delayBox").Value = 4;
+            f.Get<Button>("browseButton").PerformClick();
+            Pump(() => File.Exists(Picture(f, 1)));
+            f.Click("lastMenuItem");
+            Pump(() => Idle(f));
+            Thread.Sleep(1500);
+            Application.DoEvents();
+            Assert.Equal(4, Directory.GetFiles(Path.GetDirectoryName(Picture(f, 1))).Length);
+            f.Call("ShowTickMessage", "");
+            Assert.Equal("4", f.Get<Label>("remainingLabel").Text);
+        }
+    }
+
+    [Fact]
+    public void FailedPictureReconnectsAndACancelledOneDoesNot()
+    {
+        using (ProgramFixture f = Connected())
+        {
+            CameraController camera = f.Get<CameraController>("camera");
+            Environment.SetEnvironmentVariable("EDSDK_STUB_FAIL", "1");
+            try
+            {
+                f.Get<Button>("clearButton").PerformClick();
+                Pump(() => f.Get<TextBox>("logTextBox").Text.Contains(" 128" + Environment.NewLine) && Idle(f));
+                Assert.True(camera.IsConnected());
+                Assert.False(f.Get<bool>("isConfirmExit"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("EDSDK_STUB_FAIL", null);
+            }
+            f.Get<Button>("clearButton").PerformClick();
+            Pump(() => camera.IsTakingPicture());
+            camera.StopCapture(-1);
+            Pump(() => Idle(f) && !camera.IsTakingPicture());
+            Thread.Sleep(1500);
+            Application.DoEvents();
+            Assert.DoesNotContain(" 243", f.Get<TextBox>("logTextBox").Text);
+            Assert.False(File.Exists(Picture(f, 2)));
+        }
+    }
+
+    [Fact]
     public void LastPictureShowsTheNewestWithGhostAndTrialWatermark()
     {
         using (ProgramFixture f = Connected())

@@ -351,7 +351,8 @@ public partial class CameraController
 
 	/// <summary>
 	/// Releases the shutter, downloads the picture with progress reports and writes it to path.
-	/// Returns the SDK status: 0 when the file was written, non-zero on failure or cancel.
+	/// Returns the SDK status: 0 when the file was written, non-zero on failure or cancel; a
+	/// failure is also posted to errorHandler.
 	/// </summary>
 	public unsafe int TakePicture(string path)
 	{
@@ -380,6 +381,11 @@ public partial class CameraController
 			count = count - 1u;
 		}
 		this.pictureInProgress = false;
+		// A failure that StopCapture did not cause goes to the error handler.
+		if (result != 0u && this.captureCancelStatus == 0u && this.errorHandler != null && this.ownerForm != null)
+		{
+			this.ownerForm.BeginInvoke(this.errorHandler, new object[] { (int)result });
+		}
 		return (int)result;
 	}
 

@@ -437,6 +437,7 @@ namespace NormeLin
         // start or stop capturing
         private void ToggleCapture()
         {
+            resumeTimelapse = false;
             if (!StartCaptureThread())
                 StopCaptureThread("", MessageBoxIcon.None);
         }

@@ -33,7 +33,8 @@ namespace NormeLin
         private int timelapseLimit;
         // true while the picture being handed on is a preview picture
         private bool isPreviewPicture;
-        // true when FinishCapture stopped a running time-lapse, which ResumeCapture starts again
+        // true when FinishCapture stopped a running time-lapse, which ResumeCapture starts again;
+        // the start/stop button clears it
         private bool resumeTimelapse;
 
         // true when a picture can be taken now
@@ -154,9 +155,13 @@ namespace NormeLin
             MessageBoxIcon icon = MessageBoxIcon.Information;
             bool sleeping = false;
             bool beeped = false;
-            timelapseCount = 0;
-            timelapseStartTime = DateTime.Now;
-            nextPictureTime = timelapseStartTime;
+            // a resumed time-lapse goes on with its count and start time
+            if (!resumeTimelapse)
+            {
+                timelapseCount = 0;
+                timelapseStartTime = DateTime.Now;
+            }
+            nextPictureTime = DateTime.Now;
             Invoke(new MethodInvoker(delegate
             {
                 OnRefreshRequested(this, EventArgs.Empty);

@@ -610,6 +610,7 @@ namespace NormeLin {
                                                              StringDecoder.Decode("ᓢᓢᒶᒶᓍᓍᓈᒱᒱᓖᓖ"),
                                                              StringDecoder.Decode("ᓢᓢᓢᓢᒖᒶᒶᒖᓍᓍᓈᒱᒱᓖᓖ"),
                                                              StringDecoder.Decode("ᓢᓢᓢᓢᒶᒶᓍᓍᓈᒱᒱᓖᓖ")});
+            this.comboPrefix.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboPrefix.Location = new System.Drawing.Point(112, 24);
             this.comboPrefix.Name = StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᒼᓎᓜᓜᓒᓘᓗᒹᓛᓎᓏᓒᓡ");
             this.comboPrefix.Size = new System.Drawing.Size(121, 21);
@@ -2056,7 +2057,7 @@ namespace NormeLin {
         /// </summary>
         private void UpdateSample() {
             // The selected combo item is used as a custom DateTime format applied to the current
-            // time. If no item is selected, SelectedItem is null and this line throws.
+            // time. The box is a drop-down list, so one of its patterns is always selected.
             string fName = System.DateTime.Now.ToString(comboPrefix.SelectedItem.ToString()) + textName.Text;
             string fSample = labelOutputFolder.Text + StringDecoder.Decode("ᓅ") + fName + StringDecoder.Decode("ᓅ");
             // The digit count is placed inside the format text itself, so how the counter is
@@ -2144,7 +2145,7 @@ namespace NormeLin {
         }
         public string SessionPrefix {
             get {
-                // Needs a selected item. Without one, SelectedItem is null and ToString throws.
+                // The drop-down list always has a pattern selected.
                 return this.comboPrefix.SelectedItem.ToString();
             }
             set {
@@ -2752,12 +2753,19 @@ namespace NormeLin {
             this.textPlaceName.Focus();
         }
         /// <summary>
-        /// Replaces the selected place with the fields; with nothing selected it adds them.
+        /// Replaces the selected place with the fields; with nothing selected it adds them. Fields that
+        /// Save New would refuse leave the list as it is.
         /// </summary>
         private void buttonSaveLocation_Click(object sender, System.EventArgs e) {
             int ndx = this.listBoxLocations.SelectedIndex;
             if(this.textPlaceName.Text.Length == 0)
                 return;
+            try {
+                this.GetFieldPlace();
+            } catch(FormatException) {
+                this.comboTimeZone.Focus();
+                return;
+            }
             if(ndx >= 0)
                 this.listBoxLocations.Items.RemoveAt(ndx);
             this.buttonSaveNewLocation_Click(sender, e);

@@ -12,7 +12,9 @@
  *    cancels;
  *  - with EDSDK_STUB_SHUTDOWN set to n > 0, an opened camera turns itself off n seconds later: it
  *    stops, reports severity 3 (shutdown, the high half of the event id) from a thread to the
- *    registered event callback, and its calls fail with CD_INVALID_HANDLE from then on.
+ *    registered event callback, and its calls fail with CD_INVALID_HANDLE from then on;
+ *  - with EDSDK_STUB_FAIL set to n > 0, the n-th release after a camera opens fails with
+ *    CD_CAMERA_ERROR.
  * Built by 001_part/CameraPart.csproj with gcc into libEdsdk.so; CameraPart.dll.config maps
  * Edsdk.dll, User32.dll and Kernel32.dll to it.
  */
@@ -31,6 +33,7 @@ typedef uint16_t u16;
 #define CD_NOT_SUPPORTED 0x07u
 #define CD_INVALID_PARAMETER 0x60u
 #define CD_INVALID_HANDLE 0x61u
+#define CD_CAMERA_ERROR 0x80u
 #define CD_CANCELLED 0xF3u
 #define CD_DEVICE_NOT_FOUND 0xF5u
 #define CD_NO_DATA 0xF6u
@@ -100,6 +103,7 @@ typedef struct {
 	u32 event_id;
 	u32 session;
 	u32 shots;
+	u32 releases;
 	/* viewfinder */
 	volatile int vf_running;
 	pthread_t vf_thread;
@@ -135,6 +139,12 @@ static int device_count(void)
 static int shutdown_seconds(void)
 {
 	const char *text = getenv("EDSDK_STUB_SHUTDOWN");
+	return text ? atoi(text) : 0;
+}
+
+static int failing_release(void)
+{
+	const char *text = getenv("EDSDK_STUB_FAIL");
 	return text ? atoi(text) : 0;
 }
 
@@ -504,6 +514,7 @@ u32 CDRelease(u32 src, int sync, progress_cb cb, u32 context, u32 option, u32 *o
 	camera *cam = source(src);
 	if (!cam) return CD_INVALID_HANDLE;
 	if (!cam->release_control) return CD_NOT_SUPPORTED;
+	if ((int)++cam->releases == failing_release()) return CD_CAMERA_ERROR;
 	for (u32 p = 0; p <= 100; p += 25) {
 		if (report(cb, p, context) != 0u) return CD_CANCELLED;
 		usleep(10000);
