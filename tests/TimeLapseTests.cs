@@ -245,6 +245,63 @@ public class TimeLapseTests
         }
     }
 
+    static int Lines(ProgramFixture f, string text)
+    {
+        return f.Get<TextBox>("logTextBox").Text.Split(new[] { " " + text + Environment.NewLine }, StringSplitOptions.None).Length - 1;
+    }
+
+    [Fact]
+    public void FailedLastPictureEndsTheTimeLapseOnceAndIsNotResumed()
+    {
+        using (ProgramFixture f = Connected())
+        {
+            Environment.SetEnvironmentVariable("EDSDK_STUB_FAIL", "3");
+            try
+            {
+                f.Get<RadioButton>("intervalRadioButton").Checked = true;
+                f.Get<NumericUpDown>("delayBox").Value = 3;
+                f.Get<Button>("browseButton").PerformClick();
+                Pump(() => f.Get<TextBox>("logTextBox").Text.Contains(" 128" + Environment.NewLine) && Idle(f));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("EDSDK_STUB_FAIL", null);
+            }
+            Thread.Sleep(1500);
+            Application.DoEvents();
+            Assert.True(f.Get<CameraController>("camera").IsConnected());
+            Assert.False(f.Get<bool>("isConfirmExit"));
+            Assert.Equal(1, Lines(f, StringDecoder.Decode("ᒽᓒᓖᓎᒖᓕᓊᓙᓜᓎᒉᓜᓝᓊᓛᓝᓎᓍ")));
+            Assert.Equal(1, Lines(f, StringDecoder.Decode("ᒽᓒᓖᓎᒖᓕᓊᓙᓜᓎᒉᓜᓝᓘᓙᓙᓎᓍ")));
+            Assert.Single(f.Dialogs, StringDecoder.Decode("ᒽᓒᓖᓎᒖᒵᓊᓙᓜᓎᒉᒼᓝᓘᓙᓙᓎᓍ") + "|MessageBoxForm");
+        }
+    }
+
+    [Fact]
+    public void CameraTurnedOffDuringAPictureGetsTheShutdownHandlingAlone()
+    {
+        Environment.SetEnvironmentVariable("EDSDK_STUB_SHUTDOWN", "2");
+        try
+        {
+            using (ProgramFixture f = Connected())
+            {
+                // pictures back to back, so the camera turns off during one
+                f.Get<NumericUpDown>("intervalBox").Value = 0;
+                f.Get<Button>("browseButton").PerformClick();
+                Pump(() => f.Get<CameraController>("camera") == null && !f.Get<bool>("isConfirmExit"));
+                Thread.Sleep(1500);
+                Application.DoEvents();
+                Assert.Null(f.Get<CameraController>("camera"));
+                Assert.Equal(0, Lines(f, "97"));
+                Assert.Single(f.Dialogs, StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᒮᓟᓎᓗᓝ") + "|MessageBoxForm");
+            }
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("EDSDK_STUB_SHUTDOWN", null);
+        }
+    }
+
     [Fact]
     public void LastPictureShowsTheNewestWithGhostAndTrialWatermark()
     {

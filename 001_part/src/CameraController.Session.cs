@@ -51,6 +51,11 @@ public partial class CameraController
 	/// Status the progress callbacks hand back to the SDK; StopCapture sets it non-zero to cancel.
 	/// </summary>
 	private uint captureCancelStatus;
+	/// <summary>
+	/// Set by a shutdown event (severity 3) until OpenCamera opens a camera again; the failures
+	/// that follow a shutdown are not posted to errorHandler.
+	/// </summary>
+	private bool shutdownReported;
 
 	private unsafe delegate uint CodeEnumReset(uint source, uint* enumRef);
 	private unsafe delegate uint CodeEnumCount(uint enumRef, uint* count);
@@ -233,6 +238,7 @@ public partial class CameraController
 			return (int)result;
 		}
 		this.sourceHandle = handle;
+		this.shutdownReported = false;
 		this.sourceIndex = this.pendingIndex;
 		this.sourceOpen = true;
 		this.deviceName = this.deviceNames[this.sourceIndex];
@@ -352,7 +358,7 @@ public partial class CameraController
 	/// <summary>
 	/// Releases the shutter, downloads the picture with progress reports and writes it to path.
 	/// Returns the SDK status: 0 when the file was written, non-zero on failure or cancel; a
-	/// failure is also posted to errorHandler.
+	/// failure is also posted to errorHandler, unless the camera has reported its shutdown.
 	/// </summary>
 	public unsafe int TakePicture(string path)
 	{
@@ -381,8 +387,8 @@ public partial class CameraController
 			count = count - 1u;
 		}
 		this.pictureInProgress = false;
-		// A failure that StopCapture did not cause goes to the error handler.
-		if (result != 0u && this.captureCancelStatus == 0u && this.errorHandler != null && this.ownerForm != null)
+		// A failure that neither StopCapture nor a camera shutdown caused goes to the error handler.
+		if (result != 0u && this.captureCancelStatus == 0u && !this.shutdownReported && this.errorHandler != null && this.ownerForm != null)
 		{
 			this.ownerForm.BeginInvoke(this.errorHandler, new object[] { (int)result });
 		}
@@ -422,11 +428,16 @@ public partial class CameraController
 
 	/// <summary>
 	/// Camera event from the SDK: posts the event text and its severity (the high half of eventId)
-	/// to statusHandler.
+	/// to statusHandler. A shutdown (severity 3) is noted first, so the failures after it are not
+	/// posted to errorHandler.
 	/// </summary>
 	public unsafe uint OnDeviceInvoke(uint eventId, void* data, uint size, uint context)
 	{
 		this.eventCount = this.eventCount + 1;
+		if ((eventId >> 16) == 3u)
+		{
+			this.shutdownReported = true;
+		}
 		if (this.statusHandler != null && this.ownerForm != null)
 		{
 			this.ownerForm.BeginInvoke(this.statusHandler, new object[] { this.EventText(eventId, data, size), (int)(eventId >> 16) });

@@ -177,9 +177,17 @@ namespace NormeLin
                             }
                             // mark image with watermark
                             dstPic = instanceName.Replace(StringDecoder.Decode("ᒗᓓᓙᓐ"), StringDecoder.Decode("ᓈᓠᓖᒗᓓᓙᓐ"));
-                            MarkImage(instanceName, dstPic, jpegQuality);
-                            File.Delete(instanceName);
-                            File.Move(dstPic, instanceName);
+                            try
+                            {
+                            }
+                            finally
+                            {
+                                // KillMarkPicThread's Abort waits for a finally, so the marked
+                                // copy always takes the picture's place
+                                MarkImage(instanceName, dstPic, jpegQuality);
+                                File.Delete(instanceName);
+                                File.Move(dstPic, instanceName);
+                            }
                             frameMutex.ReleaseMutex();
                         }
                         catch (Exception exception)

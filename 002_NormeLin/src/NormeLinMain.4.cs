@@ -365,10 +365,12 @@ namespace NormeLin
         /// </summary>
         private void FinishCapture()
         {
-            this.resumeTimelapse = this.isConfirmExit;
+            // A time-lapse whose thread has ended at its stop condition is left to the stop it
+            // queued, and is not resumed.
+            this.resumeTimelapse = this.isConfirmExit && this.captureThread2.IsAlive;
             if (this.camera != null && this.camera.IsConnected())
             {
-                if (this.isConfirmExit)
+                if (this.resumeTimelapse)
                 {
                     this.StopCaptureThread(StringDecoder.Decode(""), MessageBoxIcon.None);
                 }

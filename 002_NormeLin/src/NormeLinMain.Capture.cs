@@ -228,9 +228,22 @@ namespace NormeLin
                     // take the picture and wait until ReportElapsed says it is done
                     beeped = false;
                     nextPictureTime = now.AddSeconds((double)interval);
+                    bool started = false;
                     try
                     {
-                        RunCaptureLoop(false);
+                        try
+                        {
+                        }
+                        finally
+                        {
+                            // a stop's Abort waits for a finally, so a picture it starts is counted
+                            RunCaptureLoop(false);
+                            started = true;
+                        }
+                        Thread.Sleep(Timeout.Infinite);
+                    }
+                    catch (ThreadInterruptedException)
+                    {
                     }
                     catch (Exception exception)
                     {
@@ -238,17 +251,11 @@ namespace NormeLin
                         icon = MessageBoxIcon.Hand;
                         break;
                     }
-                    try
-                    {
-                        Thread.Sleep(Timeout.Infinite);
-                    }
-                    catch (ThreadInterruptedException)
-                    {
-                    }
                     finally
                     {
                         // a stop aborts the wait, and the picture in progress is still finished
-                        timelapseCount++;
+                        if (started)
+                            timelapseCount++;
                     }
                     if (emailEnabled && emailAtIntervals && emailAtIntervalsCount > 0 && timelapseCount % emailAtIntervalsCount == 0)
                     {

@@ -11,8 +11,8 @@
  *    BMP thumbnail when asked for, downloaded with progress callbacks; a non-zero callback result
  *    cancels;
  *  - with EDSDK_STUB_SHUTDOWN set to n > 0, an opened camera turns itself off n seconds later: it
- *    stops, reports severity 3 (shutdown, the high half of the event id) from a thread to the
- *    registered event callback, and its calls fail with CD_INVALID_HANDLE from then on;
+ *    reports severity 3 (shutdown, the high half of the event id) from a thread to the registered
+ *    event callback, then stops, and its calls fail with CD_INVALID_HANDLE from then on;
  *  - with EDSDK_STUB_FAIL set to n > 0, the n-th release after a camera opens fails with
  *    CD_CAMERA_ERROR.
  * Built by 001_part/CameraPart.csproj with gcc into libEdsdk.so; CameraPart.dll.config maps
@@ -289,15 +289,21 @@ static void *shutdown_thread(void *arg)
 	pthread_mutex_lock(&lock);
 	int current = cam->open && cam->session == session;
 	if (current) {
-		drop_items(cam);
-		cam->open = 0;
 		cb = cam->event_cb_fn;
 		context = cam->event_ctx;
 	}
 	pthread_mutex_unlock(&lock);
 	if (!current) return NULL;
-	stop_viewfinder(cam);
+	/* the shutdown is reported before the calls fail */
 	if (cb) cb(0x00030000u, NULL, 0u, context);
+	pthread_mutex_lock(&lock);
+	current = cam->open && cam->session == session;
+	if (current) {
+		drop_items(cam);
+		cam->open = 0;
+	}
+	pthread_mutex_unlock(&lock);
+	if (current) stop_viewfinder(cam);
 	return NULL;
 }
 
@@ -560,11 +566,20 @@ u32 CDGetReleasedData(u32 src, progress_cb cb, u32 context, u32 option, image_in
 			pthread_mutex_unlock(&lock);
 			return CD_CANCELLED;
 		}
-		memcpy((unsigned char *)data + done, cam->items[0] + done, n);
+		/* a camera turned off meanwhile has dropped the item */
+		pthread_mutex_lock(&lock);
+		int gone = !cam->open || cam->item_count == 0;
+		if (!gone) memcpy((unsigned char *)data + done, cam->items[0] + done, n);
+		pthread_mutex_unlock(&lock);
+		if (gone) return CD_INVALID_HANDLE;
 		usleep(5000);
 	}
 	report(cb, 100u, context);
 	pthread_mutex_lock(&lock);
+	if (cam->item_count == 0) {
+		pthread_mutex_unlock(&lock);
+		return CD_INVALID_HANDLE;
+	}
 	free(cam->items[0]);
 	for (int i = 1; i < cam->item_count; i++) {
 		cam->items[i - 1] = cam->items[i];
