@@ -93,7 +93,43 @@ public class CameraTests : IDisposable
 			Assert.True(camera.DrawLiveImage(graphics, 0, 0, 320, 240));
 			Assert.NotEqual(0, target.GetPixel(160, 120).ToArgb());
 		}
+		// the histogram curves stand on the bottom of the height they are given
+		using (Bitmap target = new Bitmap(256, 60))
+		using (Graphics graphics = Graphics.FromImage(target))
+		{
+			Assert.True(camera.DrawHistogramOverlay(graphics, 0, 0, 256, 60));
+			int white = 0;
+			for (int x = 0; x < 256; x++)
+			{
+				white += target.GetPixel(x, 59).ToArgb() == Color.White.ToArgb() ? 1 : 0;
+			}
+			Assert.True(white > 0);
+		}
 		Assert.Equal(0, camera.StopViewfinder());
+	}
+
+	[Fact]
+	public unsafe void LiveViewTakesFramesOfAnotherSize()
+	{
+		Open(1, 0);
+		camera.SetLiveViewActive(true);
+		foreach (Size size in new[] { new Size(160, 120), new Size(320, 240), new Size(200, 100) })
+		{
+			// a 24-bit bottom-up BMP file image, as the camera hands a frame on
+			byte[] frame = new byte[54 + size.Width * size.Height * 3];
+			BitConverter.GetBytes(54).CopyTo(frame, 0x0A);
+			BitConverter.GetBytes(40).CopyTo(frame, 0x0E);
+			BitConverter.GetBytes(size.Width).CopyTo(frame, 0x12);
+			BitConverter.GetBytes(size.Height).CopyTo(frame, 0x16);
+			for (int i = 54; i < frame.Length; i++)
+			{
+				frame[i] = 100;
+			}
+			fixed (byte* data = frame)
+			{
+				Assert.Equal(0u, camera.OnFrameReceived(data, (uint)frame.Length, 1u, 0u));
+			}
+		}
 	}
 
 	[Fact]

@@ -346,6 +346,12 @@ public class TimeLapseTests
             Assert.True(f.Get<System.Windows.Forms.Timer>("animationTimer").Enabled);
             f.Call("OnClearClick", null, EventArgs.Empty);
             Assert.Equal(0, f.Get<int>("capturedCount"));
+            // a new ring frees the frames of the old one
+            f.Get<Button>("clearButton").PerformClick();
+            Pump(() => Idle(f) && f.Get<int>("capturedCount") == 1);
+            System.Drawing.Bitmap held = f.Get<System.Drawing.Bitmap[]>("frameHistory")[0];
+            f.Call("ResetFrames");
+            Assert.Throws<ArgumentException>(() => held.Width);
         }
     }
 

@@ -2566,13 +2566,14 @@ public partial class CameraController
 				this.ResizeOverlay(width, height);
 			}
 			this.frameMutex.WaitOne();
+			graphics.TranslateTransform(x, y);
 			graphics.FillRectangle(Brushes.DarkGray, 0, 0, width, height);
 			lumaIndex = 0;
 			while (lumaIndex < 256)
 			{
-				// Bin height is count * height / peak measured down from 120; with height 120,
+				// Bin height is count * height / peak measured up from the bottom; with height 120,
 				// peak 500 and a bin of 250 the point lands at Y = 120 - 60 = 60.
-				this.histogramPoints[lumaIndex].Y = 120 - (int)((uint)((*(int*)((byte*)this.lumaHistogram + lumaIndex * 0x04)) * height) / this.lumaPeak);
+				this.histogramPoints[lumaIndex].Y = height - (int)((uint)((*(int*)((byte*)this.lumaHistogram + lumaIndex * 0x04)) * height) / this.lumaPeak);
 				lumaIndex = lumaIndex + 1;
 			}
 			graphics.FillPolygon(Brushes.White, this.histogramPoints, fillMode);
@@ -2581,24 +2582,25 @@ public partial class CameraController
 			{
 				// Colour curves divide by the shared colorPeak, so the tallest bin of any channel
 				// reaches the full height.
-				this.histogramPoints[redIndex].Y = 120 - (int)((uint)((*(int*)((byte*)this.redHistogram + redIndex * 0x04)) * height) / this.colorPeak);
+				this.histogramPoints[redIndex].Y = height - (int)((uint)((*(int*)((byte*)this.redHistogram + redIndex * 0x04)) * height) / this.colorPeak);
 				redIndex = redIndex + 1;
 			}
 			graphics.DrawPolygon(Pens.Red, this.histogramPoints);
 			greenIndex = 0;
 			while (greenIndex < 256)
 			{
-				this.histogramPoints[greenIndex].Y = 120 - (int)((uint)((*(int*)((byte*)this.greenHistogram + greenIndex * 0x04)) * height) / this.colorPeak);
+				this.histogramPoints[greenIndex].Y = height - (int)((uint)((*(int*)((byte*)this.greenHistogram + greenIndex * 0x04)) * height) / this.colorPeak);
 				greenIndex = greenIndex + 1;
 			}
 			graphics.DrawPolygon(Pens.Green, this.histogramPoints);
 			blueIndex = 0;
 			while (blueIndex < 256)
 			{
-				this.histogramPoints[blueIndex].Y = 120 - (int)((uint)((*(int*)((byte*)this.blueHistogram + blueIndex * 0x04)) * height) / this.colorPeak);
+				this.histogramPoints[blueIndex].Y = height - (int)((uint)((*(int*)((byte*)this.blueHistogram + blueIndex * 0x04)) * height) / this.colorPeak);
 				blueIndex = blueIndex + 1;
 			}
 			graphics.DrawPolygon(Pens.Blue, this.histogramPoints);
+			graphics.TranslateTransform(-x, -y);
 			this.frameMutex.ReleaseMutex();
 			result = 1;
 		}
@@ -2719,140 +2721,151 @@ public partial class CameraController
 		if (frameKind == 1u && this.IsFrameWithinBounds(frame, length))
 		{
 			this.frameMutex.WaitOne();
-			header = (FrameHeader*)frame;
-			info = (BitmapInfo*)((byte*)frame + 0x0E);
-			source = (((byte*)frame + *(int*)((byte*)header + 0xA)));
-			width = *(int*)((byte*)info + 0x4);
-			height = *(int*)((byte*)info + 0x8);
-			// The bitmap is created once from the first frame's size and reused for later frames.
-			if (this.liveImage == null)
+			try
 			{
-				this.liveImage = new Bitmap(width, height);
-			}
-			Rectangle area;
-			area = default(Rectangle);
-			// The locked area is always 320 by 240 pixels, the largest size IsFrameWithinBounds
-			// lets through.
-			area = new Rectangle(0, 0, 320, 240);
-			lockRect = area;
-			bitmapData = this.liveImage.LockBits(lockRect, ImageLockMode.WriteOnly, PixelFormat.Format24bppRgb);
-			if (this.histogramEnabled)
-			{
-				brightnessSum = 0u;
-				pixelCount = 0u;
-				level = 0;
-				// Bins are cleared and the peaks reset to 1 for every frame, so each histogram
-				// describes one frame only.
-				while (level < 256)
+				header = (FrameHeader*)frame;
+				info = (BitmapInfo*)((byte*)frame + 0x0E);
+				source = (((byte*)frame + *(int*)((byte*)header + 0xA)));
+				width = *(int*)((byte*)info + 0x4);
+				height = *(int*)((byte*)info + 0x8);
+				// The bitmap is created from the first frame's size and reused for later frames of
+				// the same size; a frame of another size gets a new one.
+				if (this.liveImage == null || this.liveImage.Width != width || this.liveImage.Height != height)
 				{
-					*(int*)((byte*)this.redHistogram + level * 0x04) = 0;
-					*(int*)((byte*)this.greenHistogram + level * 0x04) = 0;
-					*(int*)((byte*)this.blueHistogram + level * 0x04) = 0;
-					*(int*)((byte*)this.lumaHistogram + level * 0x04) = 0;
-					level = level + 1;
-				}
-				this.lumaPeak = 1u;
-				this.colorPeak = 1u;
-				row = height - 1;
-				while (row >= 0)
-				{
-					scan0 = bitmapData.Scan0;
-					scan = scan0;
-					target = (sbyte*)((byte*)(void*)scan + row * bitmapData.Stride);
-					column = 0;
-					while (column < width)
+					if (this.liveImage != null)
 					{
-						red = (*source) & 0xFFu;
-						source = source + 1;
-						green = (*source) & 0xFFu;
-						source = source + 1;
-						blue = (*source) & 0xFFu;
-						source = source + 1;
-						*target = (sbyte)red;
-						target = target + 1;
-						*target = (sbyte)green;
-						target = target + 1;
-						*target = (sbyte)blue;
-						target = target + 1;
-						// Weighted luma rounded by the +0.5; for red 200, green 100 and blue 50 it
-						// is 60 + 59 + 5.5 + 0.5 = 125, so level 125.
-						luminance = red * 0.3 + green * 0.59 + blue * 0.11 + 0.5;
-						level = (int)luminance & 0xFF;
-						// Black pixels (level 0) are not binned or counted in pixelCount, so the
-						// average covers non-black pixels only.
-						if (level != 0)
-						{
-							*(int*)((byte*)this.lumaHistogram + level * 0x04) = *(int*)((byte*)this.lumaHistogram + level * 0x04) + 1;
-							pixelCount++;
-						}
-						if ((uint)(*(int*)((byte*)this.lumaHistogram + level * 0x04)) > this.lumaPeak)
-						{
-							this.lumaPeak = (uint)(*(int*)((byte*)this.lumaHistogram + level * 0x04));
-						}
-						// Zero channel values are skipped the same way, leaving bin 0 of each
-						// colour histogram empty.
-						if (red > 0u)
-						{
-							*(int*)((byte*)this.redHistogram + (int)(red * 0x04u)) = *(int*)((byte*)this.redHistogram + (int)(red * 0x04u)) + 1;
-						}
-						if (green > 0u)
-						{
-							*(int*)((byte*)this.greenHistogram + (int)(green * 0x04u)) = *(int*)((byte*)this.greenHistogram + (int)(green * 0x04u)) + 1;
-						}
-						if (blue > 0u)
-						{
-							*(int*)((byte*)this.blueHistogram + (int)(blue * 0x04u)) = *(int*)((byte*)this.blueHistogram + (int)(blue * 0x04u)) + 1;
-						}
-						if ((uint)(*(int*)((byte*)this.redHistogram + (int)(red * 0x04u))) > this.colorPeak)
-						{
-							this.colorPeak = (uint)(*(int*)((byte*)this.redHistogram + (int)(red * 0x04u)));
-						}
-						if ((uint)(*(int*)((byte*)this.greenHistogram + (int)(green * 0x04u))) > this.colorPeak)
-						{
-							this.colorPeak = (uint)(*(int*)((byte*)this.greenHistogram + (int)(green * 0x04u)));
-						}
-						if ((uint)(*(int*)((byte*)this.blueHistogram + (int)(blue * 0x04u))) > this.colorPeak)
-						{
-							this.colorPeak = (uint)(*(int*)((byte*)this.blueHistogram + (int)(blue * 0x04u)));
-						}
-						brightnessSum = brightnessSum + (uint)(level);
-						column = column + 1;
+						this.liveImage.Dispose();
 					}
-					row = row - 1;
+					this.liveImage = new Bitmap(width, height);
 				}
-				// An all-black frame leaves both sum and count at 0, and 0.0 / 0.0 gives NaN.
-				this.averageBrightness = (double)(brightnessSum) / (double)(pixelCount);
-				this.histogramReady = true;
-			}
-			else
-			{
-				// Without histograms the three bytes of each pixel are copied unchanged in the
-				// same bottom-up row order.
-				copyRow = height - 1;
-				while (copyRow >= 0)
+				Rectangle area;
+				area = default(Rectangle);
+				// The locked area is the whole frame, at most 320 by 240 pixels as IsFrameWithinBounds
+				// lets through.
+				area = new Rectangle(0, 0, width, height);
+				lockRect = area;
+				bitmapData = this.liveImage.LockBits(lockRect, ImageLockMode.WriteOnly, PixelFormat.Format24bppRgb);
+				if (this.histogramEnabled)
 				{
-					copyScan0 = bitmapData.Scan0;
-					copyScan = copyScan0;
-					copyTarget = (sbyte*)((byte*)(void*)copyScan + copyRow * bitmapData.Stride);
-					copyColumn = 0;
-					while (copyColumn < width)
+					brightnessSum = 0u;
+					pixelCount = 0u;
+					level = 0;
+					// Bins are cleared and the peaks reset to 1 for every frame, so each histogram
+					// describes one frame only.
+					while (level < 256)
 					{
-						*copyTarget = (sbyte)(*source);
-						copyTarget = copyTarget + 1;
-						source = source + 1;
-						*copyTarget = (sbyte)(*source);
-						copyTarget = copyTarget + 1;
-						source = source + 1;
-						*copyTarget = (sbyte)(*source);
-						copyTarget = copyTarget + 1;
-						source = source + 1;
-						copyColumn = copyColumn + 1;
+						*(int*)((byte*)this.redHistogram + level * 0x04) = 0;
+						*(int*)((byte*)this.greenHistogram + level * 0x04) = 0;
+						*(int*)((byte*)this.blueHistogram + level * 0x04) = 0;
+						*(int*)((byte*)this.lumaHistogram + level * 0x04) = 0;
+						level = level + 1;
 					}
-					copyRow = copyRow - 1;
+					this.lumaPeak = 1u;
+					this.colorPeak = 1u;
+					row = height - 1;
+					while (row >= 0)
+					{
+						scan0 = bitmapData.Scan0;
+						scan = scan0;
+						target = (sbyte*)((byte*)(void*)scan + row * bitmapData.Stride);
+						column = 0;
+						while (column < width)
+						{
+							red = (*source) & 0xFFu;
+							source = source + 1;
+							green = (*source) & 0xFFu;
+							source = source + 1;
+							blue = (*source) & 0xFFu;
+							source = source + 1;
+							*target = (sbyte)red;
+							target = target + 1;
+							*target = (sbyte)green;
+							target = target + 1;
+							*target = (sbyte)blue;
+							target = target + 1;
+							// Weighted luma rounded by the +0.5; for red 200, green 100 and blue 50 it
+							// is 60 + 59 + 5.5 + 0.5 = 125, so level 125.
+							luminance = red * 0.3 + green * 0.59 + blue * 0.11 + 0.5;
+							level = (int)luminance & 0xFF;
+							// Black pixels (level 0) are not binned or counted in pixelCount, so the
+							// average covers non-black pixels only.
+							if (level != 0)
+							{
+								*(int*)((byte*)this.lumaHistogram + level * 0x04) = *(int*)((byte*)this.lumaHistogram + level * 0x04) + 1;
+								pixelCount++;
+							}
+							if ((uint)(*(int*)((byte*)this.lumaHistogram + level * 0x04)) > this.lumaPeak)
+							{
+								this.lumaPeak = (uint)(*(int*)((byte*)this.lumaHistogram + level * 0x04));
+							}
+							// Zero channel values are skipped the same way, leaving bin 0 of each
+							// colour histogram empty.
+							if (red > 0u)
+							{
+								*(int*)((byte*)this.redHistogram + (int)(red * 0x04u)) = *(int*)((byte*)this.redHistogram + (int)(red * 0x04u)) + 1;
+							}
+							if (green > 0u)
+							{
+								*(int*)((byte*)this.greenHistogram + (int)(green * 0x04u)) = *(int*)((byte*)this.greenHistogram + (int)(green * 0x04u)) + 1;
+							}
+							if (blue > 0u)
+							{
+								*(int*)((byte*)this.blueHistogram + (int)(blue * 0x04u)) = *(int*)((byte*)this.blueHistogram + (int)(blue * 0x04u)) + 1;
+							}
+							if ((uint)(*(int*)((byte*)this.redHistogram + (int)(red * 0x04u))) > this.colorPeak)
+							{
+								this.colorPeak = (uint)(*(int*)((byte*)this.redHistogram + (int)(red * 0x04u)));
+							}
+							if ((uint)(*(int*)((byte*)this.greenHistogram + (int)(green * 0x04u))) > this.colorPeak)
+							{
+								this.colorPeak = (uint)(*(int*)((byte*)this.greenHistogram + (int)(green * 0x04u)));
+							}
+							if ((uint)(*(int*)((byte*)this.blueHistogram + (int)(blue * 0x04u))) > this.colorPeak)
+							{
+								this.colorPeak = (uint)(*(int*)((byte*)this.blueHistogram + (int)(blue * 0x04u)));
+							}
+							brightnessSum = brightnessSum + (uint)(level);
+							column = column + 1;
+						}
+						row = row - 1;
+					}
+					// An all-black frame leaves both sum and count at 0, and its average is 0.
+					this.averageBrightness = pixelCount == 0u ? 0.0 : (double)(brightnessSum) / (double)(pixelCount);
+					this.histogramReady = true;
 				}
+				else
+				{
+					// Without histograms the three bytes of each pixel are copied unchanged in the
+					// same bottom-up row order.
+					copyRow = height - 1;
+					while (copyRow >= 0)
+					{
+						copyScan0 = bitmapData.Scan0;
+						copyScan = copyScan0;
+						copyTarget = (sbyte*)((byte*)(void*)copyScan + copyRow * bitmapData.Stride);
+						copyColumn = 0;
+						while (copyColumn < width)
+						{
+							*copyTarget = (sbyte)(*source);
+							copyTarget = copyTarget + 1;
+							source = source + 1;
+							*copyTarget = (sbyte)(*source);
+							copyTarget = copyTarget + 1;
+							source = source + 1;
+							*copyTarget = (sbyte)(*source);
+							copyTarget = copyTarget + 1;
+							source = source + 1;
+							copyColumn = copyColumn + 1;
+						}
+						copyRow = copyRow - 1;
+					}
+				}
+				this.liveImage.UnlockBits(bitmapData);
 			}
-			this.liveImage.UnlockBits(bitmapData);
-			this.frameMutex.ReleaseMutex();
+			finally
+			{
+				this.frameMutex.ReleaseMutex();
+			}
 			// Posted after the mutex is released, so the UI handler runs later on the form's
 			// thread and can take frameMutex itself to draw.
 			this.ownerForm.BeginInvoke(this.imageReadyHandler);

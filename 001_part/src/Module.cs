@@ -21,16 +21,16 @@ internal class Module
 {
     #region Module Definitions
     /// <summary>
-    /// The @ prefix lets the C# keyword new serve as the method name. It returns raw unmanaged
-    /// memory of size bytes that the garbage collector does not track, so each block must be freed
-    /// with delete.
+    /// The @ prefix lets the C# keyword new serve as the method name; it binds the C runtime's
+    /// malloc. It returns raw unmanaged memory of size bytes that the garbage collector does not
+    /// track, so each block must be freed with delete (free).
     /// </summary>
-    [DllImport("Msvcrt.dll", CallingConvention = CallingConvention.Winapi)]
+    [DllImport("Msvcrt.dll", EntryPoint = "malloc", CallingConvention = CallingConvention.Cdecl)]
     public extern static unsafe void* @new(
         uint size
         );
 
-    [DllImport("Msvcrt.dll", CallingConvention = CallingConvention.Winapi)]
+    [DllImport("Msvcrt.dll", EntryPoint = "free", CallingConvention = CallingConvention.Cdecl)]
     public extern static unsafe void delete(
         void* p
         );

@@ -76,54 +76,58 @@ namespace NormeLin
         public void MarkImage(string srcPic, string dstPic, long jpegQuality)
         {
             const Int32 alpha = 120;
-            Image img = Image.FromFile(srcPic);
-
+            using (Image img = Image.FromFile(srcPic))
             // font for the watermark
-            Font font = new Font(StringDecoder.Decode("ᒪᓛᓒᓊᓕ"), 12);
-            int width = img.Width;
-            int height = img.Height;
-            Bitmap bmp = new Bitmap(width, height, PixelFormat.Format24bppRgb);
-            bmp.SetResolution(img.HorizontalResolution, img.VerticalResolution);
-            Graphics graphics = Graphics.FromImage(bmp);
-
-            // remove alliasing
-            graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-            graphics.DrawImage(img, new Rectangle(0, 0, width, height), 0, 0, width, height, GraphicsUnit.Pixel);
-
-            // make sure the watermark fits in the picture
-            int[] sizes = new int[] { 72, 60, 48, 36, 24, 16, 14, 12, 10, 8, 6, 4 };
-            Font crFont = null;
-            SizeF crSize = new SizeF();
-            int i;
-            for (i = 0; i < 7; i++)
+            using (Font font = new Font(StringDecoder.Decode("ᒪᓛᓒᓊᓕ"), 12))
+            using (Bitmap bmp = new Bitmap(img.Width, img.Height, PixelFormat.Format24bppRgb))
             {
-                crFont = new Font(font.Name, sizes[i], font.Style);
-                crSize = graphics.MeasureString(machineId, crFont);
-                if ((ushort)crSize.Width < (ushort)width)
-                    break;
+                int width = img.Width;
+                int height = img.Height;
+                bmp.SetResolution(img.HorizontalResolution, img.VerticalResolution);
+                using (Graphics graphics = Graphics.FromImage(bmp))
+                {
+                    // remove alliasing
+                    graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
+                    graphics.DrawImage(img, new Rectangle(0, 0, width, height), 0, 0, width, height, GraphicsUnit.Pixel);
+
+                    // make sure the watermark fits in the picture
+                    int[] sizes = new int[] { 72, 60, 48, 36, 24, 16, 14, 12, 10, 8, 6, 4 };
+                    Font crFont = null;
+                    SizeF crSize = new SizeF();
+                    int i;
+                    for (i = 0; i < sizes.Length; i++)
+                    {
+                        if (crFont != null)
+                            crFont.Dispose();
+                        crFont = new Font(font.Name, sizes[i], font.Style);
+                        crSize = graphics.MeasureString(machineId, crFont);
+                        if ((ushort)crSize.Width < (ushort)width)
+                            break;
+                    }
+
+                    int yPixel = (int)(height * .5);
+                    float yPixelWatermark = height - yPixel - (crSize.Height / 2);
+                    float xCenterOfImg = width / 2;
+                    StringFormat stringFormat = new StringFormat();
+                    stringFormat.Alignment = StringAlignment.Center;
+                    SolidBrush semiTransBrush2 = new SolidBrush(Color.FromArgb(alpha, 0, 0, 0));
+                    graphics.DrawString(machineId, crFont, semiTransBrush2, new PointF(xCenterOfImg + 1, yPixelWatermark + 1), stringFormat);
+                    SolidBrush semiTransBrush = new SolidBrush(Color.FromArgb(alpha, 255, 255, 255));
+                    graphics.DrawString(machineId, crFont, semiTransBrush, new PointF(xCenterOfImg, yPixelWatermark), stringFormat);
+                    semiTransBrush2.Dispose();
+                    semiTransBrush.Dispose();
+                    crFont.Dispose();
+
+                    if (File.Exists(dstPic))
+                        File.Delete(dstPic);
+
+                    // Save Jpeg
+                    EncoderParameters encoderParameters = new EncoderParameters(1);
+                    EncoderParameter encoderParameter = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, jpegQuality);
+                    encoderParameters.Param[0] = encoderParameter;
+                    bmp.Save(dstPic, GetImageCodecInfo(ImageFormat.Jpeg), encoderParameters);
+                }
             }
-
-            int yPixel = (int)(height * .5);
-            float yPixelWatermark = height - yPixel - (crSize.Height / 2);
-            float xCenterOfImg = width / 2;
-            StringFormat stringFormat = new StringFormat();
-            stringFormat.Alignment = StringAlignment.Center;
-            SolidBrush semiTransBrush2 = new SolidBrush(Color.FromArgb(alpha, 0, 0, 0));
-            graphics.DrawString(machineId, crFont, semiTransBrush2, new PointF(xCenterOfImg + 1, yPixelWatermark + 1), stringFormat);
-            SolidBrush semiTransBrush = new SolidBrush(Color.FromArgb(alpha, 255, 255, 255));
-            graphics.DrawString(machineId, crFont, semiTransBrush, new PointF(xCenterOfImg, yPixelWatermark), stringFormat);
-
-            if (File.Exists(dstPic))
-                File.Delete(dstPic);
-
-            // Save Jpeg
-            EncoderParameters encoderParameters = new EncoderParameters(1);
-            EncoderParameter encoderParameter = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, jpegQuality);
-            encoderParameters.Param[0] = encoderParameter;
-            bmp.Save(dstPic, GetImageCodecInfo(ImageFormat.Jpeg), encoderParameters);
-            img.Dispose();
-            bmp.Dispose();
-            graphics.Dispose();
         }
 
         // RunMarkPicThread
@@ -497,24 +501,25 @@ namespace NormeLin
             SolidBrush histogramGradientColour = new SolidBrush(flashPanel.BackColor);
             FillMode histogramFillMode = System.Drawing.Drawing2D.FillMode.Winding;
             gridDc.FillRectangle(histogramGradientColour, 0, 0, X1, Y1);
+            histogramGradientColour.Dispose();
             for (int index = 0; index < 256; index++)
             {
-                motionPoints[index].Y = (int)(120UL - (ulong)((long)frameSizes[index] * Y1) / totalDiskSpace);
+                motionPoints[index].Y = (int)((ulong)Y1 - (ulong)((long)frameSizes[index] * Y1) / totalDiskSpace);
             }
             gridDc.FillPolygon(Brushes.White, motionPoints, histogramFillMode);
             for (int index = 0; index < 256; index++)
             {
-                motionPoints[index].Y = (int)(120UL - (ulong)((long)frameOffsets[index] * Y1) / totalFrameBytes);
+                motionPoints[index].Y = (int)((ulong)Y1 - (ulong)((long)frameOffsets[index] * Y1) / totalFrameBytes);
             }
             gridDc.DrawPolygon(Pens.Red, motionPoints);
             for (int index = 0; index < 256; index++)
             {
-                motionPoints[index].Y = (int)(120UL - (ulong)((long)frameTimestamps[index] * Y1) / totalFrameBytes);
+                motionPoints[index].Y = (int)((ulong)Y1 - (ulong)((long)frameTimestamps[index] * Y1) / totalFrameBytes);
             }
             gridDc.DrawPolygon(Pens.Green, motionPoints);
             for (int index = 0; index < 256; index++)
             {
-                motionPoints[index].Y = (int)(120UL - (ulong)((long)frameHashes[index] * Y1) / totalFrameBytes);
+                motionPoints[index].Y = (int)((ulong)Y1 - (ulong)((long)frameHashes[index] * Y1) / totalFrameBytes);
             }
             gridDc.DrawPolygon(Pens.Blue, motionPoints);
             if (loopCheckBox.Checked)
@@ -522,6 +527,7 @@ namespace NormeLin
                 int exposure = ((int)loopCountNumericUpDown.Value * X1) / 255;
                 SolidBrush histogramColour = new SolidBrush(Color.FromArgb(128, alertColor));
                 gridDc.FillRectangle(histogramColour, exposure, 0, (X1 - exposure), Y1);
+                histogramColour.Dispose();
             }
         }
 

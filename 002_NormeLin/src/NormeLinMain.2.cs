@@ -30,7 +30,7 @@ namespace NormeLin
         {
 			// One try covers every write. An exception from any SetValue, or an
 			// InvalidCastException if captureEngine does not implement ISettingsWriter, stops the
-			// remaining writes. The caller is not told which values were saved.
+			// remaining writes, and its message goes to the log.
 			try {
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒶᓊᓒᓗᓀᓒᓗᓍᓘᓠ"), StringDecoder.Decode("ᓕᓎᓏᓝ"), Bounds.Left);
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒶᓊᓒᓗᓀᓒᓗᓍᓘᓠ"), StringDecoder.Decode("ᓝᓘᓙ"), Bounds.Top);
@@ -132,7 +132,8 @@ namespace NormeLin
 					((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), StringDecoder.Decode("ᓕᓘᓌᓊᓝᓒᓘᓗ") + ctr.ToString(), historyItems[ctr].ToString());
 				}
 
-			} catch (Exception){
+			} catch (Exception exception){
+				LogMessage(exception.Message);
 			}
 		}
 
@@ -274,15 +275,11 @@ namespace NormeLin
 		/// slot i of both arrays always describes the same device.
 		/// </summary>
 		private void RefreshCameraSizes() {
-			// The arrays are allocated only on the first call and keep the device count seen then.
-			// Later calls refill the same slots.
-			if (! cameraSizesLoaded) {
-				if(camera.Devices.Length>0) {
-					cameraCropSizes = new Size[camera.Devices.Length];
-					cameraNames = new string[camera.Devices.Length];
-				}
-				// The flag is set even when no devices were found, so allocation is never
-				// attempted again.
+			// The arrays are allocated again whenever their length differs from the device count,
+			// also when no devices were found. Otherwise later calls refill the same slots.
+			if (! cameraSizesLoaded || cameraCropSizes.Length != camera.Devices.Length) {
+				cameraCropSizes = new Size[camera.Devices.Length];
+				cameraNames = new string[camera.Devices.Length];
 				cameraSizesLoaded = true;
 			}
 			// Sizes and names are fetched again on every call, so the dialog shows the camera's

@@ -45,7 +45,7 @@ namespace NormeLin
 				flag = true;
 				flag3 = false;
 			}
-			while (flag3 && (flag2 || DoWaitDisplay))
+			while (flag3 && flag2)
 			{
 				DialogResult wParam;
 				if (DoWaitDisplay)
@@ -339,6 +339,7 @@ namespace NormeLin
 								this.histogramWidth = 0;
 								this.histogramHeight = 0;
 								this.skippedCount = 0;
+								this.errorCount = 0;
                             }
                             this.SetWindowTitle(StringDecoder.Decode("ᒬᓘᓗᓗᓎᓌᓝᓒᓘᓗᒉᓎᓜᓝᓊᓋᓕᓒᓜᓑᓎᓍ"));
                         }
@@ -349,6 +350,7 @@ namespace NormeLin
                     num = -1;
                     this.SetWindowTitle("");
                 }
+                form.Dispose();
             }
             // Any non-zero result leaves the window title empty.
             if (num != 0)
@@ -488,7 +490,9 @@ namespace NormeLin
 				frameHeight = this.aspectSize.Height * height / this.previewSize.Height;
 				left = (width - frameWidth) / 2;
 				top = (height - frameHeight) / 2;
-				graphics.DrawRectangle(new Pen(this.accentColor), left, top, frameWidth, frameHeight);
+				Pen accentPen = new Pen(this.accentColor);
+				graphics.DrawRectangle(accentPen, left, top, frameWidth, frameHeight);
+				accentPen.Dispose();
 			}
 			if (this.showGrid)
 			{
@@ -503,7 +507,9 @@ namespace NormeLin
 				{
 					graphics.DrawLine(pen, left, top + j * frameHeight / this.graphPointSize, left + frameWidth, top + j * frameHeight / this.graphPointSize);
 				}
+				pen.Dispose();
 			}
+			brush.Dispose();
 		}
 		
 		/// <summary>
@@ -698,6 +704,7 @@ namespace NormeLin
 						this.ghostImage = new Bitmap(320, 240, PixelFormat.Format32bppArgb);
 						Graphics g = Graphics.FromImage(this.ghostImage);
 						g.DrawImage(this.currentFrame, 0, 0, this.ghostImage.Width, this.ghostImage.Height);
+						g.Dispose();
 						for (int i = 0; i < this.ghostImage.Width; i++)
 						{
 							for (int j = 0; j < this.ghostImage.Height; j++)
@@ -720,6 +727,7 @@ namespace NormeLin
 						this.histogramBitmap = new Bitmap(this.backgroundPanel.Width, this.backgroundPanel.Height, PixelFormat.Format32bppArgb);
 						Graphics graphics3 = Graphics.FromImage(this.histogramBitmap);
 						graphics3.DrawImage(this.currentFrame, 0, 0, this.histogramBitmap.Width, this.histogramBitmap.Height);
+						graphics3.Dispose();
 						for (int k = 0; k < this.histogramBitmap.Width; k++)
 						{
 							for (int m = 0; m < this.histogramBitmap.Height; m++)

@@ -293,6 +293,17 @@ namespace NormeLin
             {
                 DisableLiveMode();
             }
+            // The frames of the old ring are disposed before it is replaced.
+            if (frameHistory != null)
+            {
+                foreach (Bitmap frame in frameHistory)
+                {
+                    if (frame != null)
+                    {
+                        frame.Dispose();
+                    }
+                }
+            }
             frameHistory = new Bitmap[frameLimit];
             frameCount = frameLimit;
             for (int i = 0; i < frameCount; i++)
@@ -428,6 +439,7 @@ namespace NormeLin
                 {
                     SolidBrush brush = new SolidBrush(backgroundPanel.BackColor);
                     g.FillRectangle(brush, 0, 0, graphFlickerPanel.Width, graphFlickerPanel.Height);
+                    brush.Dispose();
                 }
             }
             catch (Exception ex)

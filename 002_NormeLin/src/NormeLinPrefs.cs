@@ -2296,12 +2296,14 @@ namespace NormeLin {
                         found = true;
                     else
                         ndx++; 
-                // An unmatched size goes into the reserved last slot and gets a combo entry. This
-                // relies on the combo holding exactly one entry per earlier slot, so that the new
-                // entry lands at index ndx.
+                // An unmatched size goes into the reserved last slot and gets a combo entry at index
+                // ndx, after one entry per earlier slot; a later unmatched size replaces that entry.
                 if(!found) {
                     sizes[sizes.Length - 1] = value;
-                    this.comboCrop.Items.Add(this.GetSize(value));
+                    if(this.comboCrop.Items.Count > ndx)
+                        this.comboCrop.Items[ndx] = this.GetSize(value);
+                    else
+                        this.comboCrop.Items.Add(this.GetSize(value));
                 }
                 // A matched size selects its existing entry; an unmatched one selects the entry
                 // just added.
