@@ -1,6 +1,6 @@
 /*
  * Camera stand-in: a plain simulated camera that takes the place of the camera SDK library
- * (Edsdk.dll) so the camera library in 001_part can run and be tested without a device.
+ * (Edsdk.dll) so the camera library in CameraPart can run and be tested without a device.
  * It is not the SDK. It exports every CD* function Module.cs declares, plus MessageBeep and
  * SetThreadExecutionState, for a simulated camera:
  *  - a device list whose length comes from EDSDK_STUB_CAMERAS (default 1), each with a model name;
@@ -15,7 +15,7 @@
  *    event callback, then stops, and its calls fail with CD_INVALID_HANDLE from then on;
  *  - with EDSDK_STUB_FAIL set to n > 0, the n-th release after a camera opens fails with
  *    CD_CAMERA_ERROR.
- * Built by 001_part/CameraPart.csproj with gcc into libEdsdk.so; CameraPart.dll.config maps
+ * Built by CameraPart/CameraPart.csproj with gcc into libEdsdk.so; CameraPart.dll.config maps
  * Edsdk.dll, User32.dll and Kernel32.dll to it.
  */
 #include <pthread.h>
@@ -52,7 +52,7 @@ typedef u32 (*event_cb)(u32 event_id, void *data, u32 size, u32 context);
 typedef u32 (*frame_cb)(void *data, u32 size, u32 format, u32 context);
 typedef u32 (*progress_cb)(u32 progress, u32 status, u32 context);
 
-/* Layouts agreed with 001_part/src/CameraTypes.cs. */
+/* Layouts agreed with CameraPart/src/CameraTypes.cs. */
 typedef struct { u32 type; u32 reserved; char name[64]; char name_in_os[64]; char port_name[64]; } device_info;
 typedef struct { u32 setting_id; u32 access; u32 reserved; } setting_info;
 typedef struct { u32 data_kind; u32 format; u32 data_size; u32 width; u32 height; } image_info;
