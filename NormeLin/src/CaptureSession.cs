@@ -30,7 +30,7 @@ namespace NormeLin
         /// <summary>
         /// The capture mode the main window sets on the camera once it is connected.
         /// </summary>
-        public enum CaptureMode2
+        public enum CaptureMode
         {
             Auto
         }

@@ -285,7 +285,7 @@ namespace NormeLin
                                 // is then called directly so the controls match the checked Auto
                                 // radio.
                                 this.camera.SetEventsEnabled(true);
-                                this.camera.SetCaptureMode(CaptureSession.CaptureMode2.Auto);
+                                this.camera.SetCaptureMode(CaptureSession.CaptureMode.Auto);
                                 this.autoRadio.Checked = true;
                                 this.OnModeChanged(this, null);
                                 this.ResetFrames();
