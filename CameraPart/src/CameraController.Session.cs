@@ -409,8 +409,7 @@ public partial class CameraController
 	}
 
 	/// <summary>
-	/// True from the release until the picture is written or the transfer fails. Not to be confused
-	/// with IsCapturing, the viewfinder capability bit.
+	/// True from the release until the picture is written or the transfer fails.
 	/// </summary>
 	public bool IsTakingPicture()
 	{

@@ -65,8 +65,8 @@ public partial class CameraController
 	private Thread commandThread;
 	private Mutex queueMutex;
 	/// <summary>
-	/// Bit set that IsBusy, IsRecording, IsCapturing, IsSaving, IsSessionOpen and
-	/// IsDownloadInProgress each test with one mask.
+	/// Release-control capability bits, which CanZoom, IsRecording, CanUseViewfinder, IsSaving,
+	/// CanLockAf and IsDownloadInProgress each test with one mask.
 	/// </summary>
 	private uint statusFlags;
 	/// <summary>
@@ -384,7 +384,7 @@ public partial class CameraController
 		return result != 0;
 	}
 
-	public bool IsBusy()
+	public bool CanZoom()
 	{
 		int result;
 		if ((this.statusFlags & 0x01u) != 0u)
@@ -412,7 +412,7 @@ public partial class CameraController
 		return result != 0;
 	}
 
-	public bool IsCapturing()
+	public bool CanUseViewfinder()
 	{
 		int result;
 		if ((this.statusFlags & 0x04u) != 0u)
@@ -443,7 +443,7 @@ public partial class CameraController
 	/// <summary>
 	/// Bit 0x10; SetEvfEnabled does nothing while this is false.
 	/// </summary>
-	public bool IsSessionOpen()
+	public bool CanLockAf()
 	{
 		int result;
 		if ((this.statusFlags & 0x10u) != 0u)
@@ -470,13 +470,13 @@ public partial class CameraController
 	}
 
 	/// <summary>
-	/// Drives the AF lock: ignored unless IsSessionOpen is true; in async mode it queues an AfLock
+	/// Drives the AF lock: ignored unless CanLockAf is true; in async mode it queues an AfLock
 	/// command carrying 1 or 0 and sets afLocked straight away, otherwise it calls ApplyAfLock and
 	/// waits for the result.
 	/// </summary>
 	public void SetEvfEnabled(bool locked)
 	{
-		if (this.IsSessionOpen())
+		if (this.CanLockAf())
 		{
 			if (this.asyncMode)
 			{
@@ -569,14 +569,14 @@ public partial class CameraController
 	}
 
 	/// <summary>
-	/// Returns false when IsBusy is false or value lies outside the inclusive range [minValue,
-	/// maxValue]; with range 0..10 and the busy bit set, 5 is accepted and 11 rejected. In async
+	/// Returns false when CanZoom is false or value lies outside the inclusive range [minValue,
+	/// maxValue]; with range 0..10 and the zoom bit set, 5 is accepted and 11 rejected. In async
 	/// mode success only means the command was queued.
 	/// </summary>
 	public bool TrySetValue(int value)
 	{
 		bool result;
-		if (!this.IsBusy() || value < this.minValue || value > this.maxValue)
+		if (!this.CanZoom() || value < this.minValue || value > this.maxValue)
 		{
 			result = false;
 		}
@@ -2618,7 +2618,7 @@ public partial class CameraController
 	}
 
 	/// <summary>
-	/// In async mode it beeps and returns 129 without touching the camera; when IsCapturing is
+	/// In async mode it beeps and returns 129 without touching the camera; when CanUseViewfinder is
 	/// false it returns 7. On success it marks the viewfinder running, clears histogramReady so
 	/// stale data is not drawn, and reapplies the current viewfinder state.
 	/// </summary>
@@ -2632,7 +2632,7 @@ public partial class CameraController
 		}
 		else
 		{
-			if (this.IsCapturing())
+			if (this.CanUseViewfinder())
 			{
 				error = Module.BeginViewfinder(this.cameraHandle, this.sourceHandle);
 				if (error == 0)
@@ -2652,12 +2652,12 @@ public partial class CameraController
 	}
 
 	/// <summary>
-	/// Acts only while capturing and with the viewfinder running, passing 7u to the auto-functions
-	/// call.
+	/// Acts only when the camera can use the viewfinder and it is running, passing 7u to the
+	/// auto-functions call.
 	/// </summary>
 	public void SetViewfinderAutoFunctions()
 	{
-		if (this.IsCapturing() && this.viewfinderRunning)
+		if (this.CanUseViewfinder() && this.viewfinderRunning)
 		{
 			Module.CDActViewfinderAutoFunctions(this.sourceHandle, 7u);
 		}

@@ -1053,7 +1053,7 @@ namespace NormeLin
 			this.outputGroupBox.Enabled = enable && !this.hideOnStartCheckBox.Checked;
 			this.emailGroupBox.Enabled = enable && !this.hideOnStartCheckBox.Checked;
 			this.previewPanel.Enabled = enable;
-			this.autoSaveCheckBox.Enabled = enable && this.camera.IsCapturing();
+			this.autoSaveCheckBox.Enabled = enable && this.camera.CanUseViewfinder();
 			this.autoScaleCheckBox.Enabled = enable;
 			this.clearHistoryButton.Enabled = enable;
 			if (enable)

@@ -768,7 +768,7 @@ namespace NormeLin
         private void OnCameraMenuPopup(object sender, EventArgs e)
         {
             bool camFound = camera != null && camera.IsLiveViewActive();
-            bool canControl = camFound && camera.IsCapturing();
+            bool canControl = camFound && camera.CanUseViewfinder();
             captureMenuItem.Enabled = !camFound;
             germanMenuItem.Enabled = !camFound && this.CheckRunningInstances(false);
             exportMenuItem.Enabled = camFound;
