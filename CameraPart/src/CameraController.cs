@@ -441,7 +441,7 @@ public partial class CameraController
 	}
 
 	/// <summary>
-	/// Bit 0x10; SetEvfEnabled does nothing while this is false.
+	/// Bit 0x10; SetAfLock does nothing while this is false.
 	/// </summary>
 	public bool CanLockAf()
 	{
@@ -474,7 +474,7 @@ public partial class CameraController
 	/// command carrying 1 or 0 and sets afLocked straight away, otherwise it calls ApplyAfLock and
 	/// waits for the result.
 	/// </summary>
-	public void SetEvfEnabled(bool locked)
+	public void SetAfLock(bool locked)
 	{
 		if (this.CanLockAf())
 		{

@@ -1194,7 +1194,7 @@ namespace NormeLin
 			if (!this.isBusy && this.camera != null)
 			{
 				this.MarkStart();
-				this.camera.SetEvfEnabled(this.autoRestartCheck.Checked);
+				this.camera.SetAfLock(this.autoRestartCheck.Checked);
 				this.LogElapsed(this.autoRestartCheck.Name);
 			}
 		}
