@@ -319,7 +319,7 @@ public partial class CameraController
 	}
 
 	/// <summary>
-	/// Resets the source to closed with handle 0, which IsLiveViewActive and InitializeCamera both
+	/// Resets the source to closed with handle 0, which IsCameraOpen and InitializeCamera both
 	/// test.
 	/// </summary>
 	private void InitSource()
@@ -329,7 +329,7 @@ public partial class CameraController
 		this.sourceIndex = 0;
 	}
 
-	public bool IsLiveViewActive()
+	public bool IsCameraOpen()
 	{
 		bool result = this.sourceOpen;
 		return result;

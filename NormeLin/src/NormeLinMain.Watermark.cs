@@ -401,7 +401,7 @@ namespace NormeLin
         // show the camera state
         private void UpdateCameraInfo()
         {
-            if (camera != null && camera.IsLiveViewActive())
+            if (camera != null && camera.IsCameraOpen())
             {
                 resolutionLabel.Text = string.Concat(Math.Max(camera.GetAvailableShots() - 1, 0).ToString(), StringDecoder.Decode("ᒉᓌᓊᓗᒉᓋᓎᒉᓜᓝᓘᓛᓎᓍᒉᓒᓗᒉᓌᓊᓖᓎᓛᓊ"));
                 testButton.Enabled = !StringDecoder.Decode("ᒶᓊᓗᓞᓊᓕ").Equals(codecComboBox.SelectedItem) && !exposureText.Equals(StringDecoder.Decode("ᒨ"))
@@ -633,7 +633,7 @@ namespace NormeLin
         // handle options menu check feedback
         private void OnOptionsMenuPopup(object sender, EventArgs e)
         {
-            bool camFound = camera != null && camera.IsLiveViewActive();
+            bool camFound = camera != null && camera.IsCameraOpen();
             languageMenuItem.Enabled = camFound;
             historyMenuItem.Enabled = camFound;
             historyMenuItem.Checked = historyMenuItem.Enabled && autoStartPending;
@@ -767,7 +767,7 @@ namespace NormeLin
         // handle camera menu check feedback
         private void OnCameraMenuPopup(object sender, EventArgs e)
         {
-            bool camFound = camera != null && camera.IsLiveViewActive();
+            bool camFound = camera != null && camera.IsCameraOpen();
             bool canControl = camFound && camera.CanUseViewfinder();
             captureMenuItem.Enabled = !camFound;
             germanMenuItem.Enabled = !camFound && this.CheckRunningInstances(false);
