@@ -79,7 +79,7 @@ public class CameraTests : IDisposable
 	public void LiveViewDrawsAFrameWithHistogramBrightness()
 	{
 		Open(1, 0);
-		camera.SetLiveViewActive(true);
+		camera.SetHistogramEnabled(true);
 		Assert.Equal(0, camera.StartViewfinder());
 		for (int i = 0; i < 200 && !(camera.GetAverageBrightness() > 0); i++)
 		{
@@ -112,7 +112,7 @@ public class CameraTests : IDisposable
 	public unsafe void LiveViewTakesFramesOfAnotherSize()
 	{
 		Open(1, 0);
-		camera.SetLiveViewActive(true);
+		camera.SetHistogramEnabled(true);
 		foreach (Size size in new[] { new Size(160, 120), new Size(320, 240), new Size(200, 100) })
 		{
 			// a 24-bit bottom-up BMP file image, as the camera hands a frame on

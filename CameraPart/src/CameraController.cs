@@ -2496,7 +2496,7 @@ public partial class CameraController
 	/// <summary>
 	/// Controls whether OnFrameReceived computes histograms and whether DrawHistogramOverlay draws.
 	/// </summary>
-	public void SetLiveViewActive(bool enabled)
+	public void SetHistogramEnabled(bool enabled)
 	{
 		this.histogramEnabled = enabled;
 	}

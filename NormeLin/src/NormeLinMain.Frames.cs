@@ -355,7 +355,7 @@ namespace NormeLin
             followLatestRadio.Enabled = true;
             autoStartPending = true;
             cursorLabel.Visible = false;
-            camera.SetLiveViewActive(true);
+            camera.SetHistogramEnabled(true);
             graphFlickerPanel.Invalidate();
             if (isDayMode)
             {
@@ -380,7 +380,7 @@ namespace NormeLin
             autoRadio.Enabled = false;
             ascendingRadioButton.Enabled = false;
             followLatestRadio.Enabled = false;
-            camera.SetLiveViewActive(false);
+            camera.SetHistogramEnabled(false);
             if (isDayMode)
             {
                 LogEvent(StringDecoder.Decode("ᒼᓝᓘᓙᓎᓍ"));
