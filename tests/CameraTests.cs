@@ -50,7 +50,7 @@ public class CameraTests : IDisposable
 	public void OpensTheDeviceChosenByIndexAndReadsItsName()
 	{
 		Open(2, 1);
-		Assert.Equal(2, camera.GetRetryCount());
+		Assert.Equal(2, camera.GetDeviceCount());
 		Assert.True(camera.IsConnected());
 		Assert.Equal("Stand-in Camera 2", camera.GetCamera(camera.GetPendingIndex()));
 	}
@@ -60,7 +60,7 @@ public class CameraTests : IDisposable
 	{
 		Environment.SetEnvironmentVariable(CameraCountVariable, "0");
 		camera = new CameraController();
-		Assert.Equal(0, camera.GetRetryCount());
+		Assert.Equal(0, camera.GetDeviceCount());
 		Assert.Equal(-1, camera.OpenCamera(owner, null, null, null, null, null, null));
 		Assert.False(camera.IsConnected());
 	}

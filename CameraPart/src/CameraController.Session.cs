@@ -120,7 +120,7 @@ public partial class CameraController
 
 	/// <summary>
 	/// Sets the instance the Module callbacks reach, runs every Init* method, starts the SDK and
-	/// enumerates the devices: retryCount becomes the device count and the first device is
+	/// enumerates the devices: deviceCount becomes their number and the first device is
 	/// selected when there is one.
 	/// </summary>
 	public unsafe CameraController()
@@ -187,7 +187,7 @@ public partial class CameraController
 			}
 			Module.CDEnumDeviceRelease(enumRef);
 		}
-		this.retryCount = this.deviceNames.Length;
+		this.deviceCount = this.deviceNames.Length;
 	}
 
 	/// <summary>

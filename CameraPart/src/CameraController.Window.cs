@@ -249,12 +249,12 @@ public partial class CameraController
 	public int GetDeviceStatus()
 	{
 		int result = 0;
-		if (this.retryCount == 0)
+		if (this.deviceCount == 0)
 		{
 			this.EnumerateDevices();
 			this.SetPendingIndex(0);
 		}
-		if (this.retryCount == 0)
+		if (this.deviceCount == 0)
 		{
 			result = 0xF5;
 		}

@@ -46,7 +46,7 @@ public partial class CameraController
 	/// <summary>
 	/// Exclusive upper bound that SetPendingIndex checks against.
 	/// </summary>
-	private int retryCount;
+	private int deviceCount;
 	/// <summary>
 	/// Holds -1 when no index is pending.
 	/// </summary>
@@ -269,7 +269,7 @@ public partial class CameraController
 	/// </summary>
 	private void InitConnection()
 	{
-		this.retryCount = 0;
+		this.deviceCount = 0;
 		this.connected = false;
 		this.pendingIndex = -1;
 		this.deviceMutex = new Mutex();
@@ -281,9 +281,9 @@ public partial class CameraController
 		return result;
 	}
 
-	public int GetRetryCount()
+	public int GetDeviceCount()
 	{
-		int result = this.retryCount;
+		int result = this.deviceCount;
 		return result;
 	}
 
@@ -294,12 +294,12 @@ public partial class CameraController
 	}
 
 	/// <summary>
-	/// Accepts any index below retryCount and stores -1 otherwise; with retryCount 3, index 2 is
+	/// Accepts any index below deviceCount and stores -1 otherwise; with deviceCount 3, index 2 is
 	/// kept and index 3 becomes -1. Negative values pass the check and are stored as given.
 	/// </summary>
 	public void SetPendingIndex(int index)
 	{
-		if (index < this.retryCount)
+		if (index < this.deviceCount)
 		{
 			this.pendingIndex = index;
 			return;

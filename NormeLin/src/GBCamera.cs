@@ -54,7 +54,7 @@ namespace GBCamera
         private void SetupForm_Load(object sender, EventArgs e)
         {
             this.listCameras.Items.Clear();
-            for (int i = 0; i < this.camera.GetRetryCount(); i++)
+            for (int i = 0; i < this.camera.GetDeviceCount(); i++)
                 this.listCameras.Items.Add(this.camera.GetCamera(i));
             if (this.listCameras.Items.Count > 0)
                 this.listCameras.SelectedIndex = 0;

@@ -261,11 +261,11 @@ namespace NormeLin
                 this.SetWindowTitle(StringDecoder.Decode("ᒬᓘᓗᓗᓎᓌᓝᓒᓗᓐᒗᒗᒗ"));
                 SetupForm form = new SetupForm(this.camera);
                 bool chosen = false;
-                if (this.camera.GetRetryCount() > 0)
+                if (this.camera.GetDeviceCount() > 0)
                 {
                     // Because of short-circuiting, the SetupForm dialog appears only when bOpen is
                     // true and more than one camera is listed.
-                    if (!bOpen || (this.camera.GetRetryCount() == 1) || (bOpen && form.ShowDialog() == DialogResult.OK))
+                    if (!bOpen || (this.camera.GetDeviceCount() == 1) || (bOpen && form.ShowDialog() == DialogResult.OK))
                     {
                         // chosen is set before the selection index is checked, so a negative index
                         // still counts as chosen and leaves num at 0.
