@@ -3143,18 +3143,17 @@ public partial class CameraController
 	}
 
 	/// <summary>
-	/// Boxes value as an int in a one-element array and posts it to progressHandler through the
+	/// Boxes progress as an int in a one-element array and posts it to progressHandler through the
 	/// owner form; with no handler set it does nothing. It returns 0, or the status StopCapture set
 	/// to cancel the picture.
 	/// </summary>
-	public uint NotifyStatus(uint value, uint param, uint context)
+	public uint NotifyProgress(uint progress, uint status, uint context)
 	{
 		object[] arguments = null;
 		if (this.progressHandler != null)
 		{
-			int progress = (int)value;
 			arguments = new object[1];
-			arguments[0] = progress;
+			arguments[0] = (int)progress;
 			this.ownerForm.BeginInvoke(this.progressHandler, arguments);
 		}
 		int result = (int)this.captureCancelStatus;
@@ -3162,16 +3161,15 @@ public partial class CameraController
 	}
 
 	/// <summary>
-	/// Same forwarding as NotifyStatus, but the target is downloadProgressHandler.
+	/// Same forwarding as NotifyProgress, but the target is downloadProgressHandler.
 	/// </summary>
-	public uint NotifyError(uint value, uint param, uint context)
+	public uint NotifyDownloadProgress(uint progress, uint status, uint context)
 	{
 		object[] arguments = null;
 		if (this.downloadProgressHandler != null)
 		{
-			int progress = (int)value;
 			arguments = new object[1];
-			arguments[0] = progress;
+			arguments[0] = (int)progress;
 			this.ownerForm.BeginInvoke(this.downloadProgressHandler, arguments);
 		}
 		int result = (int)this.captureCancelStatus;

@@ -761,21 +761,21 @@ internal class Module
     }
 
     /// <summary>
-    /// Passes the status code and its value to NotifyStatus and returns its result, non-zero to
-    /// cancel.
+    /// Passes the release progress and its status to NotifyProgress and returns its result,
+    /// non-zero to cancel.
     /// </summary>
-    public static uint SetDeviceValue(uint status, uint value, uint context)
+    public static uint OnReleaseProgress(uint progress, uint status, uint context)
     {
-        return CameraController.GetInstance().NotifyStatus(status, value, context);
+        return CameraController.GetInstance().NotifyProgress(progress, status, context);
     }
 
     /// <summary>
-    /// Passes the error code and its value to NotifyError and returns its result, non-zero to
-    /// cancel.
+    /// Passes the download progress and its status to NotifyDownloadProgress and returns its
+    /// result, non-zero to cancel.
     /// </summary>
-    public static uint RequestDevice(uint error, uint value, uint context)
+    public static uint OnDownloadProgress(uint progress, uint status, uint context)
     {
-        return CameraController.GetInstance().NotifyError(error, value, context);
+        return CameraController.GetInstance().NotifyDownloadProgress(progress, status, context);
     }
 
     public unsafe delegate uint EventCallback(uint eventId, void* data, uint size, uint context);
@@ -788,8 +788,8 @@ internal class Module
     private static unsafe EventCallback invokeDeviceCallback = new EventCallback(InvokeDevice);
     private static unsafe EventCallback executeDeviceCallback = new EventCallback(ExecuteDevice);
     private static unsafe ViewfinderCallback submitDeviceCallback = new ViewfinderCallback(SubmitDevice);
-    private static ProgressCallback setDeviceValueCallback = new ProgressCallback(SetDeviceValue);
-    private static ProgressCallback requestDeviceCallback = new ProgressCallback(RequestDevice);
+    private static ProgressCallback releaseProgressCallback = new ProgressCallback(OnReleaseProgress);
+    private static ProgressCallback downloadProgressCallback = new ProgressCallback(OnDownloadProgress);
 
     /// <summary>
     /// Starts the viewfinder in BMP format (1) with SubmitDevice as the frame callback.
@@ -821,18 +821,18 @@ internal class Module
     }
 
     /// <summary>
-    /// Releases the shutter synchronously, reporting progress through SetDeviceValue.
+    /// Releases the shutter synchronously, reporting progress through OnReleaseProgress.
     /// </summary>
     public static unsafe uint Release(uint objRef, uint context, uint* numData)
     {
-        return CDRelease(objRef, 1, setDeviceValueCallback, context, 0u, numData);
+        return CDRelease(objRef, 1, releaseProgressCallback, context, 0u, numData);
     }
 
     /// <summary>
-    /// Reads the next released item, reporting the transfer through RequestDevice.
+    /// Reads the next released item, reporting the transfer through OnDownloadProgress.
     /// </summary>
     public static unsafe uint GetReleasedData(uint objRef, uint context, CameraController.ImageData* info, void* data)
     {
-        return CDGetReleasedData(objRef, requestDeviceCallback, context, 0u, info, data);
+        return CDGetReleasedData(objRef, downloadProgressCallback, context, 0u, info, data);
     }
 }
