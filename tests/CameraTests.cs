@@ -70,7 +70,7 @@ public class CameraTests : IDisposable
 	{
 		Open(1, 0);
 		Assert.True(camera.GetTvIndex() > 2);
-		Assert.True(camera.TryGetTvAt(2));
+		Assert.True(camera.TrySetTvAt(2));
 		camera.RefreshAllProperties();
 		Assert.Equal(2, camera.IndexOfTvName(camera.GetName(camera.GetTvValue())));
 	}

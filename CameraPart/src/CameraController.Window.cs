@@ -88,7 +88,7 @@ public partial class CameraController
 
 	/// <summary>
 	/// Position of the current format (group and sub) in the format list, or -1 when it is not in
-	/// the list; the reverse of TryGetHistogramAt.
+	/// the list; the reverse of TrySetHistogramAt.
 	/// </summary>
 	public unsafe int GetHistogramPosition()
 	{
@@ -108,7 +108,7 @@ public partial class CameraController
 	/// once; otherwise it is kept and StartViewfinder applies it. Returns false for an index outside
 	/// the list or when the camera refused it.
 	/// </summary>
-	public unsafe bool TryGetViewfinderAt(int index)
+	public unsafe bool TrySetViewfinderAt(int index)
 	{
 		if (index < 0 || index >= this.viewfinderCount)
 		{

@@ -166,7 +166,7 @@ public partial class CameraController
 	private static ushort[] meterModeCodesAlt2;
 	/// <summary>
 	/// A histogram list entry packs both tables as group * histogramSubCodes.Length + sub;
-	/// TryGetHistogramAt and IsHistogramAlert unpack it.
+	/// TrySetHistogramAt and IsHistogramAlert unpack it.
 	/// </summary>
 	private static ushort[] histogramGroupCodes;
 	private static ushort[] histogramSubCodes;
@@ -651,7 +651,7 @@ public partial class CameraController
 	/// <summary>
 	/// Only negative indexes are rejected here, so callers must keep index below isoCount.
 	/// </summary>
-	public unsafe bool TryGetIsoAt(int index)
+	public unsafe bool TrySetIsoAt(int index)
 	{
 		bool result;
 		if (index < 0)
@@ -791,7 +791,7 @@ public partial class CameraController
 	/// <summary>
 	/// Only negative indexes are rejected; the index must stay below tvCount.
 	/// </summary>
-	public unsafe bool TryGetTvAt(int index)
+	public unsafe bool TrySetTvAt(int index)
 	{
 		bool result;
 		if (index < 0)
@@ -900,7 +900,7 @@ public partial class CameraController
 		return result;
 	}
 
-	public unsafe bool TryGetAvAt(int index)
+	public unsafe bool TrySetAvAt(int index)
 	{
 		bool result;
 		if (index < 0)
@@ -1032,7 +1032,7 @@ public partial class CameraController
 		return result;
 	}
 
-	public unsafe bool TryGetMeteringAt(int index)
+	public unsafe bool TrySetMeteringAt(int index)
 	{
 		bool result;
 		if (index < 0)
@@ -1258,7 +1258,7 @@ public partial class CameraController
 		return result;
 	}
 
-	public unsafe bool TryGetDriveAt(int index)
+	public unsafe bool TrySetDriveAt(int index)
 	{
 		bool result;
 		if (index < 0)
@@ -1382,7 +1382,7 @@ public partial class CameraController
 		return result;
 	}
 
-	public unsafe bool TryGetWbAt(int index)
+	public unsafe bool TrySetWbAt(int index)
 	{
 		bool result;
 		if (index < 0)
@@ -1506,7 +1506,7 @@ public partial class CameraController
 		return result;
 	}
 
-	public unsafe bool TryGetPictureStyleAt(int index)
+	public unsafe bool TrySetPictureStyleAt(int index)
 	{
 		bool result;
 		if (index < 0)
@@ -1630,7 +1630,7 @@ public partial class CameraController
 		return result;
 	}
 
-	public unsafe bool TryGetImageQualityAt(int index)
+	public unsafe bool TrySetImageQualityAt(int index)
 	{
 		bool result;
 		if (index < 0)
@@ -1811,7 +1811,7 @@ public partial class CameraController
 		return result;
 	}
 
-	public unsafe bool TryGetAeModeAt(int index)
+	public unsafe bool TrySetAeModeAt(int index)
 	{
 		bool result;
 		if (index < 0)
@@ -1829,7 +1829,7 @@ public partial class CameraController
 	/// Reads its entry from imageQualityList, so the index is bounded by imageQualityCount, not
 	/// aeModeCount.
 	/// </summary>
-	public unsafe bool TryGetCompensationAt(int index)
+	public unsafe bool TrySetCompensationAt(int index)
 	{
 		bool result;
 		if (index < 0)
@@ -1956,7 +1956,7 @@ public partial class CameraController
 		return result;
 	}
 
-	public unsafe bool TryGetAfModeAt(int index)
+	public unsafe bool TrySetAfModeAt(int index)
 	{
 		bool result;
 		if (index < 0)
@@ -2080,7 +2080,7 @@ public partial class CameraController
 		return result;
 	}
 
-	public unsafe bool TryGetMeterModeAt(int index)
+	public unsafe bool TrySetMeterModeAt(int index)
 	{
 		bool result;
 		if (index < 0)
@@ -2243,7 +2243,7 @@ public partial class CameraController
 	/// Unpacks a list entry; with three sub codes, entry 7 gives group 7 / 3 = 2 and sub 7 % 3 = 1.
 	/// Only negative indexes are rejected.
 	/// </summary>
-	public unsafe bool TryGetHistogramAt(int index)
+	public unsafe bool TrySetHistogramAt(int index)
 	{
 		bool result;
 		if (index < 0)

@@ -299,23 +299,23 @@ namespace NormeLin
                                 if (this.hasSavedSettings)
                                 {
                                     this.SetWindowTitle(StringDecoder.Decode("ᒻᓎᓜᓝᓘᓛᓒᓗᓐᒉᓌᓊᓖᓎᓛᓊᒉᓜᓎᓝᓝᓒᓗᓐᓜᒗᒗᒗ"));
-                                    this.camera.TryGetIsoAt(this.colorIndexA);
-                                    this.camera.TryGetAvAt(this.colorIndexB);
-                                    this.camera.TryGetMeteringAt(this.colorIndexC);
-                                    this.camera.TryGetDriveAt(this.colorIndexD);
-                                    this.camera.TryGetAfModeAt(this.colorIndexE);
-                                    this.camera.TryGetImageQualityAt(this.colorIndexG);
-                                    this.camera.TryGetWbAt(this.colorIndexH);
-                                    this.camera.TryGetPictureStyleAt(this.colorIndexI);
+                                    this.camera.TrySetIsoAt(this.colorIndexA);
+                                    this.camera.TrySetAvAt(this.colorIndexB);
+                                    this.camera.TrySetMeteringAt(this.colorIndexC);
+                                    this.camera.TrySetDriveAt(this.colorIndexD);
+                                    this.camera.TrySetAfModeAt(this.colorIndexE);
+                                    this.camera.TrySetImageQualityAt(this.colorIndexG);
+                                    this.camera.TrySetWbAt(this.colorIndexH);
+                                    this.camera.TrySetPictureStyleAt(this.colorIndexI);
                                     // In the restricted (licensed) mode a format the camera flags
                                     // with IsHistogramAlert is not set; otherwise it always is.
                                     if (!this.isLicensed || !this.camera.IsHistogramAlert(this.colorIndexL))
                                     {
-                                        this.camera.TryGetHistogramAt(this.colorIndexL);
+                                        this.camera.TrySetHistogramAt(this.colorIndexL);
                                     }
-                                    this.camera.TryGetAeModeAt(this.colorIndexJ);
-                                    this.camera.TryGetCompensationAt(this.colorIndexK);
-                                    this.camera.TryGetMeterModeAt(this.colorIndexF);
+                                    this.camera.TrySetAeModeAt(this.colorIndexJ);
+                                    this.camera.TrySetCompensationAt(this.colorIndexK);
+                                    this.camera.TrySetMeterModeAt(this.colorIndexF);
                                     this.camera.TrySetValue(this.colorIndexM);
                                     this.autoRestartCheck.Checked = this.isInitialized;
                                 }
@@ -1112,57 +1112,57 @@ namespace NormeLin
 
 		private void OnFirstListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.codecComboBox, index => this.camera.TryGetIsoAt(index));
+			this.ApplyListChange(this.codecComboBox, index => this.camera.TrySetIsoAt(index));
 		}
 
 		private void OnSecondListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.dayComboBox, index => this.camera.TryGetAvAt(index));
+			this.ApplyListChange(this.dayComboBox, index => this.camera.TrySetAvAt(index));
 		}
 
 		private void OnThirdListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.intervalUnitComboBox, index => this.camera.TryGetMeteringAt(index));
+			this.ApplyListChange(this.intervalUnitComboBox, index => this.camera.TrySetMeteringAt(index));
 		}
 
 		private void OnFourthListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.formatComboBox, index => this.camera.TryGetDriveAt(index));
+			this.ApplyListChange(this.formatComboBox, index => this.camera.TrySetDriveAt(index));
 		}
 
 		private void OnSeventhListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.fileNameComboBox, index => this.camera.TryGetImageQualityAt(index));
+			this.ApplyListChange(this.fileNameComboBox, index => this.camera.TrySetImageQualityAt(index));
 		}
 
 		private void OnEighthListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.minuteComboBox, index => this.camera.TryGetAfModeAt(index));
+			this.ApplyListChange(this.minuteComboBox, index => this.camera.TrySetAfModeAt(index));
 		}
 
 		private void OnNinthListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.minuteUnitComboBox, index => this.camera.TryGetMeterModeAt(index));
+			this.ApplyListChange(this.minuteUnitComboBox, index => this.camera.TrySetMeterModeAt(index));
 		}
 
 		private void OnTenthListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.monthComboBox, index => this.camera.TryGetWbAt(index));
+			this.ApplyListChange(this.monthComboBox, index => this.camera.TrySetWbAt(index));
 		}
 
 		private void OnEleventhListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.filterComboBox, index => this.camera.TryGetPictureStyleAt(index));
+			this.ApplyListChange(this.filterComboBox, index => this.camera.TrySetPictureStyleAt(index));
 		}
 
 		private void OnTwelfthListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.formatComboBox2, index => this.camera.TryGetAeModeAt(index));
+			this.ApplyListChange(this.formatComboBox2, index => this.camera.TrySetAeModeAt(index));
 		}
 
 		private void OnThirteenthListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.outputComboBox, index => this.camera.TryGetCompensationAt(index));
+			this.ApplyListChange(this.outputComboBox, index => this.camera.TrySetCompensationAt(index));
 		}
 
 		/// <summary>
@@ -1176,7 +1176,7 @@ namespace NormeLin
 			{
 				if (!this.isLicensed || !this.camera.IsHistogramAlert(index))
 				{
-					return this.camera.TryGetHistogramAt(index);
+					return this.camera.TrySetHistogramAt(index);
 				}
 				this.isBusy = true;
 				this.formatBox.SelectedIndex = this.camera.GetHistogramPosition();
@@ -1297,7 +1297,7 @@ namespace NormeLin
 			this.MarkStart();
 			MenuItem[] items = new MenuItem[] { this.zoomResetMenuItem, this.startCaptureMenuItem, this.stopCaptureMenuItem };
 			int index = Array.IndexOf(items, sender);
-			if (this.camera.TryGetViewfinderAt(index))
+			if (this.camera.TrySetViewfinderAt(index))
 			{
 				for (int item = 0; item < items.Length; item++)
 				{
