@@ -51,7 +51,7 @@ public class CameraSessionTests
             p.Click("captureMenuItem");
             CameraController camera = p.Get<CameraController>("camera");
             Assert.True(camera.IsConnected());
-            Assert.Equal(camera.GetAvIndex(), p.Get<ComboBox>("dayComboBox").Items.Count);
+            Assert.Equal(camera.GetAvCount(), p.Get<ComboBox>("dayComboBox").Items.Count);
             string[] values = CameraValues(camera);
             for (int i = 0; i < Lists.Length; i++)
                 Assert.Equal(p.Get<ComboBox>(Lists[i]).Items.IndexOf(values[i]), p.Get<ComboBox>(Lists[i]).SelectedIndex);

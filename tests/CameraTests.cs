@@ -69,7 +69,7 @@ public class CameraTests : IDisposable
 	public void SetsAListEntryByIndexAndTheCameraReportsIt()
 	{
 		Open(1, 0);
-		Assert.True(camera.GetTvIndex() > 2);
+		Assert.True(camera.GetTvCount() > 2);
 		Assert.True(camera.TrySetTvAt(2));
 		camera.RefreshAllProperties();
 		Assert.Equal(2, camera.IndexOfTvName(camera.GetName(camera.GetTvValue())));

@@ -636,7 +636,7 @@ public partial class CameraController
 	/// <summary>
 	/// Returns isoCount, the length of the ISO list built by SetIsoCodes.
 	/// </summary>
-	public int GetIsoIndex()
+	public int GetIsoCount()
 	{
 		int result = this.isoCount;
 		return result;
@@ -754,7 +754,7 @@ public partial class CameraController
 	/// <summary>
 	/// Returns tvCount, the length of the Tv list.
 	/// </summary>
-	public int GetTvIndex()
+	public int GetTvCount()
 	{
 		int result = this.tvCount;
 		return result;
@@ -867,7 +867,7 @@ public partial class CameraController
 		return (Aperture)result;
 	}
 
-	public int GetAvIndex()
+	public int GetAvCount()
 	{
 		int result = this.avCount;
 		return result;
@@ -998,7 +998,7 @@ public partial class CameraController
 		return (MeteringMode)result;
 	}
 
-	public int GetMeteringIndex()
+	public int GetMeteringCount()
 	{
 		int result = this.meteringCount;
 		return result;
@@ -1225,7 +1225,7 @@ public partial class CameraController
 		return (DriveMode)result;
 	}
 
-	public int GetDriveIndex()
+	public int GetDriveCount()
 	{
 		int result = this.driveCount;
 		return result;
@@ -1349,7 +1349,7 @@ public partial class CameraController
 		return (WhiteBalance)result;
 	}
 
-	public int GetWbIndex()
+	public int GetWbCount()
 	{
 		int result = this.wbCount;
 		return result;
@@ -1473,7 +1473,7 @@ public partial class CameraController
 		return (PictureStyle)result;
 	}
 
-	public int GetPictureStyleIndex()
+	public int GetPictureStyleCount()
 	{
 		int result = this.pictureStyleCount;
 		return result;
@@ -1597,7 +1597,7 @@ public partial class CameraController
 		return (ImageQuality)result;
 	}
 
-	public int GetImageQualityIndex()
+	public int GetImageQualityCount()
 	{
 		int result = this.imageQualityCount;
 		return result;
@@ -1737,13 +1737,13 @@ public partial class CameraController
 		return (AeMode)result;
 	}
 
-	public int GetAeModeIndex()
+	public int GetAeModeCount()
 	{
 		int result = this.aeModeCount;
 		return result;
 	}
 
-	public int GetImageQualityCount()
+	public int GetCompensationCount()
 	{
 		int result = this.imageQualityCount;
 		return result;
@@ -1923,7 +1923,7 @@ public partial class CameraController
 		return (AfMode)result;
 	}
 
-	public int GetAfModeIndex()
+	public int GetAfModeCount()
 	{
 		int result = this.afModeCount;
 		return result;
@@ -2047,7 +2047,7 @@ public partial class CameraController
 		return (MeterMode)result;
 	}
 
-	public int GetMeterModeIndex()
+	public int GetMeterModeCount()
 	{
 		int result = this.meterModeCount;
 		return result;
@@ -2198,7 +2198,7 @@ public partial class CameraController
 		return (HistogramSub)result;
 	}
 
-	public int GetHistogramIndex()
+	public int GetHistogramCount()
 	{
 		int result = this.histogramCount;
 		return result;

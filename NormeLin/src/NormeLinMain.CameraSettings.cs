@@ -183,7 +183,7 @@ namespace NormeLin
 			// count of zero or less writes nothing for that list. Each condition reassigns count,
 			// so a block never sees the previous list's count.
 			int count;
-			if ((count = this.camera.GetIsoIndex()) > 0)
+			if ((count = this.camera.GetIsoCount()) > 0)
 			{
 				string values = StringDecoder.Decode("");
 				for (int index = 0; index < count; index++)
@@ -199,8 +199,8 @@ namespace NormeLin
 				}
 				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒼᓑᓘᓘᓝᓒᓗᓐᒶᓘᓍᓎᓜ"), values);
 			}
-			// Same pattern: the count comes from camera.GetTvIndex() and each item from camera.GetTvName(index).
-			if ((count = this.camera.GetTvIndex()) > 0)
+			// Same pattern: the count comes from camera.GetTvCount() and each item from camera.GetTvName(index).
+			if ((count = this.camera.GetTvCount()) > 0)
 			{
 				string values = StringDecoder.Decode("");
 				for (int index = 0; index < count; index++)
@@ -213,9 +213,9 @@ namespace NormeLin
 				}
 				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒭᓛᓒᓟᓎᒶᓘᓍᓎᓜ"), values);
 			}
-			// The count comes from camera.GetAvIndex() and each item from camera.GetAvName(index); the separator
+			// The count comes from camera.GetAvCount() and each item from camera.GetAvName(index); the separator
 			// rule is unchanged.
-			if ((count = this.camera.GetAvIndex()) > 0)
+			if ((count = this.camera.GetAvCount()) > 0)
 			{
 				string values = StringDecoder.Decode("");
 				for (int index = 0; index < count; index++)
@@ -228,8 +228,8 @@ namespace NormeLin
 				}
 				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒼᓑᓞᓝᓝᓎᓛᒿᓊᓕᓞᓎᓜ"), values);
 			}
-			// The count comes from camera.GetMeteringIndex() and each item from camera.GetMeteringName(index).
-			if ((count = this.camera.GetMeteringIndex()) > 0)
+			// The count comes from camera.GetMeteringCount() and each item from camera.GetMeteringName(index).
+			if ((count = this.camera.GetMeteringCount()) > 0)
 			{
 				string values = StringDecoder.Decode("");
 				for (int index = 0; index < count; index++)
@@ -242,8 +242,8 @@ namespace NormeLin
 				}
 				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒪᓙᓎᓛᓝᓞᓛᓎᒿᓊᓕᓞᓎᓜ"), values);
 			}
-			// The count comes from camera.GetDriveIndex() and each item from camera.GetDriveName(index).
-			if ((count = this.camera.GetDriveIndex()) > 0)
+			// The count comes from camera.GetDriveCount() and each item from camera.GetDriveName(index).
+			if ((count = this.camera.GetDriveCount()) > 0)
 			{
 				string values = StringDecoder.Decode("");
 				for (int index = 0; index < count; index++)
@@ -256,8 +256,8 @@ namespace NormeLin
 				}
 				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒲᒼᒸᒿᓊᓕᓞᓎᓜ"), values);
 			}
-			// The count comes from camera.GetWbIndex() and each item from camera.GetWbName(index).
-			if ((count = this.camera.GetWbIndex()) > 0)
+			// The count comes from camera.GetWbCount() and each item from camera.GetWbName(index).
+			if ((count = this.camera.GetWbCount()) > 0)
 			{
 				string values = StringDecoder.Decode("");
 				for (int index = 0; index < count; index++)
@@ -270,8 +270,8 @@ namespace NormeLin
 				}
 				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒶᓎᓝᓎᓛᒶᓘᓍᓎᒿᓊᓕᓞᓎᓜ"), values);
 			}
-			// The count comes from camera.GetPictureStyleIndex() and each item from camera.GetPictureStyleName(index).
-			if ((count = this.camera.GetPictureStyleIndex()) > 0)
+			// The count comes from camera.GetPictureStyleCount() and each item from camera.GetPictureStyleName(index).
+			if ((count = this.camera.GetPictureStyleCount()) > 0)
 			{
 				string values = StringDecoder.Decode("");
 				for (int index = 0; index < count; index++)
@@ -283,34 +283,6 @@ namespace NormeLin
 					values += this.camera.GetPictureStyleName(index);
 				}
 				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒹᓑᓘᓝᓘᒮᓏᓏᓎᓌᓝᒿᓊᓕᓞᓎᓜ"), values);
-			}
-			// The count comes from camera.GetImageQualityIndex() and each item from camera.GetImageQualityName(index).
-			if ((count = this.camera.GetImageQualityIndex()) > 0)
-			{
-				string values = StringDecoder.Decode("");
-				for (int index = 0; index < count; index++)
-				{
-					if (index > 0)
-					{
-						values += StringDecoder.Decode("ᒕ");
-					}
-					values += this.camera.GetImageQualityName(index);
-				}
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒮᓡᓙᓘᓜᓞᓛᓎᒬᓘᓖᓙᓎᓗᓜᓊᓝᓒᓘᓗᓜ"), values);
-			}
-			// The count comes from camera.GetAeModeIndex() and each item from camera.GetAeModeName(index).
-			if ((count = this.camera.GetAeModeIndex()) > 0)
-			{
-				string values = StringDecoder.Decode("");
-				for (int index = 0; index < count; index++)
-				{
-					if (index > 0)
-					{
-						values += StringDecoder.Decode("ᒕ");
-					}
-					values += this.camera.GetAeModeName(index);
-				}
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒯᓕᓊᓜᓑᒶᓘᓍᓎᓜ"), values);
 			}
 			// The count comes from camera.GetImageQualityCount() and each item from camera.GetImageQualityName(index).
 			if ((count = this.camera.GetImageQualityCount()) > 0)
@@ -324,10 +296,38 @@ namespace NormeLin
 					}
 					values += this.camera.GetImageQualityName(index);
 				}
+				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒮᓡᓙᓘᓜᓞᓛᓎᒬᓘᓖᓙᓎᓗᓜᓊᓝᓒᓘᓗᓜ"), values);
+			}
+			// The count comes from camera.GetAeModeCount() and each item from camera.GetAeModeName(index).
+			if ((count = this.camera.GetAeModeCount()) > 0)
+			{
+				string values = StringDecoder.Decode("");
+				for (int index = 0; index < count; index++)
+				{
+					if (index > 0)
+					{
+						values += StringDecoder.Decode("ᒕ");
+					}
+					values += this.camera.GetAeModeName(index);
+				}
+				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒯᓕᓊᓜᓑᒶᓘᓍᓎᓜ"), values);
+			}
+			// The count comes from camera.GetCompensationCount() and each item from camera.GetImageQualityName(index).
+			if ((count = this.camera.GetCompensationCount()) > 0)
+			{
+				string values = StringDecoder.Decode("");
+				for (int index = 0; index < count; index++)
+				{
+					if (index > 0)
+					{
+						values += StringDecoder.Decode("ᒕ");
+					}
+					values += this.camera.GetImageQualityName(index);
+				}
 				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒯᓕᓊᓜᓑᒬᓘᓖᓙᓎᓗᓜᓊᓝᓒᓘᓗᓜ"), values);
 			}
-			// The count comes from camera.GetAfModeIndex() and each item from camera.GetAfModeName(index).
-			if ((count = this.camera.GetAfModeIndex()) > 0)
+			// The count comes from camera.GetAfModeCount() and each item from camera.GetAfModeName(index).
+			if ((count = this.camera.GetAfModeCount()) > 0)
 			{
 				string values = StringDecoder.Decode("");
 				for (int index = 0; index < count; index++)
@@ -340,8 +340,8 @@ namespace NormeLin
 				}
 				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᓀᓑᓒᓝᓎᒫᓊᓕᓊᓗᓌᓎᓜ"), values);
 			}
-			// The count comes from camera.GetMeterModeIndex() and each item from camera.GetMeterModeName(index).
-			if ((count = this.camera.GetMeterModeIndex()) > 0)
+			// The count comes from camera.GetMeterModeCount() and each item from camera.GetMeterModeName(index).
+			if ((count = this.camera.GetMeterModeCount()) > 0)
 			{
 				string values = StringDecoder.Decode("");
 				for (int index = 0; index < count; index++)
@@ -354,10 +354,10 @@ namespace NormeLin
 				}
 				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒪᒯᒭᓒᓜᓝᓊᓗᓌᓎᓜ"), values);
 			}
-			// The last list: the count comes from camera.GetHistogramIndex() and each item from
+			// The last list: the count comes from camera.GetHistogramCount() and each item from
 			// camera.GetHistogramName(index), the same call that maps the format index above, once per
 			// list position.
-			if ((count = this.camera.GetHistogramIndex()) > 0)
+			if ((count = this.camera.GetHistogramCount()) > 0)
 			{
 				string values = StringDecoder.Decode("");
 				for (int index = 0; index < count; index++)

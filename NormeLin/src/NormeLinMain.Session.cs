@@ -993,18 +993,18 @@ namespace NormeLin
 		{
 			bool busy = this.isBusy;
 			this.isBusy = true;
-			this.FillList(this.codecComboBox, this.camera.GetIsoIndex(), this.camera.GetIsoName);
-			this.FillList(this.dayComboBox, this.camera.GetAvIndex(), this.camera.GetAvName);
-			this.FillList(this.intervalUnitComboBox, this.camera.GetMeteringIndex(), this.camera.GetMeteringName);
-			this.FillList(this.formatComboBox, this.camera.GetDriveIndex(), this.camera.GetDriveName);
-			this.FillList(this.minuteComboBox, this.camera.GetAfModeIndex(), this.camera.GetAfModeName);
-			this.FillList(this.minuteUnitComboBox, this.camera.GetMeterModeIndex(), this.camera.GetMeterModeName);
-			this.FillList(this.fileNameComboBox, this.camera.GetImageQualityIndex(), this.camera.GetImageQualityName);
-			this.FillList(this.monthComboBox, this.camera.GetWbIndex(), this.camera.GetWbName);
-			this.FillList(this.filterComboBox, this.camera.GetPictureStyleIndex(), this.camera.GetPictureStyleName);
-			this.FillList(this.formatComboBox2, this.camera.GetAeModeIndex(), this.camera.GetAeModeName);
-			this.FillList(this.outputComboBox, this.camera.GetImageQualityCount(), this.camera.GetImageQualityName);
-			this.FillList(this.formatBox, this.camera.GetHistogramIndex(), this.camera.GetHistogramName);
+			this.FillList(this.codecComboBox, this.camera.GetIsoCount(), this.camera.GetIsoName);
+			this.FillList(this.dayComboBox, this.camera.GetAvCount(), this.camera.GetAvName);
+			this.FillList(this.intervalUnitComboBox, this.camera.GetMeteringCount(), this.camera.GetMeteringName);
+			this.FillList(this.formatComboBox, this.camera.GetDriveCount(), this.camera.GetDriveName);
+			this.FillList(this.minuteComboBox, this.camera.GetAfModeCount(), this.camera.GetAfModeName);
+			this.FillList(this.minuteUnitComboBox, this.camera.GetMeterModeCount(), this.camera.GetMeterModeName);
+			this.FillList(this.fileNameComboBox, this.camera.GetImageQualityCount(), this.camera.GetImageQualityName);
+			this.FillList(this.monthComboBox, this.camera.GetWbCount(), this.camera.GetWbName);
+			this.FillList(this.filterComboBox, this.camera.GetPictureStyleCount(), this.camera.GetPictureStyleName);
+			this.FillList(this.formatComboBox2, this.camera.GetAeModeCount(), this.camera.GetAeModeName);
+			this.FillList(this.outputComboBox, this.camera.GetCompensationCount(), this.camera.GetImageQualityName);
+			this.FillList(this.formatBox, this.camera.GetHistogramCount(), this.camera.GetHistogramName);
 			this.brightnessTrackBar.SetRange(this.camera.GetMinValue(), this.camera.GetMaxValue());
 			this.isBusy = busy;
 		}
