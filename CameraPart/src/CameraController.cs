@@ -2204,7 +2204,7 @@ public partial class CameraController
 		return result;
 	}
 
-	public HistogramSub GetHistogramSubIndex()
+	public HistogramSub GetHistogramSub()
 	{
 		HistogramSub result = this.currentHistogramSub;
 		return result;
