@@ -181,11 +181,11 @@ public class CameraSessionTests
             p.Click("updateMenuItem");
             Assert.Single(p.Dialogs);
             Assert.True(p.Get<MenuItem>("themeMenuItem").Checked);
-            Assert.False(camera.IsAeLock());
+            Assert.False(camera.IsPictureToCamera());
             p.Click("logMenuItem");
             Assert.Equal(2, p.Dialogs.Count);
             Assert.True(p.Get<MenuItem>("themeMenuItem").Checked);
-            Assert.False(camera.IsAeLock());
+            Assert.False(camera.IsPictureToCamera());
         }
     }
 

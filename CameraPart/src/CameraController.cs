@@ -232,7 +232,8 @@ public partial class CameraController
 	private Point[] histogramPoints;
 	private int zoomLevel;
 	/// <summary>
-	/// Bit field read by the accessors: 1 shutter half, 2 AF on, 4 focus lock, 8 AE lock.
+	/// Release data kinds sent with CDSelectReleaseDataKind: 1 thumbnail to the PC, 2 picture to the
+	/// PC, 8 picture kept on the camera; bit 4 is the one SetFocusLockFlag and IsFocusLock use.
 	/// </summary>
 	private ushort releaseDataKind;
 	private string serialNumber;
@@ -2911,7 +2912,7 @@ public partial class CameraController
 	/// <summary>
 	/// Returns true when any release-data bit is set and false only when all are clear.
 	/// </summary>
-	public bool IsNoReleaseData()
+	public bool HasReleaseDataKind()
 	{
 		int result;
 		if (this.releaseDataKind == 0)
@@ -2925,7 +2926,7 @@ public partial class CameraController
 		return result != 0;
 	}
 
-	public bool IsAfOn()
+	public bool IsPictureToPc()
 	{
 		int result;
 		if ((this.releaseDataKind & 2) != 0)
@@ -2939,7 +2940,7 @@ public partial class CameraController
 		return result != 0;
 	}
 
-	public bool IsShutterHalf()
+	public bool IsThumbnailToPc()
 	{
 		int result;
 		if ((this.releaseDataKind & 1) != 0)
@@ -2953,7 +2954,7 @@ public partial class CameraController
 		return result != 0;
 	}
 
-	public bool IsAeLock()
+	public bool IsPictureToCamera()
 	{
 		int result;
 		if ((this.releaseDataKind & 8) != 0)
@@ -2984,7 +2985,7 @@ public partial class CameraController
 	/// <summary>
 	/// Changes only the local bit 2 without calling the camera, and always returns 0.
 	/// </summary>
-	public int SetAfOn(bool enabled)
+	public int SetPictureToPc(bool enabled)
 	{
 		if (enabled)
 		{
@@ -3001,7 +3002,7 @@ public partial class CameraController
 	/// <summary>
 	/// Changes only the local bit 1 without calling the camera, and always returns 0.
 	/// </summary>
-	public int SetShutterHalf(bool enabled)
+	public int SetThumbnailToPc(bool enabled)
 	{
 		if (enabled)
 		{
@@ -3020,7 +3021,7 @@ public partial class CameraController
 	/// whole mask through CDSelectReleaseDataKind, clearing the bit again if that call returns an
 	/// error. Disabling clears the bit locally with no camera call.
 	/// </summary>
-	public int SetAeLockFlag(bool enabled)
+	public int SetPictureToCamera(bool enabled)
 	{
 		int error = 0;
 		if (this.asyncMode)
@@ -3048,8 +3049,8 @@ public partial class CameraController
 	}
 
 	/// <summary>
-	/// Same flow as SetAeLockFlag for bit 4: the camera is told only when the bit is turned on, and
-	/// a failed call rolls it back.
+	/// Same flow as SetPictureToCamera for bit 4: the camera is told only when the bit is turned on,
+	/// and a failed call rolls it back.
 	/// </summary>
 	public int SetFocusLockFlag(bool enabled)
 	{

@@ -661,9 +661,9 @@ namespace NormeLin
                 }
                 else if (sender == themeMenuItem && !themeMenuItem.Checked)
                 {
-                    camera.SetAfOn(true);
-                    camera.SetShutterHalf(false);
-                    camera.SetAeLockFlag(false);
+                    camera.SetPictureToPc(true);
+                    camera.SetThumbnailToPc(false);
+                    camera.SetPictureToCamera(false);
                     camera.SetFocusLockFlag(false);
                     themeMenuItem.Checked = true;
                     updateMenuItem.Checked = false;
@@ -672,7 +672,7 @@ namespace NormeLin
                 else if (sender == updateMenuItem && !updateMenuItem.Checked)
                 {
                     int result;
-                    if ((result = camera.SetAeLockFlag(true)) != 0)
+                    if ((result = camera.SetPictureToCamera(true)) != 0)
                     {
                         // if aborting photo
                         if (result == defaultRate)
@@ -683,8 +683,8 @@ namespace NormeLin
                     }
                     else
                     {
-                        camera.SetAfOn(false);
-                        camera.SetShutterHalf(true);
+                        camera.SetPictureToPc(false);
+                        camera.SetThumbnailToPc(true);
                         camera.SetFocusLockFlag(false);
                         themeMenuItem.Checked = false;
                         updateMenuItem.Checked = true;
@@ -694,7 +694,7 @@ namespace NormeLin
                 else if (sender == logMenuItem && !logMenuItem.Checked)
                 {
                     int result;
-                    if ((result = camera.SetAeLockFlag(true)) != 0)
+                    if ((result = camera.SetPictureToCamera(true)) != 0)
                     {
                         // if aborting photo
                         if (result == defaultRate)
@@ -705,8 +705,8 @@ namespace NormeLin
                     }
                     else
                     {
-                        camera.SetAfOn(true);
-                        camera.SetShutterHalf(false);
+                        camera.SetPictureToPc(true);
+                        camera.SetThumbnailToPc(false);
                         camera.SetFocusLockFlag(false);
                         themeMenuItem.Checked = false;
                         updateMenuItem.Checked = false;
