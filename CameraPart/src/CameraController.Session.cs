@@ -147,9 +147,9 @@ public partial class CameraController
 		this.modelState = ViewfinderState.Unknown;
 		this.propertyValues = new Hashtable();
 		this.propertyCurrent = new Hashtable();
-		this.exposureData = (ExposureData*)Module.memset(Module.@new((uint)sizeof(ExposureData)), 0, (uint)sizeof(ExposureData));
+		this.callbackData = (ExposureData*)Module.memset(Module.@new((uint)sizeof(ExposureData)), 0, (uint)sizeof(ExposureData));
 		this.imageData = (ImageData*)Module.memset(Module.@new((uint)sizeof(ImageData)), 0, (uint)sizeof(ImageData));
-		this.cameraHandle = (CameraHandleData*)Module.memset(Module.@new((uint)sizeof(CameraHandleData)), 0, (uint)sizeof(CameraHandleData));
+		this.viewfinderParams = (CameraHandleData*)Module.memset(Module.@new((uint)sizeof(CameraHandleData)), 0, (uint)sizeof(CameraHandleData));
 		this.statusData = (StatusData*)Module.memset(Module.@new((uint)sizeof(StatusData)), 0, (uint)sizeof(StatusData));
 		this.paramData = (ParamData*)Module.memset(Module.@new((uint)sizeof(ParamData)), 0, (uint)sizeof(ParamData));
 		StartupOptions options = default(StartupOptions);
@@ -243,10 +243,10 @@ public partial class CameraController
 		this.sourceOpen = true;
 		this.deviceName = this.deviceNames[this.sourceIndex];
 		this.modelName = this.deviceName;
-		result = Module.EnterReleaseControl(this.sourceHandle, this.exposureData->Context);
+		result = Module.EnterReleaseControl(this.sourceHandle, this.callbackData->Context);
 		if (result == 0u)
 		{
-			result = (uint)Module.RegisterCallback(this.exposureData, this.sourceHandle);
+			result = (uint)Module.RegisterCallback(this.callbackData, this.sourceHandle);
 		}
 		if (result != 0u)
 		{
@@ -272,7 +272,7 @@ public partial class CameraController
 			{
 				this.StopViewfinder();
 			}
-			Module.UnregisterCallback(this.exposureData, this.sourceHandle);
+			Module.UnregisterCallback(this.callbackData, this.sourceHandle);
 			Module.CDExitReleaseControl(this.sourceHandle);
 			Module.CDCloseSource(this.sourceHandle);
 		}
@@ -334,14 +334,14 @@ public partial class CameraController
 			this.liveImage = null;
 		}
 		this.frameMutex.ReleaseMutex();
-		Module.delete(this.exposureData);
+		Module.delete(this.callbackData);
 		Module.delete(this.imageData);
-		Module.delete(this.cameraHandle);
+		Module.delete(this.viewfinderParams);
 		Module.delete(this.statusData);
 		Module.delete(this.paramData);
-		this.exposureData = null;
+		this.callbackData = null;
 		this.imageData = null;
-		this.cameraHandle = null;
+		this.viewfinderParams = null;
 		this.statusData = null;
 		this.paramData = null;
 	}

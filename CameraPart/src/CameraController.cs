@@ -25,9 +25,9 @@ public partial class CameraController
 	/// </summary>
 	private Form ownerForm;
 	private static CameraController instance;
-	private unsafe ExposureData* exposureData;
+	private unsafe ExposureData* callbackData;
 	private unsafe ImageData* imageData;
-	private unsafe CameraHandleData* cameraHandle;
+	private unsafe CameraHandleData* viewfinderParams;
 	private unsafe StatusData* statusData;
 	private unsafe ParamData* paramData;
 	private StatusHandler statusHandler;
@@ -2635,7 +2635,7 @@ public partial class CameraController
 		{
 			if (this.CanUseViewfinder())
 			{
-				error = Module.BeginViewfinder(this.cameraHandle, this.sourceHandle);
+				error = Module.BeginViewfinder(this.viewfinderParams, this.sourceHandle);
 				if (error == 0)
 				{
 					this.viewfinderRunning = true;

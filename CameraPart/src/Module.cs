@@ -794,10 +794,10 @@ internal class Module
     /// <summary>
     /// Starts the viewfinder in BMP format (1) with SubmitDevice as the frame callback.
     /// </summary>
-    public static unsafe int BeginViewfinder(CameraController.CameraHandleData* handle, uint objRef)
+    public static unsafe int BeginViewfinder(CameraController.CameraHandleData* parameters, uint objRef)
     {
-        handle->Format = 1u;
-        return (int)CDStartViewfinder(objRef, handle->Format, submitDeviceCallback, handle->Context);
+        parameters->Format = 1u;
+        return (int)CDStartViewfinder(objRef, parameters->Format, submitDeviceCallback, parameters->Context);
     }
 
     /// <summary>
