@@ -430,7 +430,7 @@ public partial class CameraController
 	/// to statusHandler. A shutdown (severity 3) is noted first, so the failures after it are not
 	/// posted to errorHandler.
 	/// </summary>
-	public unsafe uint OnDeviceInvoke(uint eventId, void* data, uint size, uint context)
+	public unsafe uint OnCameraEvent(uint eventId, void* data, uint size, uint context)
 	{
 		this.eventCount = this.eventCount + 1;
 		if ((eventId >> 16) == 3u)
@@ -448,7 +448,7 @@ public partial class CameraController
 	/// Release event from the SDK (for example the camera's own shutter button): posts it to
 	/// objectEventHandler with the event number from the high half of eventId.
 	/// </summary>
-	public unsafe void OnDeviceExecute(uint eventId, void* data, uint size, uint context)
+	public unsafe void OnReleaseEvent(uint eventId, void* data, uint size, uint context)
 	{
 		if (this.objectEventHandler != null && this.ownerForm != null)
 		{

@@ -714,13 +714,13 @@ internal class Module
     #endregion
 
     /// <summary>
-    /// Forwards the event to CameraController.OnDeviceInvoke and returns its result. The int round
+    /// Forwards the event to CameraController.OnCameraEvent and returns its result. The int round
     /// trip keeps every bit in the default unchecked context, e.g. 0xFFFFFFFF becomes -1 and then
     /// 0xFFFFFFFF again.
     /// </summary>
-    public static unsafe uint InvokeDevice(uint eventId, void* data, uint size, uint context)
+    public static unsafe uint OnCameraEvent(uint eventId, void* data, uint size, uint context)
     {
-        int result = (int)CameraController.GetInstance().OnDeviceInvoke(eventId, data, size, context);
+        int result = (int)CameraController.GetInstance().OnCameraEvent(eventId, data, size, context);
         return (uint)result;
     }
 
@@ -742,11 +742,11 @@ internal class Module
     }
 
     /// <summary>
-    /// Passes the event to OnDeviceExecute and always returns 0, whatever that call does.
+    /// Passes the event to OnReleaseEvent and always returns 0, whatever that call does.
     /// </summary>
-    public static unsafe uint ExecuteDevice(uint eventId, void* data, uint size, uint context)
+    public static unsafe uint OnReleaseEvent(uint eventId, void* data, uint size, uint context)
     {
-        CameraController.GetInstance().OnDeviceExecute(eventId, data, size, context);
+        CameraController.GetInstance().OnReleaseEvent(eventId, data, size, context);
         return 0;
     }
 
@@ -754,7 +754,7 @@ internal class Module
     /// Hands each frame buffer to OnFrameReceived. The pointer is only passed on here, and this
     /// method always returns 0.
     /// </summary>
-    public static unsafe uint SubmitDevice(void* data, uint size, uint format, uint context)
+    public static unsafe uint OnViewfinderFrame(void* data, uint size, uint format, uint context)
     {
         CameraController.GetInstance().OnFrameReceived(data, size, format, context);
         return 0;
@@ -785,39 +785,39 @@ internal class Module
     public delegate uint ProgressCallback(uint progress, uint status, uint context);
 
     // Kept in static fields so the collector does not free them while the SDK holds them.
-    private static unsafe EventCallback invokeDeviceCallback = new EventCallback(InvokeDevice);
-    private static unsafe EventCallback executeDeviceCallback = new EventCallback(ExecuteDevice);
-    private static unsafe ViewfinderCallback submitDeviceCallback = new ViewfinderCallback(SubmitDevice);
+    private static unsafe EventCallback cameraEventCallback = new EventCallback(OnCameraEvent);
+    private static unsafe EventCallback releaseEventCallback = new EventCallback(OnReleaseEvent);
+    private static unsafe ViewfinderCallback viewfinderFrameCallback = new ViewfinderCallback(OnViewfinderFrame);
     private static ProgressCallback releaseProgressCallback = new ProgressCallback(OnReleaseProgress);
     private static ProgressCallback downloadProgressCallback = new ProgressCallback(OnDownloadProgress);
 
     /// <summary>
-    /// Starts the viewfinder in BMP format (1) with SubmitDevice as the frame callback.
+    /// Starts the viewfinder in BMP format (1) with OnViewfinderFrame as the frame callback.
     /// </summary>
     public static unsafe int BeginViewfinder(CameraController.CameraHandleData* parameters, uint objRef)
     {
         parameters->Format = 1u;
-        return (int)CDStartViewfinder(objRef, parameters->Format, submitDeviceCallback, parameters->Context);
+        return (int)CDStartViewfinder(objRef, parameters->Format, viewfinderFrameCallback, parameters->Context);
     }
 
     /// <summary>
-    /// Registers InvokeDevice as the event callback and keeps its ID in the ExposureData, where
+    /// Registers OnCameraEvent as the event callback and keeps its ID in the ExposureData, where
     /// UnregisterCallback finds it.
     /// </summary>
     public static unsafe int RegisterCallback(CameraController.ExposureData* callbackRef, uint objRef)
     {
         uint id = 0;
-        int result = (int)CDRegisterEventCallbackFunction(objRef, invokeDeviceCallback, callbackRef->Context, &id);
+        int result = (int)CDRegisterEventCallbackFunction(objRef, cameraEventCallback, callbackRef->Context, &id);
         *(int*)callbackRef = (int)id;
         return result;
     }
 
     /// <summary>
-    /// Enters release control with ExecuteDevice as the release event callback.
+    /// Enters release control with OnReleaseEvent as the release event callback.
     /// </summary>
     public static uint EnterReleaseControl(uint objRef, uint context)
     {
-        return CDEnterReleaseControl(objRef, executeDeviceCallback, context);
+        return CDEnterReleaseControl(objRef, releaseEventCallback, context);
     }
 
     /// <summary>
