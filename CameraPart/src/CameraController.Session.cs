@@ -850,9 +850,9 @@ public partial class CameraController
 		this.RefreshProperty(id);
 	}
 
-	private bool HasProperty1()
+	private bool HasIsoProperty()
 	{
-		return this.propertyValues.ContainsKey(0x0800000Cu);
+		return this.propertyValues.ContainsKey(CameraController.IsoSettingId);
 	}
 
 	private bool HasProperty2()
@@ -860,9 +860,9 @@ public partial class CameraController
 		return this.propertyValues.ContainsKey(0x08000004u);
 	}
 
-	private bool HasProperty3()
+	private bool HasPictureStyleProperty()
 	{
-		return this.propertyValues.ContainsKey(0x08000B00u);
+		return this.propertyValues.ContainsKey(CameraController.PictureStyleSettingId);
 	}
 
 	private bool HasFlashProperty()

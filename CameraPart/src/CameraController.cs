@@ -1162,9 +1162,9 @@ public partial class CameraController
 	/// </summary>
 	private void RefreshFlashProperties()
 	{
-		this.RefreshProperty(0x0800000Cu);
+		this.RefreshProperty(CameraController.IsoSettingId);
 		this.RefreshProperty(0x08000004u);
-		this.RefreshProperty(0x08000B00u);
+		this.RefreshProperty(CameraController.PictureStyleSettingId);
 		this.RefreshProperty(0x08000002u);
 	}
 
@@ -1174,17 +1174,17 @@ public partial class CameraController
 	/// </summary>
 	private void LoadFlashProperties()
 	{
-		if (!this.HasProperty1())
+		if (!this.HasIsoProperty())
 		{
-			this.LoadProperty(0x0800000Cu);
+			this.LoadProperty(CameraController.IsoSettingId);
 		}
 		if (!this.HasProperty2())
 		{
 			this.LoadProperty(0x08000004u);
 		}
-		if (!this.HasProperty3())
+		if (!this.HasPictureStyleProperty())
 		{
-			this.LoadProperty(0x08000B00u);
+			this.LoadProperty(CameraController.PictureStyleSettingId);
 		}
 		if (!this.HasFlashProperty())
 		{
