@@ -1158,9 +1158,10 @@ public partial class CameraController
 	}
 
 	/// <summary>
-	/// Re-reads four flash properties; the last is the one that ApplyAutoFlash writes.
+	/// Re-reads the four properties LoadProperties loads; the last is the one that ApplyAutoFlash
+	/// writes.
 	/// </summary>
-	private void RefreshFlashProperties()
+	private void RefreshProperties()
 	{
 		this.RefreshProperty(CameraController.IsoSettingId);
 		this.RefreshProperty(0x08000004u);
@@ -1172,7 +1173,7 @@ public partial class CameraController
 	/// Loads each property only when its Has* check reports it absent; the last one goes through
 	/// RefreshProperty rather than LoadProperty.
 	/// </summary>
-	private void LoadFlashProperties()
+	private void LoadProperties()
 	{
 		if (!this.HasIsoProperty())
 		{
@@ -2315,8 +2316,8 @@ public partial class CameraController
 	}
 
 	/// <summary>
-	/// Re-reads every cached setting in a fixed order; flash uses the grouped
-	/// RefreshFlashProperties.
+	/// Re-reads every cached setting in a fixed order; the properties, flash among them, use the
+	/// grouped RefreshProperties.
 	/// </summary>
 	public void RefreshAllProperties()
 	{
@@ -2324,7 +2325,7 @@ public partial class CameraController
 		this.RefreshTv();
 		this.RefreshAv();
 		this.RefreshMetering();
-		this.RefreshFlashProperties();
+		this.RefreshProperties();
 		this.RefreshDriveMode();
 		this.RefreshWb();
 		this.RefreshPictureStyle();
@@ -2383,7 +2384,7 @@ public partial class CameraController
 			{
 				this.LoadDriveList();
 			}
-			this.LoadFlashProperties();
+			this.LoadProperties();
 			if (!this.HasWbList())
 			{
 				this.LoadWbList();
