@@ -611,7 +611,7 @@ public partial class CameraController
 		{
 			this.minValue = 0;
 			this.maxValue = (int)max;
-			this.zoomLevel = (int)threshold;
+			this.zoomThreshold = (int)threshold;
 		}
 		if (Module.CDGetZoomPos(this.sourceHandle, &position) == 0u)
 		{

@@ -230,7 +230,7 @@ public partial class CameraController
 	/// polygon.
 	/// </summary>
 	private Point[] histogramPoints;
-	private int zoomLevel;
+	private int zoomThreshold;
 	/// <summary>
 	/// Release data kinds sent with CDSelectReleaseDataKind: 1 thumbnail to the PC, 2 picture to the
 	/// PC, 8 picture kept on the camera; bit 4 is the one SetFocusLockFlag and IsFocusLock use.
@@ -2898,9 +2898,9 @@ public partial class CameraController
 		return (long)width * (long)height * 3L <= (long)(length - (uint)pixelOffset);
 	}
 
-	public int GetZoomLevel()
+	public int GetZoomThreshold()
 	{
-		int result = this.zoomLevel;
+		int result = this.zoomThreshold;
 		return result;
 	}
 

@@ -175,7 +175,7 @@ namespace NormeLin
 			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᓜᓞᓙᓙᓘᓛᓝᓜᓈᒪᒯᒵᓘᓌᓔᒾᓗᓕᓘᓌᓔ"), this.camera.CanLockAf());
 			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒶᓒᓗᓃᓘᓘᓖᒹᓘᓜᓒᓝᓒᓘᓗ"), this.camera.GetMinValue());
 			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒶᓊᓡᓃᓘᓘᓖᒹᓘᓜᓒᓝᓒᓘᓗ"), this.camera.GetMaxValue());
-			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒯᓘᓌᓊᓕᒵᓎᓗᓐᓝᓑᒽᓎᓕᓎ"), this.camera.GetZoomLevel());
+			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒯᓘᓌᓊᓕᒵᓎᓗᓐᓝᓑᒽᓎᓕᓎ"), this.camera.GetZoomThreshold());
 			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒯᓘᓌᓊᓕᒵᓎᓗᓐᓝᓑᓀᓒᓍᓎ"), this.camera.GetAvailableShots());
 			// Each block below saves one list of supported values. Its count comes from a camera
 			// method, and when that count is positive the items are joined with a decoded
