@@ -562,7 +562,7 @@ public partial class CameraController
 	}
 
 	/// <summary>
-	/// Reads the release-control capability bits into statusFlags and the shots left.
+	/// Reads the release-control capability bits into capabilityFlags and the shots left.
 	/// </summary>
 	private unsafe void RefreshStatus()
 	{
@@ -570,7 +570,7 @@ public partial class CameraController
 		uint shots = 0;
 		if (Module.CDGetReleaseControlFaculty(this.sourceHandle, &faculty) == 0u)
 		{
-			this.statusFlags = faculty;
+			this.capabilityFlags = faculty;
 			this.statusData->Faculty = faculty;
 		}
 		if (Module.CDGetNumAvailableShot(this.sourceHandle, &shots) == 0u)

@@ -68,7 +68,7 @@ public partial class CameraController
 	/// Release-control capability bits, which CanZoom, IsRecording, CanUseViewfinder, IsSaving,
 	/// CanLockAf and IsDownloadInProgress each test with one mask.
 	/// </summary>
-	private uint statusFlags;
+	private uint capabilityFlags;
 	/// <summary>
 	/// Cached AF lock state; async requests set it before the camera has applied the change.
 	/// </summary>
@@ -364,17 +364,17 @@ public partial class CameraController
 	private void InitStatus()
 	{
 		this.afLocked = false;
-		this.statusFlags = 0u;
+		this.capabilityFlags = 0u;
 	}
 
 	/// <summary>
-	/// Tests bit 0x40000000 of statusFlags; the methods below each test one low bit (0x01, 0x02,
+	/// Tests bit 0x40000000 of capabilityFlags; the methods below each test one low bit (0x01, 0x02,
 	/// 0x04, 0x08, 0x10).
 	/// </summary>
 	public bool IsDownloadInProgress()
 	{
 		int result;
-		if ((this.statusFlags & 0x40000000u) != 0u)
+		if ((this.capabilityFlags & 0x40000000u) != 0u)
 		{
 			result = 1;
 		}
@@ -388,7 +388,7 @@ public partial class CameraController
 	public bool CanZoom()
 	{
 		int result;
-		if ((this.statusFlags & 0x01u) != 0u)
+		if ((this.capabilityFlags & 0x01u) != 0u)
 		{
 			result = 1;
 		}
@@ -402,7 +402,7 @@ public partial class CameraController
 	public bool IsRecording()
 	{
 		int result;
-		if ((this.statusFlags & 0x02u) != 0u)
+		if ((this.capabilityFlags & 0x02u) != 0u)
 		{
 			result = 1;
 		}
@@ -416,7 +416,7 @@ public partial class CameraController
 	public bool CanUseViewfinder()
 	{
 		int result;
-		if ((this.statusFlags & 0x04u) != 0u)
+		if ((this.capabilityFlags & 0x04u) != 0u)
 		{
 			result = 1;
 		}
@@ -430,7 +430,7 @@ public partial class CameraController
 	public bool IsSaving()
 	{
 		int result;
-		if ((this.statusFlags & 0x08u) != 0u)
+		if ((this.capabilityFlags & 0x08u) != 0u)
 		{
 			result = 1;
 		}
@@ -447,7 +447,7 @@ public partial class CameraController
 	public bool CanLockAf()
 	{
 		int result;
-		if ((this.statusFlags & 0x10u) != 0u)
+		if ((this.capabilityFlags & 0x10u) != 0u)
 		{
 			result = 1;
 		}
