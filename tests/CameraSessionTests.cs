@@ -197,10 +197,10 @@ public class CameraSessionTests
             p.Click("captureMenuItem");
             CameraController camera = p.Get<CameraController>("camera");
             TrackBar zoom = p.Get<TrackBar>("brightnessTrackBar");
-            Assert.Equal(camera.GetMaxValue(), zoom.Maximum);
+            Assert.Equal(camera.GetMaxZoom(), zoom.Maximum);
             zoom.Value = zoom.Maximum - 1;
             Raise(zoom, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-            Assert.Equal(zoom.Maximum - 1, camera.GetCurrentValue());
+            Assert.Equal(zoom.Maximum - 1, camera.GetZoomPosition());
             p.Get<CheckBox>("autoRestartCheck").Checked = true;
             Assert.True((bool)typeof(CameraController).GetField("afLocked", Any).GetValue(camera));
             p.Click("startCaptureMenuItem");

@@ -491,7 +491,7 @@ public partial class CameraController
 					this.ApplyAfLock(item.Value != 0u);
 					break;
 				case CommandType.SetValue:
-					this.ApplyValue((int)item.Value);
+					this.ApplyZoom((int)item.Value);
 					break;
 				case CommandType.SetIso:
 					this.ApplyIso((IsoSpeed)item.Value);
@@ -602,29 +602,29 @@ public partial class CameraController
 	/// <summary>
 	/// Zoom range from the camera: 0..maximum, the current position and the optical threshold.
 	/// </summary>
-	private unsafe void LoadValueRange()
+	private unsafe void LoadZoomRange()
 	{
 		uint max = 0;
 		uint threshold = 0;
 		uint position = 0;
 		if (Module.CDGetMaximumZoomPos(this.sourceHandle, &max, &threshold) == 0u)
 		{
-			this.minValue = 0;
-			this.maxValue = (int)max;
+			this.minZoom = 0;
+			this.maxZoom = (int)max;
 			this.zoomThreshold = (int)threshold;
 		}
 		if (Module.CDGetZoomPos(this.sourceHandle, &position) == 0u)
 		{
-			this.currentValue = (int)position;
+			this.zoomPosition = (int)position;
 		}
 	}
 
-	private bool ApplyValue(int value)
+	private bool ApplyZoom(int value)
 	{
 		bool result = Module.CDSetZoomPos(this.sourceHandle, (uint)value) == 0u;
 		if (result)
 		{
-			this.currentValue = value;
+			this.zoomPosition = value;
 		}
 		return result;
 	}

@@ -53,7 +53,7 @@ public partial class CameraController
 	/// </summary>
 	public bool HasSettingsChanged()
 	{
-		int[] settings = new int[] { (int)this.currentIso, (int)this.currentTv, (int)this.currentAv, (int)this.currentMetering, (int)this.currentDrive, (int)this.currentWb, (int)this.currentPictureStyle, (int)this.currentImageQuality, (int)this.currentCompensation, (int)this.currentAfMode, (int)this.currentMeterMode, (int)this.currentHistogramGroup, (int)this.currentHistogramSub, this.currentValue };
+		int[] settings = new int[] { (int)this.currentIso, (int)this.currentTv, (int)this.currentAv, (int)this.currentMetering, (int)this.currentDrive, (int)this.currentWb, (int)this.currentPictureStyle, (int)this.currentImageQuality, (int)this.currentCompensation, (int)this.currentAfMode, (int)this.currentMeterMode, (int)this.currentHistogramGroup, (int)this.currentHistogramSub, this.zoomPosition };
 		bool changed = CameraController.Differs(this.settingsSeen, settings);
 		this.settingsSeen = settings;
 		return changed;

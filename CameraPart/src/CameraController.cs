@@ -81,9 +81,9 @@ public partial class CameraController
 	private int midThreshold;
 	private int highThreshold;
 	private int thresholdScale;
-	private int maxValue;
-	private int minValue;
-	private int currentValue;
+	private int maxZoom;
+	private int minZoom;
+	private int zoomPosition;
 	/// <summary>
 	/// Static table: the position of a code in this array is the IsoSpeed value that ToIsoSpeed
 	/// returns.
@@ -494,35 +494,35 @@ public partial class CameraController
 	}
 
 	/// <summary>
-	/// With min and max both 0, TrySetValue accepts only 0 until the range is loaded. With
+	/// With min and max both 0, TrySetZoom accepts only 0 until the range is loaded. With
 	/// thresholdScale 1, GetLowThreshold returns 50.0.
 	/// </summary>
 	private void InitValueRange()
 	{
-		this.currentValue = 0;
-		this.minValue = 0;
-		this.maxValue = 0;
+		this.zoomPosition = 0;
+		this.minZoom = 0;
+		this.maxZoom = 0;
 		this.lowThreshold = 50;
 		this.midThreshold = 70;
 		this.highThreshold = 24;
 		this.thresholdScale = 1;
 	}
 
-	public int GetCurrentValue()
+	public int GetZoomPosition()
 	{
-		int result = this.currentValue;
+		int result = this.zoomPosition;
 		return result;
 	}
 
-	public int GetMinValue()
+	public int GetMinZoom()
 	{
-		int result = this.minValue;
+		int result = this.minZoom;
 		return result;
 	}
 
-	public int GetMaxValue()
+	public int GetMaxZoom()
 	{
-		int result = this.maxValue;
+		int result = this.maxZoom;
 		return result;
 	}
 
@@ -570,14 +570,14 @@ public partial class CameraController
 	}
 
 	/// <summary>
-	/// Returns false when CanZoom is false or value lies outside the inclusive range [minValue,
-	/// maxValue]; with range 0..10 and the zoom bit set, 5 is accepted and 11 rejected. In async
+	/// Returns false when CanZoom is false or value lies outside the inclusive range [minZoom,
+	/// maxZoom]; with range 0..10 and the zoom bit set, 5 is accepted and 11 rejected. In async
 	/// mode success only means the command was queued.
 	/// </summary>
-	public bool TrySetValue(int value)
+	public bool TrySetZoom(int value)
 	{
 		bool result;
-		if (!this.CanZoom() || value < this.minValue || value > this.maxValue)
+		if (!this.CanZoom() || value < this.minZoom || value > this.maxZoom)
 		{
 			result = false;
 		}
@@ -588,12 +588,12 @@ public partial class CameraController
 				this.queueMutex.WaitOne();
 				this.commandQueue.Enqueue(new CommandItem(CommandType.SetValue, (uint)value));
 				this.queueMutex.ReleaseMutex();
-				this.currentValue = value;
+				this.zoomPosition = value;
 				result = true;
 			}
 			else
 			{
-				result = this.ApplyValue(value);
+				result = this.ApplyZoom(value);
 			}
 		}
 		return result;
@@ -2379,7 +2379,7 @@ public partial class CameraController
 			{
 				this.LoadIsoList();
 			}
-			this.LoadValueRange();
+			this.LoadZoomRange();
 			if (!this.HasDriveList())
 			{
 				this.LoadDriveList();

@@ -149,7 +149,7 @@ namespace NormeLin
 			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓖᓊᓐᓎᒵᓒᓖᓒᓝ"), (double)this.delayBox.Value);
 			// These keys are written only when initialSettingsSaveOnDisconnect is set. Most take
 			// camera.GetName of the current value. The format key maps formatBox.SelectedIndex through
-			// GetHistogramName, the zoom key takes GetCurrentValue(), and the last key stores autoRestartCheck.Checked.
+			// GetHistogramName, the zoom key takes GetZoomPosition(), and the last key stores autoRestartCheck.Checked.
 			if (this.initialSettingsSaveOnDisconnect)
 			{
 				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒼᓑᓘᓘᓝᓒᓗᓐᒶᓘᓍᓎ"), this.camera.GetName(this.camera.GetIsoValue()));
@@ -164,7 +164,7 @@ namespace NormeLin
 				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒯᓘᓛᓖᓊᓝ"), this.camera.GetHistogramName(this.formatBox.SelectedIndex));
 				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒯᓕᓊᓜᓑᒶᓘᓍᓎ"), this.camera.GetName(this.camera.GetAeMode()));
 				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒯᓕᓊᓜᓑᒬᓘᓖᓙᓎᓗᓜᓊᓝᓒᓘᓗ"), this.camera.GetName(this.camera.GetExposureCompensation()));
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᓃᓘᓘᓖᒹᓘᓜᓒᓝᓒᓘᓗ"), this.camera.GetCurrentValue());
+				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᓃᓘᓘᓖᒹᓘᓜᓒᓝᓒᓘᓗ"), this.camera.GetZoomPosition());
 				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒪᒯᒵᓘᓌᓔ"), this.autoRestartCheck.Checked);
 			}
 			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᓜᓞᓙᓙᓘᓛᓝᓜᓈᒻᓎᓖᓘᓝᓎᒻᓎᓕᓎᓊᓜᓎᒬᓘᓗᓝᓛᓘᓕ"), this.camera.IsDownloadInProgress());
@@ -173,8 +173,8 @@ namespace NormeLin
 			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᓜᓞᓙᓙᓘᓛᓝᓜᓈᒿᓒᓎᓠᓏᓒᓗᓍᓎᓛᒯᓞᓗᓌᓝᓒᓘᓗᓜ"), this.camera.CanUseViewfinder());
 			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᓖᓞᓜᓝᓈᒽᓎᓛᓖᓒᓗᓊᓝᓎᒿᓒᓎᓠᓏᓒᓗᓍᓎᓛᒫᓎᓏᓘᓛᓎᒬᒭᒻᓎᓕᓎᓊᓜᓎ"), this.camera.IsSaving());
 			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᓜᓞᓙᓙᓘᓛᓝᓜᓈᒪᒯᒵᓘᓌᓔᒾᓗᓕᓘᓌᓔ"), this.camera.CanLockAf());
-			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒶᓒᓗᓃᓘᓘᓖᒹᓘᓜᓒᓝᓒᓘᓗ"), this.camera.GetMinValue());
-			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒶᓊᓡᓃᓘᓘᓖᒹᓘᓜᓒᓝᓒᓘᓗ"), this.camera.GetMaxValue());
+			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒶᓒᓗᓃᓘᓘᓖᒹᓘᓜᓒᓝᓒᓘᓗ"), this.camera.GetMinZoom());
+			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒶᓊᓡᓃᓘᓘᓖᒹᓘᓜᓒᓝᓒᓘᓗ"), this.camera.GetMaxZoom());
 			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒯᓘᓌᓊᓕᒵᓎᓗᓐᓝᓑᒽᓎᓕᓎ"), this.camera.GetZoomThreshold());
 			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒯᓘᓌᓊᓕᒵᓎᓗᓐᓝᓑᓀᓒᓍᓎ"), this.camera.GetAvailableShots());
 			// Each block below saves one list of supported values. Its count comes from a camera

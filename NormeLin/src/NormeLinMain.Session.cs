@@ -316,7 +316,7 @@ namespace NormeLin
                                     this.camera.TrySetAeModeAt(this.colorIndexJ);
                                     this.camera.TrySetCompensationAt(this.colorIndexK);
                                     this.camera.TrySetMeterModeAt(this.colorIndexF);
-                                    this.camera.TrySetValue(this.colorIndexM);
+                                    this.camera.TrySetZoom(this.colorIndexM);
                                     this.autoRestartCheck.Checked = this.isInitialized;
                                 }
                                 else
@@ -1005,7 +1005,7 @@ namespace NormeLin
 			this.FillList(this.formatComboBox2, this.camera.GetAeModeCount(), this.camera.GetAeModeName);
 			this.FillList(this.outputComboBox, this.camera.GetCompensationCount(), this.camera.GetImageQualityName);
 			this.FillList(this.formatBox, this.camera.GetHistogramCount(), this.camera.GetHistogramName);
-			this.brightnessTrackBar.SetRange(this.camera.GetMinValue(), this.camera.GetMaxValue());
+			this.brightnessTrackBar.SetRange(this.camera.GetMinZoom(), this.camera.GetMaxZoom());
 			this.isBusy = busy;
 		}
 
@@ -1038,7 +1038,7 @@ namespace NormeLin
 			this.formatComboBox2.SelectedIndex = this.camera.IndexOfAeModeName(this.camera.GetName(this.camera.GetAeMode()));
 			this.outputComboBox.SelectedIndex = this.camera.IndexOfImageQualityName(this.camera.GetName(this.camera.GetExposureCompensation()));
 			this.formatBox.SelectedIndex = this.camera.GetHistogramPosition();
-			this.brightnessTrackBar.Value = Math.Max(this.brightnessTrackBar.Minimum, Math.Min(this.brightnessTrackBar.Maximum, this.camera.GetCurrentValue()));
+			this.brightnessTrackBar.Value = Math.Max(this.brightnessTrackBar.Minimum, Math.Min(this.brightnessTrackBar.Maximum, this.camera.GetZoomPosition()));
 			this.UpdateValueLabels();
 			this.isBusy = busy;
 		}
@@ -1208,7 +1208,7 @@ namespace NormeLin
 			if (!this.isBusy && this.camera != null)
 			{
 				this.MarkStart();
-				this.camera.TrySetValue(this.brightnessTrackBar.Value);
+				this.camera.TrySetZoom(this.brightnessTrackBar.Value);
 				this.LogElapsed(this.brightnessTrackBar.Name);
 			}
 		}
