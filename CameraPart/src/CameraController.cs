@@ -3158,8 +3158,7 @@ public partial class CameraController
 			arguments[0] = (int)progress;
 			this.ownerForm.BeginInvoke(this.progressHandler, arguments);
 		}
-		int result = (int)this.captureCancelStatus;
-		return (uint)result;
+		return this.captureCancelStatus;
 	}
 
 	/// <summary>
@@ -3174,8 +3173,7 @@ public partial class CameraController
 			arguments[0] = (int)progress;
 			this.ownerForm.BeginInvoke(this.downloadProgressHandler, arguments);
 		}
-		int result = (int)this.captureCancelStatus;
-		return (uint)result;
+		return this.captureCancelStatus;
 	}
 
 	/// <summary>

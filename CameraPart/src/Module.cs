@@ -714,14 +714,11 @@ internal class Module
     #endregion
 
     /// <summary>
-    /// Forwards the event to CameraController.OnCameraEvent and returns its result. The int round
-    /// trip keeps every bit in the default unchecked context, e.g. 0xFFFFFFFF becomes -1 and then
-    /// 0xFFFFFFFF again.
+    /// Forwards the event to CameraController.OnCameraEvent and returns its result.
     /// </summary>
     public static unsafe uint OnCameraEvent(uint eventId, void* data, uint size, uint context)
     {
-        int result = (int)CameraController.GetInstance().OnCameraEvent(eventId, data, size, context);
-        return (uint)result;
+        return CameraController.GetInstance().OnCameraEvent(eventId, data, size, context);
     }
 
     /// <summary>
