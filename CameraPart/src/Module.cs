@@ -722,19 +722,19 @@ internal class Module
     }
 
     /// <summary>
-    /// Treats the first four bytes of the ExposureData as a callback registration ID, where zero
-    /// means nothing is registered. It calls the SDK only for a nonzero ID and then always clears
+    /// Reads the callback registration ID (CallbackId) of the ExposureData, where zero means nothing
+    /// is registered. It calls the SDK only for a nonzero ID and then always clears
     /// the field, so a second call returns 0 without touching the SDK. For example, a stored 7
     /// unregisters ID 7 on objRef and returns that status cast to int.
     /// </summary>
     public static unsafe int UnregisterCallback(CameraController.ExposureData* callbackRef, uint objRef)
     {
         int result = 0;
-        if (*(int*)callbackRef != 0)
+        if (callbackRef->CallbackId != 0)
         {
-            result = (int)CDUnregisterEventCallbackFunction(objRef, (uint)(*(int*)callbackRef));
+            result = (int)CDUnregisterEventCallbackFunction(objRef, (uint)callbackRef->CallbackId);
         }
-        *(int*)callbackRef = 0;
+        callbackRef->CallbackId = 0;
         return result;
     }
 
@@ -805,7 +805,7 @@ internal class Module
     {
         uint id = 0;
         int result = (int)CDRegisterEventCallbackFunction(objRef, cameraEventCallback, callbackRef->Context, &id);
-        *(int*)callbackRef = (int)id;
+        callbackRef->CallbackId = (int)id;
         return result;
     }
 
