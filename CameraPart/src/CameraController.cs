@@ -2575,7 +2575,7 @@ public partial class CameraController
 			{
 				// Bin height is count * height / peak measured up from the bottom; with height 120,
 				// peak 500 and a bin of 250 the point lands at Y = 120 - 60 = 60.
-				this.histogramPoints[lumaIndex].Y = height - (int)((uint)((*(int*)((byte*)this.lumaHistogram + lumaIndex * 0x04)) * height) / this.lumaPeak);
+				this.histogramPoints[lumaIndex].Y = height - (int)(this.lumaHistogram[lumaIndex] * (uint)height / this.lumaPeak);
 				lumaIndex = lumaIndex + 1;
 			}
 			graphics.FillPolygon(Brushes.White, this.histogramPoints, fillMode);
@@ -2584,21 +2584,21 @@ public partial class CameraController
 			{
 				// Colour curves divide by the shared colorPeak, so the tallest bin of any channel
 				// reaches the full height.
-				this.histogramPoints[redIndex].Y = height - (int)((uint)((*(int*)((byte*)this.redHistogram + redIndex * 0x04)) * height) / this.colorPeak);
+				this.histogramPoints[redIndex].Y = height - (int)(this.redHistogram[redIndex] * (uint)height / this.colorPeak);
 				redIndex = redIndex + 1;
 			}
 			graphics.DrawPolygon(Pens.Red, this.histogramPoints);
 			greenIndex = 0;
 			while (greenIndex < 256)
 			{
-				this.histogramPoints[greenIndex].Y = height - (int)((uint)((*(int*)((byte*)this.greenHistogram + greenIndex * 0x04)) * height) / this.colorPeak);
+				this.histogramPoints[greenIndex].Y = height - (int)(this.greenHistogram[greenIndex] * (uint)height / this.colorPeak);
 				greenIndex = greenIndex + 1;
 			}
 			graphics.DrawPolygon(Pens.Green, this.histogramPoints);
 			blueIndex = 0;
 			while (blueIndex < 256)
 			{
-				this.histogramPoints[blueIndex].Y = height - (int)((uint)((*(int*)((byte*)this.blueHistogram + blueIndex * 0x04)) * height) / this.colorPeak);
+				this.histogramPoints[blueIndex].Y = height - (int)(this.blueHistogram[blueIndex] * (uint)height / this.colorPeak);
 				blueIndex = blueIndex + 1;
 			}
 			graphics.DrawPolygon(Pens.Blue, this.histogramPoints);
@@ -2727,9 +2727,9 @@ public partial class CameraController
 			{
 				header = (FrameHeader*)frame;
 				info = (BitmapInfo*)((byte*)frame + 0x0E);
-				source = (((byte*)frame + *(int*)((byte*)header + 0xA)));
-				width = *(int*)((byte*)info + 0x4);
-				height = *(int*)((byte*)info + 0x8);
+				source = (byte*)frame + header->PixelOffset;
+				width = info->Width;
+				height = info->Height;
 				// The bitmap is created from the first frame's size and reused for later frames of
 				// the same size; a frame of another size gets a new one.
 				if (this.liveImage == null || this.liveImage.Width != width || this.liveImage.Height != height)
@@ -2756,10 +2756,10 @@ public partial class CameraController
 					// describes one frame only.
 					while (level < 256)
 					{
-						*(int*)((byte*)this.redHistogram + level * 0x04) = 0;
-						*(int*)((byte*)this.greenHistogram + level * 0x04) = 0;
-						*(int*)((byte*)this.blueHistogram + level * 0x04) = 0;
-						*(int*)((byte*)this.lumaHistogram + level * 0x04) = 0;
+						this.redHistogram[level] = 0;
+						this.greenHistogram[level] = 0;
+						this.blueHistogram[level] = 0;
+						this.lumaHistogram[level] = 0;
 						level = level + 1;
 					}
 					this.lumaPeak = 1u;
@@ -2793,38 +2793,38 @@ public partial class CameraController
 							// average covers non-black pixels only.
 							if (level != 0)
 							{
-								*(int*)((byte*)this.lumaHistogram + level * 0x04) = *(int*)((byte*)this.lumaHistogram + level * 0x04) + 1;
+								this.lumaHistogram[level]++;
 								pixelCount++;
 							}
-							if ((uint)(*(int*)((byte*)this.lumaHistogram + level * 0x04)) > this.lumaPeak)
+							if (this.lumaHistogram[level] > this.lumaPeak)
 							{
-								this.lumaPeak = (uint)(*(int*)((byte*)this.lumaHistogram + level * 0x04));
+								this.lumaPeak = this.lumaHistogram[level];
 							}
 							// Zero channel values are skipped the same way, leaving bin 0 of each
 							// colour histogram empty.
 							if (red > 0u)
 							{
-								*(int*)((byte*)this.redHistogram + (int)(red * 0x04u)) = *(int*)((byte*)this.redHistogram + (int)(red * 0x04u)) + 1;
+								this.redHistogram[red]++;
 							}
 							if (green > 0u)
 							{
-								*(int*)((byte*)this.greenHistogram + (int)(green * 0x04u)) = *(int*)((byte*)this.greenHistogram + (int)(green * 0x04u)) + 1;
+								this.greenHistogram[green]++;
 							}
 							if (blue > 0u)
 							{
-								*(int*)((byte*)this.blueHistogram + (int)(blue * 0x04u)) = *(int*)((byte*)this.blueHistogram + (int)(blue * 0x04u)) + 1;
+								this.blueHistogram[blue]++;
 							}
-							if ((uint)(*(int*)((byte*)this.redHistogram + (int)(red * 0x04u))) > this.colorPeak)
+							if (this.redHistogram[red] > this.colorPeak)
 							{
-								this.colorPeak = (uint)(*(int*)((byte*)this.redHistogram + (int)(red * 0x04u)));
+								this.colorPeak = this.redHistogram[red];
 							}
-							if ((uint)(*(int*)((byte*)this.greenHistogram + (int)(green * 0x04u))) > this.colorPeak)
+							if (this.greenHistogram[green] > this.colorPeak)
 							{
-								this.colorPeak = (uint)(*(int*)((byte*)this.greenHistogram + (int)(green * 0x04u)));
+								this.colorPeak = this.greenHistogram[green];
 							}
-							if ((uint)(*(int*)((byte*)this.blueHistogram + (int)(blue * 0x04u))) > this.colorPeak)
+							if (this.blueHistogram[blue] > this.colorPeak)
 							{
-								this.colorPeak = (uint)(*(int*)((byte*)this.blueHistogram + (int)(blue * 0x04u)));
+								this.colorPeak = this.blueHistogram[blue];
 							}
 							brightnessSum = brightnessSum + (uint)(level);
 							column = column + 1;
