@@ -3,8 +3,8 @@
  * Windows, and a set of static callbacks that pass device events on to the CameraController
  * singleton. Most SDK imports return a uint status and write their results through pointer
  * parameters, so callers must supply pinned or stack memory. Each setting family has the same
- * enumeration shape: a Reset that writes an end position, a Count query, a Next that steps one
- * value at a time, and a Release for the enumeration reference. The callbacks call
+ * enumeration shape: a Reset that writes an enumeration reference, a Count query, a Next that
+ * steps one value at a time, and a Release for the enumeration reference. The callbacks call
  * CameraController.GetInstance() on every event, so that instance must be reachable whenever the
  * SDK can still fire them.
  */
@@ -82,7 +82,7 @@ internal class Module
     [DllImport("Edsdk.dll")]
     public extern static unsafe uint CDEnumDeviceReset(
         uint inEnumRef, 
-        uint* outPosEnd
+        uint* outEnumRef
         );
 
     /// <summary>
@@ -265,8 +265,8 @@ internal class Module
 
     [DllImport("Edsdk.dll")]
     public extern static unsafe uint CDEnumShootingModeReset(
-        uint inEnumRef, 
-        uint* outPosEnd
+        uint inObjRef, 
+        uint* outEnumRef
         );
 
     [DllImport("Edsdk.dll")]
@@ -305,8 +305,8 @@ internal class Module
 
     [DllImport("Edsdk.dll")]
     public extern static unsafe uint CDEnumDriveModeReset(
-        uint inEnumRef, 
-        uint* outPosEnd
+        uint inObjRef, 
+        uint* outEnumRef
         );
 
     [DllImport("Edsdk.dll")]
@@ -340,8 +340,8 @@ internal class Module
 
     [DllImport("Edsdk.dll")]
     public extern static unsafe uint CDEnumTvValueReset(
-        uint inEnumRef, 
-        uint* outPosEnd
+        uint inObjRef, 
+        uint* outEnumRef
         );
 
     [DllImport("Edsdk.dll")]
@@ -375,8 +375,8 @@ internal class Module
 
     [DllImport("Edsdk.dll")]
     public extern static unsafe uint CDEnumAvValueReset(
-        uint inEnumRef, 
-        uint* outPosEnd
+        uint inObjRef, 
+        uint* outEnumRef
         );
 
     [DllImport("Edsdk.dll")]
@@ -415,15 +415,15 @@ internal class Module
         );
 
     /// <summary>
-    /// Besides the end position, this Reset writes the per-item data size for inID, which the
-    /// caller needs to allocate outData for each Next.
+    /// Besides the enumeration reference, this Reset writes the per-item data size for inID,
+    /// which the caller needs to allocate outData for each Next.
     /// </summary>
     [DllImport("Edsdk.dll")]
     public extern static unsafe uint CDEnumRelCamSettingDataReset(
-        uint inEnumRef, 
+        uint inObjRef, 
         uint inID, 
         uint* outDataSize, 
-        uint* outPosEnd
+        uint* outEnumRef
         );
 
     [DllImport("Edsdk.dll")] 
@@ -451,8 +451,8 @@ internal class Module
 
     [DllImport("Edsdk.dll")]
     public extern static unsafe uint CDEnumExposureCompReset(
-        uint inEnumRef, 
-        uint* outPosEnd
+        uint inObjRef, 
+        uint* outEnumRef
         );
 
     [DllImport("Edsdk.dll")]
@@ -524,8 +524,8 @@ internal class Module
         );
 
      [DllImport("Edsdk.dll")]
-    public extern static unsafe uint CDEnumWBSettingReset(uint inEnumRef, 
-         uint* outPosEnd
+    public extern static unsafe uint CDEnumWBSettingReset(uint inObjRef, 
+         uint* outEnumRef
          );
 
     [DllImport("Edsdk.dll")]
@@ -559,8 +559,8 @@ internal class Module
 
     [DllImport("Edsdk.dll")]
     public extern static unsafe uint CDEnumAFDistanceSettingReset(
-        uint inEnumRef, 
-        uint* outPosEnd
+        uint inObjRef, 
+        uint* outEnumRef
         );
 
     [DllImport("Edsdk.dll")]
@@ -600,8 +600,8 @@ internal class Module
 
     [DllImport("Edsdk.dll")]
     public extern static unsafe uint CDEnumImageFormatAttributeReset(
-        uint inEnumRef, 
-        uint* outPosEnd
+        uint inObjRef, 
+        uint* outEnumRef
         );
 
     [DllImport("Edsdk.dll")]
