@@ -208,10 +208,10 @@ public class CameraSessionTests
             Assert.True(p.Get<MenuItem>("startCaptureMenuItem").Checked);
             Assert.False(p.Get<MenuItem>("zoomResetMenuItem").Checked);
             p.Popup("fileMenuItem");
-            bool flash = camera.IsFlashReady();
+            bool flash = camera.IsAutoFlashOn();
             Assert.True(p.Get<MenuItem>("darkThemeMenuItem").Enabled);
             p.Click("darkThemeMenuItem");
-            Assert.Equal(!flash, camera.IsFlashReady());
+            Assert.Equal(!flash, camera.IsAutoFlashOn());
             Assert.Equal(!flash, p.Get<MenuItem>("darkThemeMenuItem").Checked);
         }
     }

@@ -820,7 +820,7 @@ public partial class CameraController
 
 	/// <summary>
 	/// Re-reads one relcam property. The auto-flash property, once the camera reports it, opens
-	/// the SetAutoFlash gate and sets flashReady from its value.
+	/// the SetAutoFlash gate and sets autoFlashOn from its value.
 	/// </summary>
 	private unsafe void RefreshProperty(uint id)
 	{
@@ -831,8 +831,8 @@ public partial class CameraController
 			this.propertyCurrent[id] = this.paramData->Value;
 			if (id == 0x08000002u)
 			{
-				this.autoFlashEnabled = true;
-				this.flashReady = this.paramData->Value != 0u;
+				this.autoFlashAvailable = true;
+				this.autoFlashOn = this.paramData->Value != 0u;
 			}
 		}
 	}

@@ -121,11 +121,11 @@ public partial class CameraController
 	/// <summary>
 	/// Gate for SetAutoFlash; while false, SetAutoFlash does nothing.
 	/// </summary>
-	private bool autoFlashEnabled;
+	private bool autoFlashAvailable;
 	/// <summary>
 	/// Tracks the last auto-flash value written or queued.
 	/// </summary>
-	private bool flashReady;
+	private bool autoFlashOn;
 	private static ushort[] driveCodes;
 	private int driveCount;
 	private unsafe ushort* driveList;
@@ -1091,16 +1091,16 @@ public partial class CameraController
 	}
 
 	/// <summary>
-	/// flashReady starts true while the auto-flash gate starts closed.
+	/// autoFlashOn starts true while the auto-flash gate starts closed.
 	/// </summary>
 	private void InitFlash()
 	{
-		this.autoFlashEnabled = false;
-		this.flashReady = true;
+		this.autoFlashAvailable = false;
+		this.autoFlashOn = true;
 	}
 
 	/// <summary>
-	/// Writes 1 or 0 to property 0x08000002u; flashReady follows the request only when SetProperty
+	/// Writes 1 or 0 to property 0x08000002u; autoFlashOn follows the request only when SetProperty
 	/// reports success, and the return value passes that success on.
 	/// </summary>
 	private bool ApplyAutoFlash(bool enabled)
@@ -1113,7 +1113,7 @@ public partial class CameraController
 		bool result;
 		if (this.SetProperty(0x08000002u, value))
 		{
-			this.flashReady = enabled;
+			this.autoFlashOn = enabled;
 			result = true;
 		}
 		else
@@ -1124,19 +1124,19 @@ public partial class CameraController
 	}
 
 	/// <summary>
-	/// Does nothing at all while autoFlashEnabled is false. When it is true, async mode queues the
-	/// change and updates flashReady at once.
+	/// Does nothing at all while autoFlashAvailable is false. When it is true, async mode queues the
+	/// change and updates autoFlashOn at once.
 	/// </summary>
 	public void SetAutoFlash(bool enabled)
 	{
-		if (this.autoFlashEnabled)
+		if (this.autoFlashAvailable)
 		{
 			if (this.asyncMode)
 			{
 				this.queueMutex.WaitOne();
 				this.commandQueue.Enqueue(new CommandItem(CommandType.SetAutoFlash, (uint)(enabled ? 1 : 0)));
 				this.queueMutex.ReleaseMutex();
-				this.flashReady = enabled;
+				this.autoFlashOn = enabled;
 			}
 			else
 			{
@@ -1145,15 +1145,15 @@ public partial class CameraController
 		}
 	}
 
-	public bool IsAutoFlashEnabled()
+	public bool IsAutoFlashAvailable()
 	{
-		bool result = this.autoFlashEnabled;
+		bool result = this.autoFlashAvailable;
 		return result;
 	}
 
-	public bool IsFlashReady()
+	public bool IsAutoFlashOn()
 	{
-		bool result = this.flashReady;
+		bool result = this.autoFlashOn;
 		return result;
 	}
 

@@ -1319,7 +1319,7 @@ namespace NormeLin
 			}
 			this.MarkStart();
 			this.camera.SetAutoFlash(!this.darkThemeMenuItem.Checked);
-			this.darkThemeMenuItem.Checked = this.camera.IsFlashReady();
+			this.darkThemeMenuItem.Checked = this.camera.IsAutoFlashOn();
 			this.LogElapsed(this.darkThemeMenuItem.Text);
 		}
 

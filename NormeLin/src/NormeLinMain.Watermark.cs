@@ -776,8 +776,8 @@ namespace NormeLin
             pauseCaptureMenuItem.Checked = pauseCaptureMenuItem.Enabled && camera.IsLiveViewRunning();
             zoomInMenuItem.Enabled = !camFound ? false : canControl;
             resumeCaptureMenuItem.Enabled = !camFound ? false : canControl;
-            darkThemeMenuItem.Enabled = camFound && camera.IsAutoFlashEnabled();
-            darkThemeMenuItem.Checked = darkThemeMenuItem.Enabled && camera.IsFlashReady();
+            darkThemeMenuItem.Enabled = camFound && camera.IsAutoFlashAvailable();
+            darkThemeMenuItem.Checked = darkThemeMenuItem.Enabled && camera.IsAutoFlashOn();
         }
 
         // handle camera connection
