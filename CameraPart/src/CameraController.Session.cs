@@ -1093,7 +1093,7 @@ public partial class CameraController
 		index = 0;
 		while (index < this.tvCount)
 		{
-			this.tvList[index] = (ushort)this.ToShutterSpeed((uint)(codes[index]));
+			this.tvList[index] = (ushort)this.ToShutterSpeed(codes[index]);
 			index = index + 1;
 		}
 	}

@@ -713,7 +713,7 @@ public partial class CameraController
 		index = 0;
 		while (index < this.isoCount)
 		{
-			this.isoList[index] = (ushort)this.ToIsoSpeed((uint)(codes[index]));
+			this.isoList[index] = (ushort)this.ToIsoSpeed(codes[index]);
 			index = index + 1;
 		}
 	}
@@ -956,7 +956,7 @@ public partial class CameraController
 		index = 0;
 		while (index < this.avCount)
 		{
-			this.avList[index] = (ushort)this.ToAperture((uint)(codes[index]));
+			this.avList[index] = (ushort)this.ToAperture(codes[index]);
 			index = index + 1;
 		}
 	}
@@ -1085,7 +1085,7 @@ public partial class CameraController
 		index = 0;
 		while (index < this.meteringCount)
 		{
-			this.meteringList[index] = (ushort)this.ToMeteringMode((uint)(codes[index]));
+			this.meteringList[index] = (ushort)this.ToMeteringMode(codes[index]);
 			index = index + 1;
 		}
 	}
@@ -1312,7 +1312,7 @@ public partial class CameraController
 		index = 0;
 		while (index < this.driveCount)
 		{
-			this.driveList[index] = (ushort)this.ToDriveMode((uint)(codes[index]));
+			this.driveList[index] = (ushort)this.ToDriveMode(codes[index]);
 			index = index + 1;
 		}
 	}
@@ -1436,7 +1436,7 @@ public partial class CameraController
 		index = 0;
 		while (index < this.wbCount)
 		{
-			this.wbList[index] = (ushort)this.ToWhiteBalance((uint)(codes[index]));
+			this.wbList[index] = (ushort)this.ToWhiteBalance(codes[index]);
 			index = index + 1;
 		}
 	}
@@ -1560,7 +1560,7 @@ public partial class CameraController
 		index = 0;
 		while (index < this.pictureStyleCount)
 		{
-			this.pictureStyleList[index] = (ushort)this.ToPictureStyle((uint)(codes[index]));
+			this.pictureStyleList[index] = (ushort)this.ToPictureStyle(codes[index]);
 			index = index + 1;
 		}
 	}
@@ -1684,7 +1684,7 @@ public partial class CameraController
 		index = 0;
 		while (index < this.imageQualityCount)
 		{
-			this.imageQualityList[index] = (ushort)this.ToImageQuality((uint)(codes[index]));
+			this.imageQualityList[index] = (ushort)this.ToImageQuality(codes[index]);
 			index = index + 1;
 		}
 	}
@@ -1886,7 +1886,7 @@ public partial class CameraController
 		index = 0;
 		while (index < this.aeModeCount)
 		{
-			this.aeModeList[index] = (ushort)this.ToAeMode((uint)(codes[index]));
+			this.aeModeList[index] = (ushort)this.ToAeMode(codes[index]);
 			index = index + 1;
 		}
 	}
@@ -2010,7 +2010,7 @@ public partial class CameraController
 		index = 0;
 		while (index < this.afModeCount)
 		{
-			this.afModeList[index] = (ushort)this.ToAfMode((uint)(codes[index]));
+			this.afModeList[index] = (ushort)this.ToAfMode(codes[index]);
 			index = index + 1;
 		}
 	}
@@ -2134,7 +2134,7 @@ public partial class CameraController
 		index = 0;
 		while (index < this.meterModeCount)
 		{
-			this.meterModeList[index] = (ushort)this.ToMeterMode((uint)(codes[index]));
+			this.meterModeList[index] = (ushort)this.ToMeterMode(codes[index]);
 			index = index + 1;
 		}
 	}
