@@ -2558,8 +2558,6 @@ public partial class CameraController
 		int greenIndex;
 		int redIndex;
 		int lumaIndex;
-		FillMode fillMode;
-		fillMode = FillMode.Winding;
 		int result;
 		if (this.viewfinderRunning && this.histogramEnabled && this.liveImage != null && this.histogramReady)
 		{
@@ -2578,7 +2576,7 @@ public partial class CameraController
 				this.histogramPoints[lumaIndex].Y = height - (int)(this.lumaHistogram[lumaIndex] * (uint)height / this.lumaPeak);
 				lumaIndex = lumaIndex + 1;
 			}
-			graphics.FillPolygon(Brushes.White, this.histogramPoints, fillMode);
+			graphics.FillPolygon(Brushes.White, this.histogramPoints, FillMode.Winding);
 			redIndex = 0;
 			while (redIndex < 256)
 			{
@@ -2719,7 +2717,6 @@ public partial class CameraController
 		IntPtr scan0;
 		Rectangle lockRect;
 		FrameHeader* header;
-		uint status = 0u;
 		if (frameKind == 1u && this.IsFrameWithinBounds(frame, length))
 		{
 			this.frameMutex.WaitOne();
@@ -2872,8 +2869,7 @@ public partial class CameraController
 			// thread and can take frameMutex itself to draw.
 			this.ownerForm.BeginInvoke(this.imageReadyHandler);
 		}
-		uint result = status;
-		return result;
+		return 0u;
 	}
 
 	/// <summary>
