@@ -260,8 +260,8 @@ public partial class CameraController
 	}
 
 	/// <summary>
-	/// First four bytes: the event callback registration ID (0 = none), as UnregisterCallback reads
-	/// it.
+	/// The event callback registration ID (0 = none), which RegisterCallback writes and
+	/// UnregisterCallback reads, and the context passed when the callbacks are set up.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential)]
 	public struct ExposureData
