@@ -553,19 +553,19 @@ public partial class CameraController
 	/// </summary>
 	public string FormatLowThreshold()
 	{
-		string result = this.FormatValue((double)(this.lowThreshold));
+		string result = this.FormatValue(this.lowThreshold);
 		return result;
 	}
 
 	public string FormatMidThreshold()
 	{
-		string result = this.FormatValue((double)(this.midThreshold));
+		string result = this.FormatValue(this.midThreshold);
 		return result;
 	}
 
 	public string FormatHighThreshold()
 	{
-		string result = this.FormatValue((double)(this.highThreshold));
+		string result = this.FormatValue(this.highThreshold);
 		return result;
 	}
 
