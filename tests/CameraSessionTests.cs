@@ -51,7 +51,7 @@ public class CameraSessionTests
             p.Click("captureMenuItem");
             CameraController camera = p.Get<CameraController>("camera");
             Assert.True(camera.IsConnected());
-            Assert.Equal(camera.GetAvIndex(), p.Get<ComboBox>("dayComboBox").Items.Count);
+            Assert.Equal(camera.GetAvCount(), p.Get<ComboBox>("dayComboBox").Items.Count);
             string[] values = CameraValues(camera);
             for (int i = 0; i < Lists.Length; i++)
                 Assert.Equal(p.Get<ComboBox>(Lists[i]).Items.IndexOf(values[i]), p.Get<ComboBox>(Lists[i]).SelectedIndex);
@@ -181,11 +181,11 @@ public class CameraSessionTests
             p.Click("updateMenuItem");
             Assert.Single(p.Dialogs);
             Assert.True(p.Get<MenuItem>("themeMenuItem").Checked);
-            Assert.False(camera.IsAeLock());
+            Assert.False(camera.IsPictureToCamera());
             p.Click("logMenuItem");
             Assert.Equal(2, p.Dialogs.Count);
             Assert.True(p.Get<MenuItem>("themeMenuItem").Checked);
-            Assert.False(camera.IsAeLock());
+            Assert.False(camera.IsPictureToCamera());
         }
     }
 
@@ -197,10 +197,10 @@ public class CameraSessionTests
             p.Click("captureMenuItem");
             CameraController camera = p.Get<CameraController>("camera");
             TrackBar zoom = p.Get<TrackBar>("brightnessTrackBar");
-            Assert.Equal(camera.GetMaxValue(), zoom.Maximum);
+            Assert.Equal(camera.GetMaxZoom(), zoom.Maximum);
             zoom.Value = zoom.Maximum - 1;
             Raise(zoom, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-            Assert.Equal(zoom.Maximum - 1, camera.GetCurrentValue());
+            Assert.Equal(zoom.Maximum - 1, camera.GetZoomPosition());
             p.Get<CheckBox>("autoRestartCheck").Checked = true;
             Assert.True((bool)typeof(CameraController).GetField("afLocked", Any).GetValue(camera));
             p.Click("startCaptureMenuItem");
@@ -208,10 +208,10 @@ public class CameraSessionTests
             Assert.True(p.Get<MenuItem>("startCaptureMenuItem").Checked);
             Assert.False(p.Get<MenuItem>("zoomResetMenuItem").Checked);
             p.Popup("fileMenuItem");
-            bool flash = camera.IsFlashReady();
+            bool flash = camera.IsAutoFlashOn();
             Assert.True(p.Get<MenuItem>("darkThemeMenuItem").Enabled);
             p.Click("darkThemeMenuItem");
-            Assert.Equal(!flash, camera.IsFlashReady());
+            Assert.Equal(!flash, camera.IsAutoFlashOn());
             Assert.Equal(!flash, p.Get<MenuItem>("darkThemeMenuItem").Checked);
         }
     }

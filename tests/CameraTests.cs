@@ -50,7 +50,7 @@ public class CameraTests : IDisposable
 	public void OpensTheDeviceChosenByIndexAndReadsItsName()
 	{
 		Open(2, 1);
-		Assert.Equal(2, camera.GetRetryCount());
+		Assert.Equal(2, camera.GetDeviceCount());
 		Assert.True(camera.IsConnected());
 		Assert.Equal("Stand-in Camera 2", camera.GetCamera(camera.GetPendingIndex()));
 	}
@@ -60,7 +60,7 @@ public class CameraTests : IDisposable
 	{
 		Environment.SetEnvironmentVariable(CameraCountVariable, "0");
 		camera = new CameraController();
-		Assert.Equal(0, camera.GetRetryCount());
+		Assert.Equal(0, camera.GetDeviceCount());
 		Assert.Equal(-1, camera.OpenCamera(owner, null, null, null, null, null, null));
 		Assert.False(camera.IsConnected());
 	}
@@ -69,8 +69,8 @@ public class CameraTests : IDisposable
 	public void SetsAListEntryByIndexAndTheCameraReportsIt()
 	{
 		Open(1, 0);
-		Assert.True(camera.GetTvIndex() > 2);
-		Assert.True(camera.TryGetTvAt(2));
+		Assert.True(camera.GetTvCount() > 2);
+		Assert.True(camera.TrySetTvAt(2));
 		camera.RefreshAllProperties();
 		Assert.Equal(2, camera.IndexOfTvName(camera.GetName(camera.GetTvValue())));
 	}
@@ -79,7 +79,7 @@ public class CameraTests : IDisposable
 	public void LiveViewDrawsAFrameWithHistogramBrightness()
 	{
 		Open(1, 0);
-		camera.SetLiveViewActive(true);
+		camera.SetHistogramEnabled(true);
 		Assert.Equal(0, camera.StartViewfinder());
 		for (int i = 0; i < 200 && !(camera.GetAverageBrightness() > 0); i++)
 		{
@@ -112,7 +112,7 @@ public class CameraTests : IDisposable
 	public unsafe void LiveViewTakesFramesOfAnotherSize()
 	{
 		Open(1, 0);
-		camera.SetLiveViewActive(true);
+		camera.SetHistogramEnabled(true);
 		foreach (Size size in new[] { new Size(160, 120), new Size(320, 240), new Size(200, 100) })
 		{
 			// a 24-bit bottom-up BMP file image, as the camera hands a frame on

@@ -120,7 +120,7 @@ public partial class CameraController
 
 	/// <summary>
 	/// Sets the instance the Module callbacks reach, runs every Init* method, starts the SDK and
-	/// enumerates the devices: retryCount becomes the device count and the first device is
+	/// enumerates the devices: deviceCount becomes their number and the first device is
 	/// selected when there is one.
 	/// </summary>
 	public unsafe CameraController()
@@ -147,9 +147,9 @@ public partial class CameraController
 		this.modelState = ViewfinderState.Unknown;
 		this.propertyValues = new Hashtable();
 		this.propertyCurrent = new Hashtable();
-		this.exposureData = (ExposureData*)Module.memset(Module.@new((uint)sizeof(ExposureData)), 0, (uint)sizeof(ExposureData));
+		this.callbackData = (ExposureData*)Module.memset(Module.@new((uint)sizeof(ExposureData)), 0, (uint)sizeof(ExposureData));
 		this.imageData = (ImageData*)Module.memset(Module.@new((uint)sizeof(ImageData)), 0, (uint)sizeof(ImageData));
-		this.cameraHandle = (CameraHandleData*)Module.memset(Module.@new((uint)sizeof(CameraHandleData)), 0, (uint)sizeof(CameraHandleData));
+		this.viewfinderParams = (CameraHandleData*)Module.memset(Module.@new((uint)sizeof(CameraHandleData)), 0, (uint)sizeof(CameraHandleData));
 		this.statusData = (StatusData*)Module.memset(Module.@new((uint)sizeof(StatusData)), 0, (uint)sizeof(StatusData));
 		this.paramData = (ParamData*)Module.memset(Module.@new((uint)sizeof(ParamData)), 0, (uint)sizeof(ParamData));
 		StartupOptions options = default(StartupOptions);
@@ -187,7 +187,7 @@ public partial class CameraController
 			}
 			Module.CDEnumDeviceRelease(enumRef);
 		}
-		this.retryCount = this.deviceNames.Length;
+		this.deviceCount = this.deviceNames.Length;
 	}
 
 	/// <summary>
@@ -243,10 +243,10 @@ public partial class CameraController
 		this.sourceOpen = true;
 		this.deviceName = this.deviceNames[this.sourceIndex];
 		this.modelName = this.deviceName;
-		result = Module.EnterReleaseControl(this.sourceHandle, this.exposureData->Context);
+		result = Module.EnterReleaseControl(this.sourceHandle, this.callbackData->Context);
 		if (result == 0u)
 		{
-			result = (uint)Module.RegisterCallback(this.exposureData, this.sourceHandle);
+			result = (uint)Module.RegisterCallback(this.callbackData, this.sourceHandle);
 		}
 		if (result != 0u)
 		{
@@ -272,7 +272,7 @@ public partial class CameraController
 			{
 				this.StopViewfinder();
 			}
-			Module.UnregisterCallback(this.exposureData, this.sourceHandle);
+			Module.UnregisterCallback(this.callbackData, this.sourceHandle);
 			Module.CDExitReleaseControl(this.sourceHandle);
 			Module.CDCloseSource(this.sourceHandle);
 		}
@@ -334,14 +334,14 @@ public partial class CameraController
 			this.liveImage = null;
 		}
 		this.frameMutex.ReleaseMutex();
-		Module.delete(this.exposureData);
+		Module.delete(this.callbackData);
 		Module.delete(this.imageData);
-		Module.delete(this.cameraHandle);
+		Module.delete(this.viewfinderParams);
 		Module.delete(this.statusData);
 		Module.delete(this.paramData);
-		this.exposureData = null;
+		this.callbackData = null;
 		this.imageData = null;
-		this.cameraHandle = null;
+		this.viewfinderParams = null;
 		this.statusData = null;
 		this.paramData = null;
 	}
@@ -409,8 +409,7 @@ public partial class CameraController
 	}
 
 	/// <summary>
-	/// True from the release until the picture is written or the transfer fails. Not to be confused
-	/// with IsCapturing, the viewfinder capability bit.
+	/// True from the release until the picture is written or the transfer fails.
 	/// </summary>
 	public bool IsTakingPicture()
 	{
@@ -431,7 +430,7 @@ public partial class CameraController
 	/// to statusHandler. A shutdown (severity 3) is noted first, so the failures after it are not
 	/// posted to errorHandler.
 	/// </summary>
-	public unsafe uint OnDeviceInvoke(uint eventId, void* data, uint size, uint context)
+	public unsafe uint OnCameraEvent(uint eventId, void* data, uint size, uint context)
 	{
 		this.eventCount = this.eventCount + 1;
 		if ((eventId >> 16) == 3u)
@@ -449,7 +448,7 @@ public partial class CameraController
 	/// Release event from the SDK (for example the camera's own shutter button): posts it to
 	/// objectEventHandler with the event number from the high half of eventId.
 	/// </summary>
-	public unsafe void OnDeviceExecute(uint eventId, void* data, uint size, uint context)
+	public unsafe void OnReleaseEvent(uint eventId, void* data, uint size, uint context)
 	{
 		if (this.objectEventHandler != null && this.ownerForm != null)
 		{
@@ -492,7 +491,7 @@ public partial class CameraController
 					this.ApplyAfLock(item.Value != 0u);
 					break;
 				case CommandType.SetValue:
-					this.ApplyValue((int)item.Value);
+					this.ApplyZoom((int)item.Value);
 					break;
 				case CommandType.SetIso:
 					this.ApplyIso((IsoSpeed)item.Value);
@@ -563,7 +562,7 @@ public partial class CameraController
 	}
 
 	/// <summary>
-	/// Reads the release-control capability bits into statusFlags and the shots left.
+	/// Reads the release-control capability bits into capabilityFlags and the shots left.
 	/// </summary>
 	private unsafe void RefreshStatus()
 	{
@@ -571,7 +570,7 @@ public partial class CameraController
 		uint shots = 0;
 		if (Module.CDGetReleaseControlFaculty(this.sourceHandle, &faculty) == 0u)
 		{
-			this.statusFlags = faculty;
+			this.capabilityFlags = faculty;
 			this.statusData->Faculty = faculty;
 		}
 		if (Module.CDGetNumAvailableShot(this.sourceHandle, &shots) == 0u)
@@ -603,29 +602,29 @@ public partial class CameraController
 	/// <summary>
 	/// Zoom range from the camera: 0..maximum, the current position and the optical threshold.
 	/// </summary>
-	private unsafe void LoadValueRange()
+	private unsafe void LoadZoomRange()
 	{
 		uint max = 0;
 		uint threshold = 0;
 		uint position = 0;
 		if (Module.CDGetMaximumZoomPos(this.sourceHandle, &max, &threshold) == 0u)
 		{
-			this.minValue = 0;
-			this.maxValue = (int)max;
-			this.zoomLevel = (int)threshold;
+			this.minZoom = 0;
+			this.maxZoom = (int)max;
+			this.zoomThreshold = (int)threshold;
 		}
 		if (Module.CDGetZoomPos(this.sourceHandle, &position) == 0u)
 		{
-			this.currentValue = (int)position;
+			this.zoomPosition = (int)position;
 		}
 	}
 
-	private bool ApplyValue(int value)
+	private bool ApplyZoom(int value)
 	{
 		bool result = Module.CDSetZoomPos(this.sourceHandle, (uint)value) == 0u;
 		if (result)
 		{
-			this.currentValue = value;
+			this.zoomPosition = value;
 		}
 		return result;
 	}
@@ -821,7 +820,7 @@ public partial class CameraController
 
 	/// <summary>
 	/// Re-reads one relcam property. The auto-flash property, once the camera reports it, opens
-	/// the SetAutoFlash gate and sets flashReady from its value.
+	/// the SetAutoFlash gate and sets autoFlashOn from its value.
 	/// </summary>
 	private unsafe void RefreshProperty(uint id)
 	{
@@ -832,8 +831,8 @@ public partial class CameraController
 			this.propertyCurrent[id] = this.paramData->Value;
 			if (id == 0x08000002u)
 			{
-				this.autoFlashEnabled = true;
-				this.flashReady = this.paramData->Value != 0u;
+				this.autoFlashAvailable = true;
+				this.autoFlashOn = this.paramData->Value != 0u;
 			}
 		}
 	}
@@ -851,9 +850,9 @@ public partial class CameraController
 		this.RefreshProperty(id);
 	}
 
-	private bool HasProperty1()
+	private bool HasIsoProperty()
 	{
-		return this.propertyValues.ContainsKey(0x0800000Cu);
+		return this.propertyValues.ContainsKey(CameraController.IsoSettingId);
 	}
 
 	private bool HasProperty2()
@@ -861,9 +860,9 @@ public partial class CameraController
 		return this.propertyValues.ContainsKey(0x08000004u);
 	}
 
-	private bool HasProperty3()
+	private bool HasPictureStyleProperty()
 	{
-		return this.propertyValues.ContainsKey(0x08000B00u);
+		return this.propertyValues.ContainsKey(CameraController.PictureStyleSettingId);
 	}
 
 	private bool HasFlashProperty()
@@ -1094,7 +1093,7 @@ public partial class CameraController
 		index = 0;
 		while (index < this.tvCount)
 		{
-			this.tvList[index] = (ushort)this.ToShutterSpeed((uint)(codes[index]));
+			this.tvList[index] = (ushort)this.ToShutterSpeed(codes[index]);
 			index = index + 1;
 		}
 	}

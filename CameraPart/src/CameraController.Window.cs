@@ -53,7 +53,7 @@ public partial class CameraController
 	/// </summary>
 	public bool HasSettingsChanged()
 	{
-		int[] settings = new int[] { (int)this.currentIso, (int)this.currentTv, (int)this.currentAv, (int)this.currentMetering, (int)this.currentDrive, (int)this.currentWb, (int)this.currentPictureStyle, (int)this.currentImageQuality, (int)this.currentCompensation, (int)this.currentAfMode, (int)this.currentMeterMode, (int)this.currentHistogramGroup, (int)this.currentHistogramSub, this.currentValue };
+		int[] settings = new int[] { (int)this.currentIso, (int)this.currentTv, (int)this.currentAv, (int)this.currentMetering, (int)this.currentDrive, (int)this.currentWb, (int)this.currentPictureStyle, (int)this.currentImageQuality, (int)this.currentCompensation, (int)this.currentAfMode, (int)this.currentMeterMode, (int)this.currentHistogramGroup, (int)this.currentHistogramSub, this.zoomPosition };
 		bool changed = CameraController.Differs(this.settingsSeen, settings);
 		this.settingsSeen = settings;
 		return changed;
@@ -88,7 +88,7 @@ public partial class CameraController
 
 	/// <summary>
 	/// Position of the current format (group and sub) in the format list, or -1 when it is not in
-	/// the list; the reverse of TryGetHistogramAt.
+	/// the list; the reverse of TrySetHistogramAt.
 	/// </summary>
 	public unsafe int GetHistogramPosition()
 	{
@@ -108,7 +108,7 @@ public partial class CameraController
 	/// once; otherwise it is kept and StartViewfinder applies it. Returns false for an index outside
 	/// the list or when the camera refused it.
 	/// </summary>
-	public unsafe bool TryGetViewfinderAt(int index)
+	public unsafe bool TrySetViewfinderAt(int index)
 	{
 		if (index < 0 || index >= this.viewfinderCount)
 		{
@@ -249,12 +249,12 @@ public partial class CameraController
 	public int GetDeviceStatus()
 	{
 		int result = 0;
-		if (this.retryCount == 0)
+		if (this.deviceCount == 0)
 		{
 			this.EnumerateDevices();
 			this.SetPendingIndex(0);
 		}
-		if (this.retryCount == 0)
+		if (this.deviceCount == 0)
 		{
 			result = 0xF5;
 		}

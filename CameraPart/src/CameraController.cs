@@ -25,9 +25,9 @@ public partial class CameraController
 	/// </summary>
 	private Form ownerForm;
 	private static CameraController instance;
-	private unsafe ExposureData* exposureData;
+	private unsafe ExposureData* callbackData;
 	private unsafe ImageData* imageData;
-	private unsafe CameraHandleData* cameraHandle;
+	private unsafe CameraHandleData* viewfinderParams;
 	private unsafe StatusData* statusData;
 	private unsafe ParamData* paramData;
 	private StatusHandler statusHandler;
@@ -46,7 +46,7 @@ public partial class CameraController
 	/// <summary>
 	/// Exclusive upper bound that SetPendingIndex checks against.
 	/// </summary>
-	private int retryCount;
+	private int deviceCount;
 	/// <summary>
 	/// Holds -1 when no index is pending.
 	/// </summary>
@@ -65,10 +65,10 @@ public partial class CameraController
 	private Thread commandThread;
 	private Mutex queueMutex;
 	/// <summary>
-	/// Bit set that IsBusy, IsRecording, IsCapturing, IsSaving, IsSessionOpen and
-	/// IsDownloadInProgress each test with one mask.
+	/// Release-control capability bits, which CanZoom, IsRecording, CanUseViewfinder, IsSaving,
+	/// CanLockAf and IsDownloadInProgress each test with one mask.
 	/// </summary>
-	private uint statusFlags;
+	private uint capabilityFlags;
 	/// <summary>
 	/// Cached AF lock state; async requests set it before the camera has applied the change.
 	/// </summary>
@@ -81,9 +81,9 @@ public partial class CameraController
 	private int midThreshold;
 	private int highThreshold;
 	private int thresholdScale;
-	private int maxValue;
-	private int minValue;
-	private int currentValue;
+	private int maxZoom;
+	private int minZoom;
+	private int zoomPosition;
 	/// <summary>
 	/// Static table: the position of a code in this array is the IsoSpeed value that ToIsoSpeed
 	/// returns.
@@ -121,11 +121,11 @@ public partial class CameraController
 	/// <summary>
 	/// Gate for SetAutoFlash; while false, SetAutoFlash does nothing.
 	/// </summary>
-	private bool autoFlashEnabled;
+	private bool autoFlashAvailable;
 	/// <summary>
 	/// Tracks the last auto-flash value written or queued.
 	/// </summary>
-	private bool flashReady;
+	private bool autoFlashOn;
 	private static ushort[] driveCodes;
 	private int driveCount;
 	private unsafe ushort* driveList;
@@ -166,7 +166,7 @@ public partial class CameraController
 	private static ushort[] meterModeCodesAlt2;
 	/// <summary>
 	/// A histogram list entry packs both tables as group * histogramSubCodes.Length + sub;
-	/// TryGetHistogramAt and IsHistogramAlert unpack it.
+	/// TrySetHistogramAt and IsHistogramAlert unpack it.
 	/// </summary>
 	private static ushort[] histogramGroupCodes;
 	private static ushort[] histogramSubCodes;
@@ -230,9 +230,10 @@ public partial class CameraController
 	/// polygon.
 	/// </summary>
 	private Point[] histogramPoints;
-	private int zoomLevel;
+	private int zoomThreshold;
 	/// <summary>
-	/// Bit field read by the accessors: 1 shutter half, 2 AF on, 4 focus lock, 8 AE lock.
+	/// Release data kinds sent with CDSelectReleaseDataKind: 1 thumbnail to the PC, 2 picture to the
+	/// PC, 8 picture kept on the camera; bit 4 is the one SetFocusLockFlag and IsFocusLock use.
 	/// </summary>
 	private ushort releaseDataKind;
 	private string serialNumber;
@@ -269,7 +270,7 @@ public partial class CameraController
 	/// </summary>
 	private void InitConnection()
 	{
-		this.retryCount = 0;
+		this.deviceCount = 0;
 		this.connected = false;
 		this.pendingIndex = -1;
 		this.deviceMutex = new Mutex();
@@ -281,9 +282,9 @@ public partial class CameraController
 		return result;
 	}
 
-	public int GetRetryCount()
+	public int GetDeviceCount()
 	{
-		int result = this.retryCount;
+		int result = this.deviceCount;
 		return result;
 	}
 
@@ -294,12 +295,12 @@ public partial class CameraController
 	}
 
 	/// <summary>
-	/// Accepts any index below retryCount and stores -1 otherwise; with retryCount 3, index 2 is
+	/// Accepts any index below deviceCount and stores -1 otherwise; with deviceCount 3, index 2 is
 	/// kept and index 3 becomes -1. Negative values pass the check and are stored as given.
 	/// </summary>
 	public void SetPendingIndex(int index)
 	{
-		if (index < this.retryCount)
+		if (index < this.deviceCount)
 		{
 			this.pendingIndex = index;
 			return;
@@ -319,7 +320,7 @@ public partial class CameraController
 	}
 
 	/// <summary>
-	/// Resets the source to closed with handle 0, which IsLiveViewActive and InitializeCamera both
+	/// Resets the source to closed with handle 0, which IsCameraOpen and InitializeCamera both
 	/// test.
 	/// </summary>
 	private void InitSource()
@@ -329,7 +330,7 @@ public partial class CameraController
 		this.sourceIndex = 0;
 	}
 
-	public bool IsLiveViewActive()
+	public bool IsCameraOpen()
 	{
 		bool result = this.sourceOpen;
 		return result;
@@ -363,17 +364,17 @@ public partial class CameraController
 	private void InitStatus()
 	{
 		this.afLocked = false;
-		this.statusFlags = 0u;
+		this.capabilityFlags = 0u;
 	}
 
 	/// <summary>
-	/// Tests bit 0x40000000 of statusFlags; the methods below each test one low bit (0x01, 0x02,
+	/// Tests bit 0x40000000 of capabilityFlags; the methods below each test one low bit (0x01, 0x02,
 	/// 0x04, 0x08, 0x10).
 	/// </summary>
 	public bool IsDownloadInProgress()
 	{
 		int result;
-		if ((this.statusFlags & 0x40000000u) != 0u)
+		if ((this.capabilityFlags & 0x40000000u) != 0u)
 		{
 			result = 1;
 		}
@@ -384,10 +385,10 @@ public partial class CameraController
 		return result != 0;
 	}
 
-	public bool IsBusy()
+	public bool CanZoom()
 	{
 		int result;
-		if ((this.statusFlags & 0x01u) != 0u)
+		if ((this.capabilityFlags & 0x01u) != 0u)
 		{
 			result = 1;
 		}
@@ -401,7 +402,7 @@ public partial class CameraController
 	public bool IsRecording()
 	{
 		int result;
-		if ((this.statusFlags & 0x02u) != 0u)
+		if ((this.capabilityFlags & 0x02u) != 0u)
 		{
 			result = 1;
 		}
@@ -412,10 +413,10 @@ public partial class CameraController
 		return result != 0;
 	}
 
-	public bool IsCapturing()
+	public bool CanUseViewfinder()
 	{
 		int result;
-		if ((this.statusFlags & 0x04u) != 0u)
+		if ((this.capabilityFlags & 0x04u) != 0u)
 		{
 			result = 1;
 		}
@@ -429,7 +430,7 @@ public partial class CameraController
 	public bool IsSaving()
 	{
 		int result;
-		if ((this.statusFlags & 0x08u) != 0u)
+		if ((this.capabilityFlags & 0x08u) != 0u)
 		{
 			result = 1;
 		}
@@ -441,12 +442,12 @@ public partial class CameraController
 	}
 
 	/// <summary>
-	/// Bit 0x10; SetEvfEnabled does nothing while this is false.
+	/// Bit 0x10; SetAfLock does nothing while this is false.
 	/// </summary>
-	public bool IsSessionOpen()
+	public bool CanLockAf()
 	{
 		int result;
-		if ((this.statusFlags & 0x10u) != 0u)
+		if ((this.capabilityFlags & 0x10u) != 0u)
 		{
 			result = 1;
 		}
@@ -470,13 +471,13 @@ public partial class CameraController
 	}
 
 	/// <summary>
-	/// Drives the AF lock: ignored unless IsSessionOpen is true; in async mode it queues an AfLock
+	/// Drives the AF lock: ignored unless CanLockAf is true; in async mode it queues an AfLock
 	/// command carrying 1 or 0 and sets afLocked straight away, otherwise it calls ApplyAfLock and
 	/// waits for the result.
 	/// </summary>
-	public void SetEvfEnabled(bool locked)
+	public void SetAfLock(bool locked)
 	{
-		if (this.IsSessionOpen())
+		if (this.CanLockAf())
 		{
 			if (this.asyncMode)
 			{
@@ -493,35 +494,35 @@ public partial class CameraController
 	}
 
 	/// <summary>
-	/// With min and max both 0, TrySetValue accepts only 0 until the range is loaded. With
+	/// With min and max both 0, TrySetZoom accepts only 0 until the range is loaded. With
 	/// thresholdScale 1, GetLowThreshold returns 50.0.
 	/// </summary>
 	private void InitValueRange()
 	{
-		this.currentValue = 0;
-		this.minValue = 0;
-		this.maxValue = 0;
+		this.zoomPosition = 0;
+		this.minZoom = 0;
+		this.maxZoom = 0;
 		this.lowThreshold = 50;
 		this.midThreshold = 70;
 		this.highThreshold = 24;
 		this.thresholdScale = 1;
 	}
 
-	public int GetCurrentValue()
+	public int GetZoomPosition()
 	{
-		int result = this.currentValue;
+		int result = this.zoomPosition;
 		return result;
 	}
 
-	public int GetMinValue()
+	public int GetMinZoom()
 	{
-		int result = this.minValue;
+		int result = this.minZoom;
 		return result;
 	}
 
-	public int GetMaxValue()
+	public int GetMaxZoom()
 	{
-		int result = this.maxValue;
+		int result = this.maxZoom;
 		return result;
 	}
 
@@ -552,31 +553,31 @@ public partial class CameraController
 	/// </summary>
 	public string FormatLowThreshold()
 	{
-		string result = this.FormatValue((double)(this.lowThreshold));
+		string result = this.FormatValue(this.lowThreshold);
 		return result;
 	}
 
 	public string FormatMidThreshold()
 	{
-		string result = this.FormatValue((double)(this.midThreshold));
+		string result = this.FormatValue(this.midThreshold);
 		return result;
 	}
 
 	public string FormatHighThreshold()
 	{
-		string result = this.FormatValue((double)(this.highThreshold));
+		string result = this.FormatValue(this.highThreshold);
 		return result;
 	}
 
 	/// <summary>
-	/// Returns false when IsBusy is false or value lies outside the inclusive range [minValue,
-	/// maxValue]; with range 0..10 and the busy bit set, 5 is accepted and 11 rejected. In async
+	/// Returns false when CanZoom is false or value lies outside the inclusive range [minZoom,
+	/// maxZoom]; with range 0..10 and the zoom bit set, 5 is accepted and 11 rejected. In async
 	/// mode success only means the command was queued.
 	/// </summary>
-	public bool TrySetValue(int value)
+	public bool TrySetZoom(int value)
 	{
 		bool result;
-		if (!this.IsBusy() || value < this.minValue || value > this.maxValue)
+		if (!this.CanZoom() || value < this.minZoom || value > this.maxZoom)
 		{
 			result = false;
 		}
@@ -587,12 +588,12 @@ public partial class CameraController
 				this.queueMutex.WaitOne();
 				this.commandQueue.Enqueue(new CommandItem(CommandType.SetValue, (uint)value));
 				this.queueMutex.ReleaseMutex();
-				this.currentValue = value;
+				this.zoomPosition = value;
 				result = true;
 			}
 			else
 			{
-				result = this.ApplyValue(value);
+				result = this.ApplyZoom(value);
 			}
 		}
 		return result;
@@ -636,7 +637,7 @@ public partial class CameraController
 	/// <summary>
 	/// Returns isoCount, the length of the ISO list built by SetIsoCodes.
 	/// </summary>
-	public int GetIsoIndex()
+	public int GetIsoCount()
 	{
 		int result = this.isoCount;
 		return result;
@@ -651,7 +652,7 @@ public partial class CameraController
 	/// <summary>
 	/// Only negative indexes are rejected here, so callers must keep index below isoCount.
 	/// </summary>
-	public unsafe bool TryGetIsoAt(int index)
+	public unsafe bool TrySetIsoAt(int index)
 	{
 		bool result;
 		if (index < 0)
@@ -712,7 +713,7 @@ public partial class CameraController
 		index = 0;
 		while (index < this.isoCount)
 		{
-			this.isoList[index] = (ushort)this.ToIsoSpeed((uint)(codes[index]));
+			this.isoList[index] = (ushort)this.ToIsoSpeed(codes[index]);
 			index = index + 1;
 		}
 	}
@@ -754,7 +755,7 @@ public partial class CameraController
 	/// <summary>
 	/// Returns tvCount, the length of the Tv list.
 	/// </summary>
-	public int GetTvIndex()
+	public int GetTvCount()
 	{
 		int result = this.tvCount;
 		return result;
@@ -791,7 +792,7 @@ public partial class CameraController
 	/// <summary>
 	/// Only negative indexes are rejected; the index must stay below tvCount.
 	/// </summary>
-	public unsafe bool TryGetTvAt(int index)
+	public unsafe bool TrySetTvAt(int index)
 	{
 		bool result;
 		if (index < 0)
@@ -867,7 +868,7 @@ public partial class CameraController
 		return (Aperture)result;
 	}
 
-	public int GetAvIndex()
+	public int GetAvCount()
 	{
 		int result = this.avCount;
 		return result;
@@ -900,7 +901,7 @@ public partial class CameraController
 		return result;
 	}
 
-	public unsafe bool TryGetAvAt(int index)
+	public unsafe bool TrySetAvAt(int index)
 	{
 		bool result;
 		if (index < 0)
@@ -955,7 +956,7 @@ public partial class CameraController
 		index = 0;
 		while (index < this.avCount)
 		{
-			this.avList[index] = (ushort)this.ToAperture((uint)(codes[index]));
+			this.avList[index] = (ushort)this.ToAperture(codes[index]);
 			index = index + 1;
 		}
 	}
@@ -998,7 +999,7 @@ public partial class CameraController
 		return (MeteringMode)result;
 	}
 
-	public int GetMeteringIndex()
+	public int GetMeteringCount()
 	{
 		int result = this.meteringCount;
 		return result;
@@ -1032,7 +1033,7 @@ public partial class CameraController
 		return result;
 	}
 
-	public unsafe bool TryGetMeteringAt(int index)
+	public unsafe bool TrySetMeteringAt(int index)
 	{
 		bool result;
 		if (index < 0)
@@ -1084,22 +1085,22 @@ public partial class CameraController
 		index = 0;
 		while (index < this.meteringCount)
 		{
-			this.meteringList[index] = (ushort)this.ToMeteringMode((uint)(codes[index]));
+			this.meteringList[index] = (ushort)this.ToMeteringMode(codes[index]);
 			index = index + 1;
 		}
 	}
 
 	/// <summary>
-	/// flashReady starts true while the auto-flash gate starts closed.
+	/// autoFlashOn starts true while the auto-flash gate starts closed.
 	/// </summary>
 	private void InitFlash()
 	{
-		this.autoFlashEnabled = false;
-		this.flashReady = true;
+		this.autoFlashAvailable = false;
+		this.autoFlashOn = true;
 	}
 
 	/// <summary>
-	/// Writes 1 or 0 to property 0x08000002u; flashReady follows the request only when SetProperty
+	/// Writes 1 or 0 to property 0x08000002u; autoFlashOn follows the request only when SetProperty
 	/// reports success, and the return value passes that success on.
 	/// </summary>
 	private bool ApplyAutoFlash(bool enabled)
@@ -1112,7 +1113,7 @@ public partial class CameraController
 		bool result;
 		if (this.SetProperty(0x08000002u, value))
 		{
-			this.flashReady = enabled;
+			this.autoFlashOn = enabled;
 			result = true;
 		}
 		else
@@ -1123,19 +1124,19 @@ public partial class CameraController
 	}
 
 	/// <summary>
-	/// Does nothing at all while autoFlashEnabled is false. When it is true, async mode queues the
-	/// change and updates flashReady at once.
+	/// Does nothing at all while autoFlashAvailable is false. When it is true, async mode queues the
+	/// change and updates autoFlashOn at once.
 	/// </summary>
 	public void SetAutoFlash(bool enabled)
 	{
-		if (this.autoFlashEnabled)
+		if (this.autoFlashAvailable)
 		{
 			if (this.asyncMode)
 			{
 				this.queueMutex.WaitOne();
 				this.commandQueue.Enqueue(new CommandItem(CommandType.SetAutoFlash, (uint)(enabled ? 1 : 0)));
 				this.queueMutex.ReleaseMutex();
-				this.flashReady = enabled;
+				this.autoFlashOn = enabled;
 			}
 			else
 			{
@@ -1144,26 +1145,27 @@ public partial class CameraController
 		}
 	}
 
-	public bool IsAutoFlashEnabled()
+	public bool IsAutoFlashAvailable()
 	{
-		bool result = this.autoFlashEnabled;
+		bool result = this.autoFlashAvailable;
 		return result;
 	}
 
-	public bool IsFlashReady()
+	public bool IsAutoFlashOn()
 	{
-		bool result = this.flashReady;
+		bool result = this.autoFlashOn;
 		return result;
 	}
 
 	/// <summary>
-	/// Re-reads four flash properties; the last is the one that ApplyAutoFlash writes.
+	/// Re-reads the four properties LoadProperties loads; the last is the one that ApplyAutoFlash
+	/// writes.
 	/// </summary>
-	private void RefreshFlashProperties()
+	private void RefreshProperties()
 	{
-		this.RefreshProperty(0x0800000Cu);
+		this.RefreshProperty(CameraController.IsoSettingId);
 		this.RefreshProperty(0x08000004u);
-		this.RefreshProperty(0x08000B00u);
+		this.RefreshProperty(CameraController.PictureStyleSettingId);
 		this.RefreshProperty(0x08000002u);
 	}
 
@@ -1171,19 +1173,19 @@ public partial class CameraController
 	/// Loads each property only when its Has* check reports it absent; the last one goes through
 	/// RefreshProperty rather than LoadProperty.
 	/// </summary>
-	private void LoadFlashProperties()
+	private void LoadProperties()
 	{
-		if (!this.HasProperty1())
+		if (!this.HasIsoProperty())
 		{
-			this.LoadProperty(0x0800000Cu);
+			this.LoadProperty(CameraController.IsoSettingId);
 		}
 		if (!this.HasProperty2())
 		{
 			this.LoadProperty(0x08000004u);
 		}
-		if (!this.HasProperty3())
+		if (!this.HasPictureStyleProperty())
 		{
-			this.LoadProperty(0x08000B00u);
+			this.LoadProperty(CameraController.PictureStyleSettingId);
 		}
 		if (!this.HasFlashProperty())
 		{
@@ -1225,7 +1227,7 @@ public partial class CameraController
 		return (DriveMode)result;
 	}
 
-	public int GetDriveIndex()
+	public int GetDriveCount()
 	{
 		int result = this.driveCount;
 		return result;
@@ -1258,7 +1260,7 @@ public partial class CameraController
 		return result;
 	}
 
-	public unsafe bool TryGetDriveAt(int index)
+	public unsafe bool TrySetDriveAt(int index)
 	{
 		bool result;
 		if (index < 0)
@@ -1310,7 +1312,7 @@ public partial class CameraController
 		index = 0;
 		while (index < this.driveCount)
 		{
-			this.driveList[index] = (ushort)this.ToDriveMode((uint)(codes[index]));
+			this.driveList[index] = (ushort)this.ToDriveMode(codes[index]);
 			index = index + 1;
 		}
 	}
@@ -1349,7 +1351,7 @@ public partial class CameraController
 		return (WhiteBalance)result;
 	}
 
-	public int GetWbIndex()
+	public int GetWbCount()
 	{
 		int result = this.wbCount;
 		return result;
@@ -1382,7 +1384,7 @@ public partial class CameraController
 		return result;
 	}
 
-	public unsafe bool TryGetWbAt(int index)
+	public unsafe bool TrySetWbAt(int index)
 	{
 		bool result;
 		if (index < 0)
@@ -1434,7 +1436,7 @@ public partial class CameraController
 		index = 0;
 		while (index < this.wbCount)
 		{
-			this.wbList[index] = (ushort)this.ToWhiteBalance((uint)(codes[index]));
+			this.wbList[index] = (ushort)this.ToWhiteBalance(codes[index]);
 			index = index + 1;
 		}
 	}
@@ -1473,7 +1475,7 @@ public partial class CameraController
 		return (PictureStyle)result;
 	}
 
-	public int GetPictureStyleIndex()
+	public int GetPictureStyleCount()
 	{
 		int result = this.pictureStyleCount;
 		return result;
@@ -1506,7 +1508,7 @@ public partial class CameraController
 		return result;
 	}
 
-	public unsafe bool TryGetPictureStyleAt(int index)
+	public unsafe bool TrySetPictureStyleAt(int index)
 	{
 		bool result;
 		if (index < 0)
@@ -1558,7 +1560,7 @@ public partial class CameraController
 		index = 0;
 		while (index < this.pictureStyleCount)
 		{
-			this.pictureStyleList[index] = (ushort)this.ToPictureStyle((uint)(codes[index]));
+			this.pictureStyleList[index] = (ushort)this.ToPictureStyle(codes[index]);
 			index = index + 1;
 		}
 	}
@@ -1597,7 +1599,7 @@ public partial class CameraController
 		return (ImageQuality)result;
 	}
 
-	public int GetImageQualityIndex()
+	public int GetImageQualityCount()
 	{
 		int result = this.imageQualityCount;
 		return result;
@@ -1630,7 +1632,7 @@ public partial class CameraController
 		return result;
 	}
 
-	public unsafe bool TryGetImageQualityAt(int index)
+	public unsafe bool TrySetImageQualityAt(int index)
 	{
 		bool result;
 		if (index < 0)
@@ -1682,7 +1684,7 @@ public partial class CameraController
 		index = 0;
 		while (index < this.imageQualityCount)
 		{
-			this.imageQualityList[index] = (ushort)this.ToImageQuality((uint)(codes[index]));
+			this.imageQualityList[index] = (ushort)this.ToImageQuality(codes[index]);
 			index = index + 1;
 		}
 	}
@@ -1737,13 +1739,13 @@ public partial class CameraController
 		return (AeMode)result;
 	}
 
-	public int GetAeModeIndex()
+	public int GetAeModeCount()
 	{
 		int result = this.aeModeCount;
 		return result;
 	}
 
-	public int GetImageQualityCount()
+	public int GetCompensationCount()
 	{
 		int result = this.imageQualityCount;
 		return result;
@@ -1811,7 +1813,7 @@ public partial class CameraController
 		return result;
 	}
 
-	public unsafe bool TryGetAeModeAt(int index)
+	public unsafe bool TrySetAeModeAt(int index)
 	{
 		bool result;
 		if (index < 0)
@@ -1829,7 +1831,7 @@ public partial class CameraController
 	/// Reads its entry from imageQualityList, so the index is bounded by imageQualityCount, not
 	/// aeModeCount.
 	/// </summary>
-	public unsafe bool TryGetCompensationAt(int index)
+	public unsafe bool TrySetCompensationAt(int index)
 	{
 		bool result;
 		if (index < 0)
@@ -1884,7 +1886,7 @@ public partial class CameraController
 		index = 0;
 		while (index < this.aeModeCount)
 		{
-			this.aeModeList[index] = (ushort)this.ToAeMode((uint)(codes[index]));
+			this.aeModeList[index] = (ushort)this.ToAeMode(codes[index]);
 			index = index + 1;
 		}
 	}
@@ -1923,7 +1925,7 @@ public partial class CameraController
 		return (AfMode)result;
 	}
 
-	public int GetAfModeIndex()
+	public int GetAfModeCount()
 	{
 		int result = this.afModeCount;
 		return result;
@@ -1956,7 +1958,7 @@ public partial class CameraController
 		return result;
 	}
 
-	public unsafe bool TryGetAfModeAt(int index)
+	public unsafe bool TrySetAfModeAt(int index)
 	{
 		bool result;
 		if (index < 0)
@@ -2008,7 +2010,7 @@ public partial class CameraController
 		index = 0;
 		while (index < this.afModeCount)
 		{
-			this.afModeList[index] = (ushort)this.ToAfMode((uint)(codes[index]));
+			this.afModeList[index] = (ushort)this.ToAfMode(codes[index]);
 			index = index + 1;
 		}
 	}
@@ -2047,7 +2049,7 @@ public partial class CameraController
 		return (MeterMode)result;
 	}
 
-	public int GetMeterModeIndex()
+	public int GetMeterModeCount()
 	{
 		int result = this.meterModeCount;
 		return result;
@@ -2080,7 +2082,7 @@ public partial class CameraController
 		return result;
 	}
 
-	public unsafe bool TryGetMeterModeAt(int index)
+	public unsafe bool TrySetMeterModeAt(int index)
 	{
 		bool result;
 		if (index < 0)
@@ -2132,7 +2134,7 @@ public partial class CameraController
 		index = 0;
 		while (index < this.meterModeCount)
 		{
-			this.meterModeList[index] = (ushort)this.ToMeterMode((uint)(codes[index]));
+			this.meterModeList[index] = (ushort)this.ToMeterMode(codes[index]);
 			index = index + 1;
 		}
 	}
@@ -2198,13 +2200,13 @@ public partial class CameraController
 		return (HistogramSub)result;
 	}
 
-	public int GetHistogramIndex()
+	public int GetHistogramCount()
 	{
 		int result = this.histogramCount;
 		return result;
 	}
 
-	public HistogramSub GetHistogramSubIndex()
+	public HistogramSub GetHistogramSub()
 	{
 		HistogramSub result = this.currentHistogramSub;
 		return result;
@@ -2243,7 +2245,7 @@ public partial class CameraController
 	/// Unpacks a list entry; with three sub codes, entry 7 gives group 7 / 3 = 2 and sub 7 % 3 = 1.
 	/// Only negative indexes are rejected.
 	/// </summary>
-	public unsafe bool TryGetHistogramAt(int index)
+	public unsafe bool TrySetHistogramAt(int index)
 	{
 		bool result;
 		if (index < 0)
@@ -2314,8 +2316,8 @@ public partial class CameraController
 	}
 
 	/// <summary>
-	/// Re-reads every cached setting in a fixed order; flash uses the grouped
-	/// RefreshFlashProperties.
+	/// Re-reads every cached setting in a fixed order; the properties, flash among them, use the
+	/// grouped RefreshProperties.
 	/// </summary>
 	public void RefreshAllProperties()
 	{
@@ -2323,7 +2325,7 @@ public partial class CameraController
 		this.RefreshTv();
 		this.RefreshAv();
 		this.RefreshMetering();
-		this.RefreshFlashProperties();
+		this.RefreshProperties();
 		this.RefreshDriveMode();
 		this.RefreshWb();
 		this.RefreshPictureStyle();
@@ -2377,12 +2379,12 @@ public partial class CameraController
 			{
 				this.LoadIsoList();
 			}
-			this.LoadValueRange();
+			this.LoadZoomRange();
 			if (!this.HasDriveList())
 			{
 				this.LoadDriveList();
 			}
-			this.LoadFlashProperties();
+			this.LoadProperties();
 			if (!this.HasWbList())
 			{
 				this.LoadWbList();
@@ -2496,7 +2498,7 @@ public partial class CameraController
 	/// <summary>
 	/// Controls whether OnFrameReceived computes histograms and whether DrawHistogramOverlay draws.
 	/// </summary>
-	public void SetLiveViewActive(bool enabled)
+	public void SetHistogramEnabled(bool enabled)
 	{
 		this.histogramEnabled = enabled;
 	}
@@ -2556,8 +2558,6 @@ public partial class CameraController
 		int greenIndex;
 		int redIndex;
 		int lumaIndex;
-		FillMode fillMode;
-		fillMode = FillMode.Winding;
 		int result;
 		if (this.viewfinderRunning && this.histogramEnabled && this.liveImage != null && this.histogramReady)
 		{
@@ -2573,30 +2573,30 @@ public partial class CameraController
 			{
 				// Bin height is count * height / peak measured up from the bottom; with height 120,
 				// peak 500 and a bin of 250 the point lands at Y = 120 - 60 = 60.
-				this.histogramPoints[lumaIndex].Y = height - (int)((uint)((*(int*)((byte*)this.lumaHistogram + lumaIndex * 0x04)) * height) / this.lumaPeak);
+				this.histogramPoints[lumaIndex].Y = height - (int)(this.lumaHistogram[lumaIndex] * (uint)height / this.lumaPeak);
 				lumaIndex = lumaIndex + 1;
 			}
-			graphics.FillPolygon(Brushes.White, this.histogramPoints, fillMode);
+			graphics.FillPolygon(Brushes.White, this.histogramPoints, FillMode.Winding);
 			redIndex = 0;
 			while (redIndex < 256)
 			{
 				// Colour curves divide by the shared colorPeak, so the tallest bin of any channel
 				// reaches the full height.
-				this.histogramPoints[redIndex].Y = height - (int)((uint)((*(int*)((byte*)this.redHistogram + redIndex * 0x04)) * height) / this.colorPeak);
+				this.histogramPoints[redIndex].Y = height - (int)(this.redHistogram[redIndex] * (uint)height / this.colorPeak);
 				redIndex = redIndex + 1;
 			}
 			graphics.DrawPolygon(Pens.Red, this.histogramPoints);
 			greenIndex = 0;
 			while (greenIndex < 256)
 			{
-				this.histogramPoints[greenIndex].Y = height - (int)((uint)((*(int*)((byte*)this.greenHistogram + greenIndex * 0x04)) * height) / this.colorPeak);
+				this.histogramPoints[greenIndex].Y = height - (int)(this.greenHistogram[greenIndex] * (uint)height / this.colorPeak);
 				greenIndex = greenIndex + 1;
 			}
 			graphics.DrawPolygon(Pens.Green, this.histogramPoints);
 			blueIndex = 0;
 			while (blueIndex < 256)
 			{
-				this.histogramPoints[blueIndex].Y = height - (int)((uint)((*(int*)((byte*)this.blueHistogram + blueIndex * 0x04)) * height) / this.colorPeak);
+				this.histogramPoints[blueIndex].Y = height - (int)(this.blueHistogram[blueIndex] * (uint)height / this.colorPeak);
 				blueIndex = blueIndex + 1;
 			}
 			graphics.DrawPolygon(Pens.Blue, this.histogramPoints);
@@ -2618,7 +2618,7 @@ public partial class CameraController
 	}
 
 	/// <summary>
-	/// In async mode it beeps and returns 129 without touching the camera; when IsCapturing is
+	/// In async mode it beeps and returns 129 without touching the camera; when CanUseViewfinder is
 	/// false it returns 7. On success it marks the viewfinder running, clears histogramReady so
 	/// stale data is not drawn, and reapplies the current viewfinder state.
 	/// </summary>
@@ -2632,9 +2632,9 @@ public partial class CameraController
 		}
 		else
 		{
-			if (this.IsCapturing())
+			if (this.CanUseViewfinder())
 			{
-				error = Module.BeginViewfinder(this.cameraHandle, this.sourceHandle);
+				error = Module.BeginViewfinder(this.viewfinderParams, this.sourceHandle);
 				if (error == 0)
 				{
 					this.viewfinderRunning = true;
@@ -2652,12 +2652,12 @@ public partial class CameraController
 	}
 
 	/// <summary>
-	/// Acts only while capturing and with the viewfinder running, passing 7u to the auto-functions
-	/// call.
+	/// Acts only when the camera can use the viewfinder and it is running, passing 7u to the
+	/// auto-functions call.
 	/// </summary>
 	public void SetViewfinderAutoFunctions()
 	{
-		if (this.IsCapturing() && this.viewfinderRunning)
+		if (this.CanUseViewfinder() && this.viewfinderRunning)
 		{
 			Module.CDActViewfinderAutoFunctions(this.sourceHandle, 7u);
 		}
@@ -2717,7 +2717,6 @@ public partial class CameraController
 		IntPtr scan0;
 		Rectangle lockRect;
 		FrameHeader* header;
-		uint status = 0u;
 		if (frameKind == 1u && this.IsFrameWithinBounds(frame, length))
 		{
 			this.frameMutex.WaitOne();
@@ -2725,9 +2724,9 @@ public partial class CameraController
 			{
 				header = (FrameHeader*)frame;
 				info = (BitmapInfo*)((byte*)frame + 0x0E);
-				source = (((byte*)frame + *(int*)((byte*)header + 0xA)));
-				width = *(int*)((byte*)info + 0x4);
-				height = *(int*)((byte*)info + 0x8);
+				source = (byte*)frame + header->PixelOffset;
+				width = info->Width;
+				height = info->Height;
 				// The bitmap is created from the first frame's size and reused for later frames of
 				// the same size; a frame of another size gets a new one.
 				if (this.liveImage == null || this.liveImage.Width != width || this.liveImage.Height != height)
@@ -2754,10 +2753,10 @@ public partial class CameraController
 					// describes one frame only.
 					while (level < 256)
 					{
-						*(int*)((byte*)this.redHistogram + level * 0x04) = 0;
-						*(int*)((byte*)this.greenHistogram + level * 0x04) = 0;
-						*(int*)((byte*)this.blueHistogram + level * 0x04) = 0;
-						*(int*)((byte*)this.lumaHistogram + level * 0x04) = 0;
+						this.redHistogram[level] = 0;
+						this.greenHistogram[level] = 0;
+						this.blueHistogram[level] = 0;
+						this.lumaHistogram[level] = 0;
 						level = level + 1;
 					}
 					this.lumaPeak = 1u;
@@ -2791,38 +2790,38 @@ public partial class CameraController
 							// average covers non-black pixels only.
 							if (level != 0)
 							{
-								*(int*)((byte*)this.lumaHistogram + level * 0x04) = *(int*)((byte*)this.lumaHistogram + level * 0x04) + 1;
+								this.lumaHistogram[level]++;
 								pixelCount++;
 							}
-							if ((uint)(*(int*)((byte*)this.lumaHistogram + level * 0x04)) > this.lumaPeak)
+							if (this.lumaHistogram[level] > this.lumaPeak)
 							{
-								this.lumaPeak = (uint)(*(int*)((byte*)this.lumaHistogram + level * 0x04));
+								this.lumaPeak = this.lumaHistogram[level];
 							}
 							// Zero channel values are skipped the same way, leaving bin 0 of each
 							// colour histogram empty.
 							if (red > 0u)
 							{
-								*(int*)((byte*)this.redHistogram + (int)(red * 0x04u)) = *(int*)((byte*)this.redHistogram + (int)(red * 0x04u)) + 1;
+								this.redHistogram[red]++;
 							}
 							if (green > 0u)
 							{
-								*(int*)((byte*)this.greenHistogram + (int)(green * 0x04u)) = *(int*)((byte*)this.greenHistogram + (int)(green * 0x04u)) + 1;
+								this.greenHistogram[green]++;
 							}
 							if (blue > 0u)
 							{
-								*(int*)((byte*)this.blueHistogram + (int)(blue * 0x04u)) = *(int*)((byte*)this.blueHistogram + (int)(blue * 0x04u)) + 1;
+								this.blueHistogram[blue]++;
 							}
-							if ((uint)(*(int*)((byte*)this.redHistogram + (int)(red * 0x04u))) > this.colorPeak)
+							if (this.redHistogram[red] > this.colorPeak)
 							{
-								this.colorPeak = (uint)(*(int*)((byte*)this.redHistogram + (int)(red * 0x04u)));
+								this.colorPeak = this.redHistogram[red];
 							}
-							if ((uint)(*(int*)((byte*)this.greenHistogram + (int)(green * 0x04u))) > this.colorPeak)
+							if (this.greenHistogram[green] > this.colorPeak)
 							{
-								this.colorPeak = (uint)(*(int*)((byte*)this.greenHistogram + (int)(green * 0x04u)));
+								this.colorPeak = this.greenHistogram[green];
 							}
-							if ((uint)(*(int*)((byte*)this.blueHistogram + (int)(blue * 0x04u))) > this.colorPeak)
+							if (this.blueHistogram[blue] > this.colorPeak)
 							{
-								this.colorPeak = (uint)(*(int*)((byte*)this.blueHistogram + (int)(blue * 0x04u)));
+								this.colorPeak = this.blueHistogram[blue];
 							}
 							brightnessSum = brightnessSum + (uint)(level);
 							column = column + 1;
@@ -2870,8 +2869,7 @@ public partial class CameraController
 			// thread and can take frameMutex itself to draw.
 			this.ownerForm.BeginInvoke(this.imageReadyHandler);
 		}
-		uint result = status;
-		return result;
+		return 0u;
 	}
 
 	/// <summary>
@@ -2896,9 +2894,9 @@ public partial class CameraController
 		return (long)width * (long)height * 3L <= (long)(length - (uint)pixelOffset);
 	}
 
-	public int GetZoomLevel()
+	public int GetZoomThreshold()
 	{
-		int result = this.zoomLevel;
+		int result = this.zoomThreshold;
 		return result;
 	}
 
@@ -2911,7 +2909,7 @@ public partial class CameraController
 	/// <summary>
 	/// Returns true when any release-data bit is set and false only when all are clear.
 	/// </summary>
-	public bool IsNoReleaseData()
+	public bool HasReleaseDataKind()
 	{
 		int result;
 		if (this.releaseDataKind == 0)
@@ -2925,7 +2923,7 @@ public partial class CameraController
 		return result != 0;
 	}
 
-	public bool IsAfOn()
+	public bool IsPictureToPc()
 	{
 		int result;
 		if ((this.releaseDataKind & 2) != 0)
@@ -2939,7 +2937,7 @@ public partial class CameraController
 		return result != 0;
 	}
 
-	public bool IsShutterHalf()
+	public bool IsThumbnailToPc()
 	{
 		int result;
 		if ((this.releaseDataKind & 1) != 0)
@@ -2953,7 +2951,7 @@ public partial class CameraController
 		return result != 0;
 	}
 
-	public bool IsAeLock()
+	public bool IsPictureToCamera()
 	{
 		int result;
 		if ((this.releaseDataKind & 8) != 0)
@@ -2984,7 +2982,7 @@ public partial class CameraController
 	/// <summary>
 	/// Changes only the local bit 2 without calling the camera, and always returns 0.
 	/// </summary>
-	public int SetAfOn(bool enabled)
+	public int SetPictureToPc(bool enabled)
 	{
 		if (enabled)
 		{
@@ -3001,7 +2999,7 @@ public partial class CameraController
 	/// <summary>
 	/// Changes only the local bit 1 without calling the camera, and always returns 0.
 	/// </summary>
-	public int SetShutterHalf(bool enabled)
+	public int SetThumbnailToPc(bool enabled)
 	{
 		if (enabled)
 		{
@@ -3020,7 +3018,7 @@ public partial class CameraController
 	/// whole mask through CDSelectReleaseDataKind, clearing the bit again if that call returns an
 	/// error. Disabling clears the bit locally with no camera call.
 	/// </summary>
-	public int SetAeLockFlag(bool enabled)
+	public int SetPictureToCamera(bool enabled)
 	{
 		int error = 0;
 		if (this.asyncMode)
@@ -3048,8 +3046,8 @@ public partial class CameraController
 	}
 
 	/// <summary>
-	/// Same flow as SetAeLockFlag for bit 4: the camera is told only when the bit is turned on, and
-	/// a failed call rolls it back.
+	/// Same flow as SetPictureToCamera for bit 4: the camera is told only when the bit is turned on,
+	/// and a failed call rolls it back.
 	/// </summary>
 	public int SetFocusLockFlag(bool enabled)
 	{
@@ -3143,39 +3141,35 @@ public partial class CameraController
 	}
 
 	/// <summary>
-	/// Boxes value as an int in a one-element array and posts it to progressHandler through the
+	/// Boxes progress as an int in a one-element array and posts it to progressHandler through the
 	/// owner form; with no handler set it does nothing. It returns 0, or the status StopCapture set
 	/// to cancel the picture.
 	/// </summary>
-	public uint NotifyStatus(uint value, uint param, uint context)
+	public uint NotifyProgress(uint progress, uint status, uint context)
 	{
 		object[] arguments = null;
 		if (this.progressHandler != null)
 		{
-			int progress = (int)value;
 			arguments = new object[1];
-			arguments[0] = progress;
+			arguments[0] = (int)progress;
 			this.ownerForm.BeginInvoke(this.progressHandler, arguments);
 		}
-		int result = (int)this.captureCancelStatus;
-		return (uint)result;
+		return this.captureCancelStatus;
 	}
 
 	/// <summary>
-	/// Same forwarding as NotifyStatus, but the target is downloadProgressHandler.
+	/// Same forwarding as NotifyProgress, but the target is downloadProgressHandler.
 	/// </summary>
-	public uint NotifyError(uint value, uint param, uint context)
+	public uint NotifyDownloadProgress(uint progress, uint status, uint context)
 	{
 		object[] arguments = null;
 		if (this.downloadProgressHandler != null)
 		{
-			int progress = (int)value;
 			arguments = new object[1];
-			arguments[0] = progress;
+			arguments[0] = (int)progress;
 			this.ownerForm.BeginInvoke(this.downloadProgressHandler, arguments);
 		}
-		int result = (int)this.captureCancelStatus;
-		return (uint)result;
+		return this.captureCancelStatus;
 	}
 
 	/// <summary>

@@ -3,8 +3,8 @@
  * Windows, and a set of static callbacks that pass device events on to the CameraController
  * singleton. Most SDK imports return a uint status and write their results through pointer
  * parameters, so callers must supply pinned or stack memory. Each setting family has the same
- * enumeration shape: a Reset that writes an end position, a Count query, a Next that steps one
- * value at a time, and a Release for the enumeration reference. The callbacks call
+ * enumeration shape: a Reset that writes an enumeration reference, a Count query, a Next that
+ * steps one value at a time, and a Release for the enumeration reference. The callbacks call
  * CameraController.GetInstance() on every event, so that instance must be reachable whenever the
  * SDK can still fire them.
  */
@@ -82,7 +82,7 @@ internal class Module
     [DllImport("Edsdk.dll")]
     public extern static unsafe uint CDEnumDeviceReset(
         uint inEnumRef, 
-        uint* outPosEnd
+        uint* outEnumRef
         );
 
     /// <summary>
@@ -265,8 +265,8 @@ internal class Module
 
     [DllImport("Edsdk.dll")]
     public extern static unsafe uint CDEnumShootingModeReset(
-        uint inEnumRef, 
-        uint* outPosEnd
+        uint inObjRef, 
+        uint* outEnumRef
         );
 
     [DllImport("Edsdk.dll")]
@@ -305,8 +305,8 @@ internal class Module
 
     [DllImport("Edsdk.dll")]
     public extern static unsafe uint CDEnumDriveModeReset(
-        uint inEnumRef, 
-        uint* outPosEnd
+        uint inObjRef, 
+        uint* outEnumRef
         );
 
     [DllImport("Edsdk.dll")]
@@ -340,8 +340,8 @@ internal class Module
 
     [DllImport("Edsdk.dll")]
     public extern static unsafe uint CDEnumTvValueReset(
-        uint inEnumRef, 
-        uint* outPosEnd
+        uint inObjRef, 
+        uint* outEnumRef
         );
 
     [DllImport("Edsdk.dll")]
@@ -375,8 +375,8 @@ internal class Module
 
     [DllImport("Edsdk.dll")]
     public extern static unsafe uint CDEnumAvValueReset(
-        uint inEnumRef, 
-        uint* outPosEnd
+        uint inObjRef, 
+        uint* outEnumRef
         );
 
     [DllImport("Edsdk.dll")]
@@ -415,15 +415,15 @@ internal class Module
         );
 
     /// <summary>
-    /// Besides the end position, this Reset writes the per-item data size for inID, which the
-    /// caller needs to allocate outData for each Next.
+    /// Besides the enumeration reference, this Reset writes the per-item data size for inID,
+    /// which the caller needs to allocate outData for each Next.
     /// </summary>
     [DllImport("Edsdk.dll")]
     public extern static unsafe uint CDEnumRelCamSettingDataReset(
-        uint inEnumRef, 
+        uint inObjRef, 
         uint inID, 
         uint* outDataSize, 
-        uint* outPosEnd
+        uint* outEnumRef
         );
 
     [DllImport("Edsdk.dll")] 
@@ -451,8 +451,8 @@ internal class Module
 
     [DllImport("Edsdk.dll")]
     public extern static unsafe uint CDEnumExposureCompReset(
-        uint inEnumRef, 
-        uint* outPosEnd
+        uint inObjRef, 
+        uint* outEnumRef
         );
 
     [DllImport("Edsdk.dll")]
@@ -524,8 +524,8 @@ internal class Module
         );
 
      [DllImport("Edsdk.dll")]
-    public extern static unsafe uint CDEnumWBSettingReset(uint inEnumRef, 
-         uint* outPosEnd
+    public extern static unsafe uint CDEnumWBSettingReset(uint inObjRef, 
+         uint* outEnumRef
          );
 
     [DllImport("Edsdk.dll")]
@@ -559,8 +559,8 @@ internal class Module
 
     [DllImport("Edsdk.dll")]
     public extern static unsafe uint CDEnumAFDistanceSettingReset(
-        uint inEnumRef, 
-        uint* outPosEnd
+        uint inObjRef, 
+        uint* outEnumRef
         );
 
     [DllImport("Edsdk.dll")]
@@ -600,8 +600,8 @@ internal class Module
 
     [DllImport("Edsdk.dll")]
     public extern static unsafe uint CDEnumImageFormatAttributeReset(
-        uint inEnumRef, 
-        uint* outPosEnd
+        uint inObjRef, 
+        uint* outEnumRef
         );
 
     [DllImport("Edsdk.dll")]
@@ -714,39 +714,36 @@ internal class Module
     #endregion
 
     /// <summary>
-    /// Forwards the event to CameraController.OnDeviceInvoke and returns its result. The int round
-    /// trip keeps every bit in the default unchecked context, e.g. 0xFFFFFFFF becomes -1 and then
-    /// 0xFFFFFFFF again.
+    /// Forwards the event to CameraController.OnCameraEvent and returns its result.
     /// </summary>
-    public static unsafe uint InvokeDevice(uint eventId, void* data, uint size, uint context)
+    public static unsafe uint OnCameraEvent(uint eventId, void* data, uint size, uint context)
     {
-        int result = (int)CameraController.GetInstance().OnDeviceInvoke(eventId, data, size, context);
-        return (uint)result;
+        return CameraController.GetInstance().OnCameraEvent(eventId, data, size, context);
     }
 
     /// <summary>
-    /// Treats the first four bytes of the ExposureData as a callback registration ID, where zero
-    /// means nothing is registered. It calls the SDK only for a nonzero ID and then always clears
+    /// Reads the callback registration ID (CallbackId) of the ExposureData, where zero means nothing
+    /// is registered. It calls the SDK only for a nonzero ID and then always clears
     /// the field, so a second call returns 0 without touching the SDK. For example, a stored 7
     /// unregisters ID 7 on objRef and returns that status cast to int.
     /// </summary>
     public static unsafe int UnregisterCallback(CameraController.ExposureData* callbackRef, uint objRef)
     {
         int result = 0;
-        if (*(int*)callbackRef != 0)
+        if (callbackRef->CallbackId != 0)
         {
-            result = (int)CDUnregisterEventCallbackFunction(objRef, (uint)(*(int*)callbackRef));
+            result = (int)CDUnregisterEventCallbackFunction(objRef, (uint)callbackRef->CallbackId);
         }
-        *(int*)callbackRef = 0;
+        callbackRef->CallbackId = 0;
         return result;
     }
 
     /// <summary>
-    /// Passes the event to OnDeviceExecute and always returns 0, whatever that call does.
+    /// Passes the event to OnReleaseEvent and always returns 0, whatever that call does.
     /// </summary>
-    public static unsafe uint ExecuteDevice(uint eventId, void* data, uint size, uint context)
+    public static unsafe uint OnReleaseEvent(uint eventId, void* data, uint size, uint context)
     {
-        CameraController.GetInstance().OnDeviceExecute(eventId, data, size, context);
+        CameraController.GetInstance().OnReleaseEvent(eventId, data, size, context);
         return 0;
     }
 
@@ -754,28 +751,28 @@ internal class Module
     /// Hands each frame buffer to OnFrameReceived. The pointer is only passed on here, and this
     /// method always returns 0.
     /// </summary>
-    public static unsafe uint SubmitDevice(void* data, uint size, uint format, uint context)
+    public static unsafe uint OnViewfinderFrame(void* data, uint size, uint format, uint context)
     {
         CameraController.GetInstance().OnFrameReceived(data, size, format, context);
         return 0;
     }
 
     /// <summary>
-    /// Passes the status code and its value to NotifyStatus and returns its result, non-zero to
-    /// cancel.
+    /// Passes the release progress and its status to NotifyProgress and returns its result,
+    /// non-zero to cancel.
     /// </summary>
-    public static uint SetDeviceValue(uint status, uint value, uint context)
+    public static uint OnReleaseProgress(uint progress, uint status, uint context)
     {
-        return CameraController.GetInstance().NotifyStatus(status, value, context);
+        return CameraController.GetInstance().NotifyProgress(progress, status, context);
     }
 
     /// <summary>
-    /// Passes the error code and its value to NotifyError and returns its result, non-zero to
-    /// cancel.
+    /// Passes the download progress and its status to NotifyDownloadProgress and returns its
+    /// result, non-zero to cancel.
     /// </summary>
-    public static uint RequestDevice(uint error, uint value, uint context)
+    public static uint OnDownloadProgress(uint progress, uint status, uint context)
     {
-        return CameraController.GetInstance().NotifyError(error, value, context);
+        return CameraController.GetInstance().NotifyDownloadProgress(progress, status, context);
     }
 
     public unsafe delegate uint EventCallback(uint eventId, void* data, uint size, uint context);
@@ -785,54 +782,54 @@ internal class Module
     public delegate uint ProgressCallback(uint progress, uint status, uint context);
 
     // Kept in static fields so the collector does not free them while the SDK holds them.
-    private static unsafe EventCallback invokeDeviceCallback = new EventCallback(InvokeDevice);
-    private static unsafe EventCallback executeDeviceCallback = new EventCallback(ExecuteDevice);
-    private static unsafe ViewfinderCallback submitDeviceCallback = new ViewfinderCallback(SubmitDevice);
-    private static ProgressCallback setDeviceValueCallback = new ProgressCallback(SetDeviceValue);
-    private static ProgressCallback requestDeviceCallback = new ProgressCallback(RequestDevice);
+    private static unsafe EventCallback cameraEventCallback = new EventCallback(OnCameraEvent);
+    private static unsafe EventCallback releaseEventCallback = new EventCallback(OnReleaseEvent);
+    private static unsafe ViewfinderCallback viewfinderFrameCallback = new ViewfinderCallback(OnViewfinderFrame);
+    private static ProgressCallback releaseProgressCallback = new ProgressCallback(OnReleaseProgress);
+    private static ProgressCallback downloadProgressCallback = new ProgressCallback(OnDownloadProgress);
 
     /// <summary>
-    /// Starts the viewfinder in BMP format (1) with SubmitDevice as the frame callback.
+    /// Starts the viewfinder in BMP format (1) with OnViewfinderFrame as the frame callback.
     /// </summary>
-    public static unsafe int BeginViewfinder(CameraController.CameraHandleData* handle, uint objRef)
+    public static unsafe int BeginViewfinder(CameraController.CameraHandleData* parameters, uint objRef)
     {
-        handle->Format = 1u;
-        return (int)CDStartViewfinder(objRef, handle->Format, submitDeviceCallback, handle->Context);
+        parameters->Format = 1u;
+        return (int)CDStartViewfinder(objRef, parameters->Format, viewfinderFrameCallback, parameters->Context);
     }
 
     /// <summary>
-    /// Registers InvokeDevice as the event callback and keeps its ID in the ExposureData, where
+    /// Registers OnCameraEvent as the event callback and keeps its ID in the ExposureData, where
     /// UnregisterCallback finds it.
     /// </summary>
     public static unsafe int RegisterCallback(CameraController.ExposureData* callbackRef, uint objRef)
     {
         uint id = 0;
-        int result = (int)CDRegisterEventCallbackFunction(objRef, invokeDeviceCallback, callbackRef->Context, &id);
-        *(int*)callbackRef = (int)id;
+        int result = (int)CDRegisterEventCallbackFunction(objRef, cameraEventCallback, callbackRef->Context, &id);
+        callbackRef->CallbackId = (int)id;
         return result;
     }
 
     /// <summary>
-    /// Enters release control with ExecuteDevice as the release event callback.
+    /// Enters release control with OnReleaseEvent as the release event callback.
     /// </summary>
     public static uint EnterReleaseControl(uint objRef, uint context)
     {
-        return CDEnterReleaseControl(objRef, executeDeviceCallback, context);
+        return CDEnterReleaseControl(objRef, releaseEventCallback, context);
     }
 
     /// <summary>
-    /// Releases the shutter synchronously, reporting progress through SetDeviceValue.
+    /// Releases the shutter synchronously, reporting progress through OnReleaseProgress.
     /// </summary>
     public static unsafe uint Release(uint objRef, uint context, uint* numData)
     {
-        return CDRelease(objRef, 1, setDeviceValueCallback, context, 0u, numData);
+        return CDRelease(objRef, 1, releaseProgressCallback, context, 0u, numData);
     }
 
     /// <summary>
-    /// Reads the next released item, reporting the transfer through RequestDevice.
+    /// Reads the next released item, reporting the transfer through OnDownloadProgress.
     /// </summary>
     public static unsafe uint GetReleasedData(uint objRef, uint context, CameraController.ImageData* info, void* data)
     {
-        return CDGetReleasedData(objRef, requestDeviceCallback, context, 0u, info, data);
+        return CDGetReleasedData(objRef, downloadProgressCallback, context, 0u, info, data);
     }
 }

@@ -261,11 +261,11 @@ namespace NormeLin
                 this.SetWindowTitle(StringDecoder.Decode("ᒬᓘᓗᓗᓎᓌᓝᓒᓗᓐᒗᒗᒗ"));
                 SetupForm form = new SetupForm(this.camera);
                 bool chosen = false;
-                if (this.camera.GetRetryCount() > 0)
+                if (this.camera.GetDeviceCount() > 0)
                 {
                     // Because of short-circuiting, the SetupForm dialog appears only when bOpen is
                     // true and more than one camera is listed.
-                    if (!bOpen || (this.camera.GetRetryCount() == 1) || (bOpen && form.ShowDialog() == DialogResult.OK))
+                    if (!bOpen || (this.camera.GetDeviceCount() == 1) || (bOpen && form.ShowDialog() == DialogResult.OK))
                     {
                         // chosen is set before the selection index is checked, so a negative index
                         // still counts as chosen and leaves num at 0.
@@ -299,24 +299,24 @@ namespace NormeLin
                                 if (this.hasSavedSettings)
                                 {
                                     this.SetWindowTitle(StringDecoder.Decode("ᒻᓎᓜᓝᓘᓛᓒᓗᓐᒉᓌᓊᓖᓎᓛᓊᒉᓜᓎᓝᓝᓒᓗᓐᓜᒗᒗᒗ"));
-                                    this.camera.TryGetIsoAt(this.colorIndexA);
-                                    this.camera.TryGetAvAt(this.colorIndexB);
-                                    this.camera.TryGetMeteringAt(this.colorIndexC);
-                                    this.camera.TryGetDriveAt(this.colorIndexD);
-                                    this.camera.TryGetAfModeAt(this.colorIndexE);
-                                    this.camera.TryGetImageQualityAt(this.colorIndexG);
-                                    this.camera.TryGetWbAt(this.colorIndexH);
-                                    this.camera.TryGetPictureStyleAt(this.colorIndexI);
+                                    this.camera.TrySetIsoAt(this.colorIndexA);
+                                    this.camera.TrySetAvAt(this.colorIndexB);
+                                    this.camera.TrySetMeteringAt(this.colorIndexC);
+                                    this.camera.TrySetDriveAt(this.colorIndexD);
+                                    this.camera.TrySetAfModeAt(this.colorIndexE);
+                                    this.camera.TrySetImageQualityAt(this.colorIndexG);
+                                    this.camera.TrySetWbAt(this.colorIndexH);
+                                    this.camera.TrySetPictureStyleAt(this.colorIndexI);
                                     // In the restricted (licensed) mode a format the camera flags
                                     // with IsHistogramAlert is not set; otherwise it always is.
                                     if (!this.isLicensed || !this.camera.IsHistogramAlert(this.colorIndexL))
                                     {
-                                        this.camera.TryGetHistogramAt(this.colorIndexL);
+                                        this.camera.TrySetHistogramAt(this.colorIndexL);
                                     }
-                                    this.camera.TryGetAeModeAt(this.colorIndexJ);
-                                    this.camera.TryGetCompensationAt(this.colorIndexK);
-                                    this.camera.TryGetMeterModeAt(this.colorIndexF);
-                                    this.camera.TrySetValue(this.colorIndexM);
+                                    this.camera.TrySetAeModeAt(this.colorIndexJ);
+                                    this.camera.TrySetCompensationAt(this.colorIndexK);
+                                    this.camera.TrySetMeterModeAt(this.colorIndexF);
+                                    this.camera.TrySetZoom(this.colorIndexM);
                                     this.autoRestartCheck.Checked = this.isInitialized;
                                 }
                                 else
@@ -993,19 +993,19 @@ namespace NormeLin
 		{
 			bool busy = this.isBusy;
 			this.isBusy = true;
-			this.FillList(this.codecComboBox, this.camera.GetIsoIndex(), this.camera.GetIsoName);
-			this.FillList(this.dayComboBox, this.camera.GetAvIndex(), this.camera.GetAvName);
-			this.FillList(this.intervalUnitComboBox, this.camera.GetMeteringIndex(), this.camera.GetMeteringName);
-			this.FillList(this.formatComboBox, this.camera.GetDriveIndex(), this.camera.GetDriveName);
-			this.FillList(this.minuteComboBox, this.camera.GetAfModeIndex(), this.camera.GetAfModeName);
-			this.FillList(this.minuteUnitComboBox, this.camera.GetMeterModeIndex(), this.camera.GetMeterModeName);
-			this.FillList(this.fileNameComboBox, this.camera.GetImageQualityIndex(), this.camera.GetImageQualityName);
-			this.FillList(this.monthComboBox, this.camera.GetWbIndex(), this.camera.GetWbName);
-			this.FillList(this.filterComboBox, this.camera.GetPictureStyleIndex(), this.camera.GetPictureStyleName);
-			this.FillList(this.formatComboBox2, this.camera.GetAeModeIndex(), this.camera.GetAeModeName);
-			this.FillList(this.outputComboBox, this.camera.GetImageQualityCount(), this.camera.GetImageQualityName);
-			this.FillList(this.formatBox, this.camera.GetHistogramIndex(), this.camera.GetHistogramName);
-			this.brightnessTrackBar.SetRange(this.camera.GetMinValue(), this.camera.GetMaxValue());
+			this.FillList(this.codecComboBox, this.camera.GetIsoCount(), this.camera.GetIsoName);
+			this.FillList(this.dayComboBox, this.camera.GetAvCount(), this.camera.GetAvName);
+			this.FillList(this.intervalUnitComboBox, this.camera.GetMeteringCount(), this.camera.GetMeteringName);
+			this.FillList(this.formatComboBox, this.camera.GetDriveCount(), this.camera.GetDriveName);
+			this.FillList(this.minuteComboBox, this.camera.GetAfModeCount(), this.camera.GetAfModeName);
+			this.FillList(this.minuteUnitComboBox, this.camera.GetMeterModeCount(), this.camera.GetMeterModeName);
+			this.FillList(this.fileNameComboBox, this.camera.GetImageQualityCount(), this.camera.GetImageQualityName);
+			this.FillList(this.monthComboBox, this.camera.GetWbCount(), this.camera.GetWbName);
+			this.FillList(this.filterComboBox, this.camera.GetPictureStyleCount(), this.camera.GetPictureStyleName);
+			this.FillList(this.formatComboBox2, this.camera.GetAeModeCount(), this.camera.GetAeModeName);
+			this.FillList(this.outputComboBox, this.camera.GetCompensationCount(), this.camera.GetImageQualityName);
+			this.FillList(this.formatBox, this.camera.GetHistogramCount(), this.camera.GetHistogramName);
+			this.brightnessTrackBar.SetRange(this.camera.GetMinZoom(), this.camera.GetMaxZoom());
 			this.isBusy = busy;
 		}
 
@@ -1038,7 +1038,7 @@ namespace NormeLin
 			this.formatComboBox2.SelectedIndex = this.camera.IndexOfAeModeName(this.camera.GetName(this.camera.GetAeMode()));
 			this.outputComboBox.SelectedIndex = this.camera.IndexOfImageQualityName(this.camera.GetName(this.camera.GetExposureCompensation()));
 			this.formatBox.SelectedIndex = this.camera.GetHistogramPosition();
-			this.brightnessTrackBar.Value = Math.Max(this.brightnessTrackBar.Minimum, Math.Min(this.brightnessTrackBar.Maximum, this.camera.GetCurrentValue()));
+			this.brightnessTrackBar.Value = Math.Max(this.brightnessTrackBar.Minimum, Math.Min(this.brightnessTrackBar.Maximum, this.camera.GetZoomPosition()));
 			this.UpdateValueLabels();
 			this.isBusy = busy;
 		}
@@ -1053,7 +1053,7 @@ namespace NormeLin
 			this.outputGroupBox.Enabled = enable && !this.hideOnStartCheckBox.Checked;
 			this.emailGroupBox.Enabled = enable && !this.hideOnStartCheckBox.Checked;
 			this.previewPanel.Enabled = enable;
-			this.autoSaveCheckBox.Enabled = enable && this.camera.IsCapturing();
+			this.autoSaveCheckBox.Enabled = enable && this.camera.CanUseViewfinder();
 			this.autoScaleCheckBox.Enabled = enable;
 			this.clearHistoryButton.Enabled = enable;
 			if (enable)
@@ -1112,57 +1112,57 @@ namespace NormeLin
 
 		private void OnFirstListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.codecComboBox, index => this.camera.TryGetIsoAt(index));
+			this.ApplyListChange(this.codecComboBox, index => this.camera.TrySetIsoAt(index));
 		}
 
 		private void OnSecondListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.dayComboBox, index => this.camera.TryGetAvAt(index));
+			this.ApplyListChange(this.dayComboBox, index => this.camera.TrySetAvAt(index));
 		}
 
 		private void OnThirdListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.intervalUnitComboBox, index => this.camera.TryGetMeteringAt(index));
+			this.ApplyListChange(this.intervalUnitComboBox, index => this.camera.TrySetMeteringAt(index));
 		}
 
 		private void OnFourthListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.formatComboBox, index => this.camera.TryGetDriveAt(index));
+			this.ApplyListChange(this.formatComboBox, index => this.camera.TrySetDriveAt(index));
 		}
 
 		private void OnSeventhListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.fileNameComboBox, index => this.camera.TryGetImageQualityAt(index));
+			this.ApplyListChange(this.fileNameComboBox, index => this.camera.TrySetImageQualityAt(index));
 		}
 
 		private void OnEighthListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.minuteComboBox, index => this.camera.TryGetAfModeAt(index));
+			this.ApplyListChange(this.minuteComboBox, index => this.camera.TrySetAfModeAt(index));
 		}
 
 		private void OnNinthListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.minuteUnitComboBox, index => this.camera.TryGetMeterModeAt(index));
+			this.ApplyListChange(this.minuteUnitComboBox, index => this.camera.TrySetMeterModeAt(index));
 		}
 
 		private void OnTenthListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.monthComboBox, index => this.camera.TryGetWbAt(index));
+			this.ApplyListChange(this.monthComboBox, index => this.camera.TrySetWbAt(index));
 		}
 
 		private void OnEleventhListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.filterComboBox, index => this.camera.TryGetPictureStyleAt(index));
+			this.ApplyListChange(this.filterComboBox, index => this.camera.TrySetPictureStyleAt(index));
 		}
 
 		private void OnTwelfthListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.formatComboBox2, index => this.camera.TryGetAeModeAt(index));
+			this.ApplyListChange(this.formatComboBox2, index => this.camera.TrySetAeModeAt(index));
 		}
 
 		private void OnThirteenthListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.outputComboBox, index => this.camera.TryGetCompensationAt(index));
+			this.ApplyListChange(this.outputComboBox, index => this.camera.TrySetCompensationAt(index));
 		}
 
 		/// <summary>
@@ -1176,7 +1176,7 @@ namespace NormeLin
 			{
 				if (!this.isLicensed || !this.camera.IsHistogramAlert(index))
 				{
-					return this.camera.TryGetHistogramAt(index);
+					return this.camera.TrySetHistogramAt(index);
 				}
 				this.isBusy = true;
 				this.formatBox.SelectedIndex = this.camera.GetHistogramPosition();
@@ -1194,7 +1194,7 @@ namespace NormeLin
 			if (!this.isBusy && this.camera != null)
 			{
 				this.MarkStart();
-				this.camera.SetEvfEnabled(this.autoRestartCheck.Checked);
+				this.camera.SetAfLock(this.autoRestartCheck.Checked);
 				this.LogElapsed(this.autoRestartCheck.Name);
 			}
 		}
@@ -1208,7 +1208,7 @@ namespace NormeLin
 			if (!this.isBusy && this.camera != null)
 			{
 				this.MarkStart();
-				this.camera.TrySetValue(this.brightnessTrackBar.Value);
+				this.camera.TrySetZoom(this.brightnessTrackBar.Value);
 				this.LogElapsed(this.brightnessTrackBar.Name);
 			}
 		}
@@ -1297,7 +1297,7 @@ namespace NormeLin
 			this.MarkStart();
 			MenuItem[] items = new MenuItem[] { this.zoomResetMenuItem, this.startCaptureMenuItem, this.stopCaptureMenuItem };
 			int index = Array.IndexOf(items, sender);
-			if (this.camera.TryGetViewfinderAt(index))
+			if (this.camera.TrySetViewfinderAt(index))
 			{
 				for (int item = 0; item < items.Length; item++)
 				{
@@ -1319,7 +1319,7 @@ namespace NormeLin
 			}
 			this.MarkStart();
 			this.camera.SetAutoFlash(!this.darkThemeMenuItem.Checked);
-			this.darkThemeMenuItem.Checked = this.camera.IsFlashReady();
+			this.darkThemeMenuItem.Checked = this.camera.IsAutoFlashOn();
 			this.LogElapsed(this.darkThemeMenuItem.Text);
 		}
 

@@ -401,7 +401,7 @@ namespace NormeLin
         // show the camera state
         private void UpdateCameraInfo()
         {
-            if (camera != null && camera.IsLiveViewActive())
+            if (camera != null && camera.IsCameraOpen())
             {
                 resolutionLabel.Text = string.Concat(Math.Max(camera.GetAvailableShots() - 1, 0).ToString(), StringDecoder.Decode("ᒉᓌᓊᓗᒉᓋᓎᒉᓜᓝᓘᓛᓎᓍᒉᓒᓗᒉᓌᓊᓖᓎᓛᓊ"));
                 testButton.Enabled = !StringDecoder.Decode("ᒶᓊᓗᓞᓊᓕ").Equals(codecComboBox.SelectedItem) && !exposureText.Equals(StringDecoder.Decode("ᒨ"))
@@ -633,7 +633,7 @@ namespace NormeLin
         // handle options menu check feedback
         private void OnOptionsMenuPopup(object sender, EventArgs e)
         {
-            bool camFound = camera != null && camera.IsLiveViewActive();
+            bool camFound = camera != null && camera.IsCameraOpen();
             languageMenuItem.Enabled = camFound;
             historyMenuItem.Enabled = camFound;
             historyMenuItem.Checked = historyMenuItem.Enabled && autoStartPending;
@@ -661,9 +661,9 @@ namespace NormeLin
                 }
                 else if (sender == themeMenuItem && !themeMenuItem.Checked)
                 {
-                    camera.SetAfOn(true);
-                    camera.SetShutterHalf(false);
-                    camera.SetAeLockFlag(false);
+                    camera.SetPictureToPc(true);
+                    camera.SetThumbnailToPc(false);
+                    camera.SetPictureToCamera(false);
                     camera.SetFocusLockFlag(false);
                     themeMenuItem.Checked = true;
                     updateMenuItem.Checked = false;
@@ -672,7 +672,7 @@ namespace NormeLin
                 else if (sender == updateMenuItem && !updateMenuItem.Checked)
                 {
                     int result;
-                    if ((result = camera.SetAeLockFlag(true)) != 0)
+                    if ((result = camera.SetPictureToCamera(true)) != 0)
                     {
                         // if aborting photo
                         if (result == defaultRate)
@@ -683,8 +683,8 @@ namespace NormeLin
                     }
                     else
                     {
-                        camera.SetAfOn(false);
-                        camera.SetShutterHalf(true);
+                        camera.SetPictureToPc(false);
+                        camera.SetThumbnailToPc(true);
                         camera.SetFocusLockFlag(false);
                         themeMenuItem.Checked = false;
                         updateMenuItem.Checked = true;
@@ -694,7 +694,7 @@ namespace NormeLin
                 else if (sender == logMenuItem && !logMenuItem.Checked)
                 {
                     int result;
-                    if ((result = camera.SetAeLockFlag(true)) != 0)
+                    if ((result = camera.SetPictureToCamera(true)) != 0)
                     {
                         // if aborting photo
                         if (result == defaultRate)
@@ -705,8 +705,8 @@ namespace NormeLin
                     }
                     else
                     {
-                        camera.SetAfOn(true);
-                        camera.SetShutterHalf(false);
+                        camera.SetPictureToPc(true);
+                        camera.SetThumbnailToPc(false);
                         camera.SetFocusLockFlag(false);
                         themeMenuItem.Checked = false;
                         updateMenuItem.Checked = false;
@@ -767,8 +767,8 @@ namespace NormeLin
         // handle camera menu check feedback
         private void OnCameraMenuPopup(object sender, EventArgs e)
         {
-            bool camFound = camera != null && camera.IsLiveViewActive();
-            bool canControl = camFound && camera.IsCapturing();
+            bool camFound = camera != null && camera.IsCameraOpen();
+            bool canControl = camFound && camera.CanUseViewfinder();
             captureMenuItem.Enabled = !camFound;
             germanMenuItem.Enabled = !camFound && this.CheckRunningInstances(false);
             exportMenuItem.Enabled = camFound;
@@ -776,8 +776,8 @@ namespace NormeLin
             pauseCaptureMenuItem.Checked = pauseCaptureMenuItem.Enabled && camera.IsLiveViewRunning();
             zoomInMenuItem.Enabled = !camFound ? false : canControl;
             resumeCaptureMenuItem.Enabled = !camFound ? false : canControl;
-            darkThemeMenuItem.Enabled = camFound && camera.IsAutoFlashEnabled();
-            darkThemeMenuItem.Checked = darkThemeMenuItem.Enabled && camera.IsFlashReady();
+            darkThemeMenuItem.Enabled = camFound && camera.IsAutoFlashAvailable();
+            darkThemeMenuItem.Checked = darkThemeMenuItem.Enabled && camera.IsAutoFlashOn();
         }
 
         // handle camera connection
