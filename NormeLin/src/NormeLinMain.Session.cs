@@ -31,26 +31,26 @@ namespace NormeLin
 		/// calls CheckRunningInstances(true) and forces true, and Ignore leaves the loop with the
 		/// conflict still recorded, so the result is false.
 		/// </summary>
-		private bool ConfirmClose(bool DoWaitDisplay)
+		private bool ConfirmClose(bool noPrompt)
 		{
 			// Forces a true result when set, even if a conflict is still detected.
-			bool flag = false;
+			bool allowClose = false;
 			// Controls whether the loop re-checks and asks again. It starts true, so the first
 			// pass always shows the dialog.
-			bool flag2 = true;
+			bool askAgain = true;
 			// True while another instance or camera program is detected.
-			bool flag3 = this.CheckRunningInstances(false);
+			bool conflict = this.CheckRunningInstances(false);
 			if (this.allowMultiProcess)
 			{
-				flag = true;
-				flag3 = false;
+				allowClose = true;
+				conflict = false;
 			}
-			while (flag3 && flag2)
+			while (conflict && askAgain)
 			{
-				DialogResult wParam;
-				if (DoWaitDisplay)
+				DialogResult answer;
+				if (noPrompt)
 				{
-					wParam = DialogResult.Ignore;
+					answer = DialogResult.Ignore;
 				}
 				else
 				{
@@ -66,35 +66,35 @@ namespace NormeLin
 					text1 = text1 + StringDecoder.Decode("ᑶᑳᒹᓕᓎᓊᓜᓎᒉᒻᓎᓝᓛᓢᒉᓒᓏᒉᓢᓘᓞᒉᓑᓊᓟᓎᒉᓎᓗᓍᓎᓍᒉᓝᓑᓎᒉᓘᓝᓑᓎᓛᒉᓌᓊᓖᓎᓛᓊᒉᓙᓛᓘᓐᓛᓊᓖᒗ");
 					text1 = text1 + StringDecoder.Decode("ᑶᑳ");
 					text1 = text1 + StringDecoder.Decode("ᑶᑳᒹᓛᓎᓜᓜᒉᒲᓐᓗᓘᓛᓎᒉᓝᓘᒉᓍᓘᒉᓗᓘᓝᓑᓒᓗᓐᒗᒉ");
-					wParam = MessageBox.Show(text1, this.productAttribute.Product, MessageBoxButtons.AbortRetryIgnore, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+					answer = MessageBox.Show(text1, this.productAttribute.Product, MessageBoxButtons.AbortRetryIgnore, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
 				}
-				// Ignore stops the loop without clearing flag3. The return value is then false
-				// unless flag was set earlier.
-				if (wParam == DialogResult.Ignore)
+				// Ignore stops the loop without clearing conflict. The return value is then false
+				// unless allowClose was set earlier.
+				if (answer == DialogResult.Ignore)
 				{
-					flag = false;
-					flag2 = false;
+					allowClose = false;
+					askAgain = false;
 				}
-				else if (wParam == DialogResult.Retry)
+				else if (answer == DialogResult.Retry)
 				{
-					flag2 = true;
+					askAgain = true;
 				}
-				else if (wParam == DialogResult.Abort)
+				else if (answer == DialogResult.Abort)
 				{
 					// Abort runs the check with true and always allows the close, whatever that
 					// check returns.
-					flag3 = this.CheckRunningInstances(true);
-					flag = true;
-					flag2 = false;
+					conflict = this.CheckRunningInstances(true);
+					allowClose = true;
+					askAgain = false;
 				}
-				if (flag2)
+				if (askAgain)
 				{
-					flag3 = this.CheckRunningInstances(false);
+					conflict = this.CheckRunningInstances(false);
 				}
 			}
 			// Example: a conflict is found and the user presses Retry, and the next check finds
-			// nothing. flag3 becomes false, the loop ends, and the method returns true.
-			return flag || !flag3;
+			// nothing. conflict becomes false, the loop ends, and the method returns true.
+			return allowClose || !conflict;
 		}
 		
 		/// <summary>
