@@ -98,48 +98,48 @@ namespace NormeLin
 		}
 		
 		/// <summary>
-		/// Status-event callback from the camera; it always returns 0. iWay sets the handling: 3
+		/// Status-event callback from the camera; it always returns 0. severity sets the handling: 3
 		/// tears down the session and alerts the user, and 2 counts the event as skipped or as an
 		/// error. Any other value takes the informational branch, which runs only while isPaused is
-		/// set. Events with iWay of 0 or less are ignored unless isAutoStart or isAutoScale is set.
+		/// set. Events with severity of 0 or less are ignored unless isAutoStart or isAutoScale is set.
 		/// </summary>
-		private uint ReportStatusMessage(string strMessage, ref int iWay)
+		private uint ReportStatusMessage(string message, ref int severity)
 		{
-            if (this.isAutoStart || this.isAutoScale || iWay > 0)
+            if (this.isAutoStart || this.isAutoScale || severity > 0)
             {
-                string text1 = string.Format(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᓎᓟᓎᓗᓝᒣᒉᓤᒙᓦᒉ"), strMessage);
-                bool flag;
-                if (iWay == 3)
+                string logText = string.Format(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᓎᓟᓎᓗᓝᒣᒉᓤᒙᓦᒉ"), message);
+                bool logEvent;
+                if (severity == 3)
                 {
 					// Shutdown order: stop live view, disconnect, end the session, then flush the
 					// log before the optional mail and the modal message box. This keeps the log
 					// on disk even while the dialog is open.
-					this.LogDebug(StringDecoder.Decode("ᒼᓑᓞᓝᓝᓒᓗᓐᒉᓍᓘᓠᓗᒊᒉ") + text1);
+					this.LogDebug(StringDecoder.Decode("ᒼᓑᓞᓝᓝᓒᓗᓐᒉᓍᓘᓠᓗᒊᒉ") + logText);
                     this.ShowStoppedState();
                     this.FinishCapture();
                     this.EndSessionIfActive();
                     this.SaveLogToCurrentFile();
 					if (this.emailEnabled && this.emailOnCameraShutdown)
 					{
-						this.SendNotificationMail(true, true, StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᓜᓑᓞᓝᓍᓘᓠᓗ"), strMessage, "");
+						this.SendNotificationMail(true, true, StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᓜᓑᓞᓝᓍᓘᓠᓗ"), message, "");
 					}
                     // The user's message gets the current time appended, formatted with a decoded
                     // pattern.
-                    strMessage = (strMessage + StringDecoder.Decode("ᒕᒉᒼᓑᓞᓝᓝᓒᓗᓐᒉᓍᓘᓠᓗᒉᒩᒉ")) + DateTime.Now.ToString(StringDecoder.Decode("ᓑᒣᓖᓖᒣᓜᓜ"));
-                    MessageBox.Show(this, strMessage, StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᒮᓟᓎᓗᓝ"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    message = (message + StringDecoder.Decode("ᒕᒉᒼᓑᓞᓝᓝᓒᓗᓐᒉᓍᓘᓠᓗᒉᒩᒉ")) + DateTime.Now.ToString(StringDecoder.Decode("ᓑᒣᓖᓖᒣᓜᓜ"));
+                    MessageBox.Show(this, message, StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᒮᓟᓎᓗᓝ"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
-                else if (iWay == 2)
+                else if (severity == 2)
                 {
                     // A message containing this decoded substring only refreshes the camera
                     // display and counts as skipped. Every other severity-2 message raises
                     // errorCount.
-                    if (strMessage.IndexOf(StringDecoder.Decode("ᓌᓘᓗᓗᓎᓌᓝᓒᓘᓗᒉᓠᓒᓕᓕᒉᓝᓒᓖᓎᓘᓞᓝ")) >= 0)
+                    if (message.IndexOf(StringDecoder.Decode("ᓌᓘᓗᓗᓎᓌᓝᓒᓘᓗᒉᓠᓒᓕᓕᒉᓝᓒᓖᓎᓘᓞᓝ")) >= 0)
                     {
                         this.camera.Refresh();
                         this.skippedCount++;
                         if (this.isAutoScale)
                         {
-                            this.LogMessage(StringDecoder.Decode("ᒮᓟᓎᓗᓝᓜᒉ") + text1 + StringDecoder.Decode("ᒉᓝᓒᓌᓔᓕᓎᓍ"));
+                            this.LogMessage(StringDecoder.Decode("ᒮᓟᓎᓗᓝᓜᒉ") + logText + StringDecoder.Decode("ᒉᓝᓒᓌᓔᓕᓎᓍ"));
                         }
                     }
                     else
@@ -147,14 +147,14 @@ namespace NormeLin
                         this.errorCount++;
                         if (this.isNightMode)
                         {
-                            this.LogMessage(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᒮᓟᓎᓗᓝᒉᓀᓊᓛᓗᓒᓗᓐᒊᒉ") + text1 + StringDecoder.Decode("ᒉᓏᓒᓕᓎᒬᓘᓞᓗᓝᒦ") + this.cameraCount.ToString());
+                            this.LogMessage(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᒮᓟᓎᓗᓝᒉᓀᓊᓛᓗᓒᓗᓐᒊᒉ") + logText + StringDecoder.Decode("ᒉᓏᓒᓕᓎᒬᓘᓞᓗᓝᒦ") + this.cameraCount.ToString());
                         }
 
                         // BeginInvoke queues LogDebug on the form's thread and returns at once.
                         // The log is saved right after the post is queued.
                         NormeLinMain.ShowMessageDelegate method = new NormeLinMain.ShowMessageDelegate(this.LogDebug);
                         object[] args = new object[1];
-                        args[0] = StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᒮᓟᓎᓗᓝᒉᓀᓊᓛᓗᓒᓗᓐᒊᒉ") + text1;
+                        args[0] = StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᒮᓟᓎᓗᓝᒉᓀᓊᓛᓗᓒᓗᓐᒊᒉ") + logText;
                         base.BeginInvoke(method, args);
                         this.SaveLogToCurrentFile();
                     }
@@ -165,42 +165,42 @@ namespace NormeLin
                     // its first occurrence is logged. Example: previewWidth at 0 logs and becomes
                     // 1, and a repeat finds 1, is not logged, and makes it 2. Messages matching
                     // none of the codes are always logged.
-                    flag = true;
-                    if (strMessage.IndexOf(StringDecoder.Decode("ᒙᓡᒙᒙᒙᒙᒙᒙᒙᒪ")) >= 0)
+                    logEvent = true;
+                    if (message.IndexOf(StringDecoder.Decode("ᒙᓡᒙᒙᒙᒙᒙᒙᒙᒪ")) >= 0)
                     {
                         if (this.previewWidth > 0)
                         {
-                            flag = false;
+                            logEvent = false;
                         }
                         this.previewWidth++;
                     }
-					else if (strMessage.IndexOf(StringDecoder.Decode("ᒙᓡᒙᒙᒙᒙᒙᒙᒙᒡ")) >= 0)
+					else if (message.IndexOf(StringDecoder.Decode("ᒙᓡᒙᒙᒙᒙᒙᒙᒙᒡ")) >= 0)
 					{
 						if (this.histogramWidth > 0)
 						{
-							flag = false;
+							logEvent = false;
 						}
 						this.histogramWidth++;
 					}
-					else if (strMessage.IndexOf(StringDecoder.Decode("ᒙᓡᒙᒙᒙᒙᒙᒙᒙᒮ")) >= 0)
+					else if (message.IndexOf(StringDecoder.Decode("ᒙᓡᒙᒙᒙᒙᒙᒙᒙᒮ")) >= 0)
 					{
 						if (this.histogramHeight > 0)
 						{
-							flag = false;
+							logEvent = false;
 						}
 						this.histogramHeight++;
 					}
-					else if (strMessage.IndexOf(StringDecoder.Decode("ᒙᓡᒙᒙᒙᒙᒙᒙᒙᒬ")) >= 0)
+					else if (message.IndexOf(StringDecoder.Decode("ᒙᓡᒙᒙᒙᒙᒙᒙᒙᒬ")) >= 0)
 					{						
 						if (this.previewHeight > 0)
 						{
-							flag = false;
+							logEvent = false;
 						}
 						this.previewHeight++;
 					}
-                    if (flag)
+                    if (logEvent)
                     {
-                        this.LogDebug(StringDecoder.Decode("ᒲᓗᓏᓘᒉ") + text1);
+                        this.LogDebug(StringDecoder.Decode("ᒲᓗᓏᓘᒉ") + logText);
                     }
                 }
             }
@@ -208,32 +208,32 @@ namespace NormeLin
 		}
 
 		/// <summary>
-		/// Failure callback; it always returns 0. The logged text is the message with iWay appended
-		/// directly. iWay 3 runs the same teardown as ReportStatusMessage. iWay 4 restarts capture
+		/// Failure callback; it always returns 0. The logged text is the message with eventCode appended
+		/// directly. eventCode 3 runs the same teardown as ReportStatusMessage. eventCode 4 restarts capture
 		/// when clearButton is enabled, and otherwise stops capture with -1.
 		/// </summary>
-		private uint ReportFailure(string strMessage, ref int iWay)
+		private uint ReportFailure(string message, ref int eventCode)
 		{
-            string text1 = StringDecoder.Decode("ᒻᓎᓕᓎᓊᓜᓎᒉᓎᓟᓎᓗᓝᒣᒉ") + strMessage + iWay.ToString();
+            string logText = StringDecoder.Decode("ᒻᓎᓕᓎᓊᓜᓎᒉᓎᓟᓎᓗᓝᒣᒉ") + message + eventCode.ToString();
             if (this.isAutoStart)
             {
-                this.LogMessage(text1);
+                this.LogMessage(logText);
             }
-			if (iWay == 3)
+			if (eventCode == 3)
 			{
-				this.LogDebug(StringDecoder.Decode("ᒼᓑᓞᓝᓝᓒᓗᓐᒉᓍᓘᓠᓗᒊᒉ") + text1);
+				this.LogDebug(StringDecoder.Decode("ᒼᓑᓞᓝᓝᓒᓗᓐᒉᓍᓘᓠᓗᒊᒉ") + logText);
 				this.ShowStoppedState();
 				this.FinishCapture();
 				this.EndSessionIfActive();
 				this.SaveLogToCurrentFile();
 				if (this.emailEnabled && this.emailOnCameraShutdown)
 				{
-					this.SendNotificationMail(true, true, StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᓜᓑᓞᓝᓍᓘᓠᓗ"), text1, "");
+					this.SendNotificationMail(true, true, StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᓜᓑᓞᓝᓍᓘᓠᓗ"), logText, "");
 				}
-				strMessage = (strMessage + StringDecoder.Decode("ᒕᒉᒼᓑᓞᓝᓝᓒᓗᓐᒉᓍᓘᓠᓗᒉᒩᒉ")) + DateTime.Now.ToString(StringDecoder.Decode("ᓑᒣᓖᓖᒣᓜᓜ"));
-				MessageBox.Show(this, strMessage, StringDecoder.Decode("ᒻᓎᓕᓎᓊᓜᓎᒉᒮᓟᓎᓗᓝ"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				message = (message + StringDecoder.Decode("ᒕᒉᒼᓑᓞᓝᓝᓒᓗᓐᒉᓍᓘᓠᓗᒉᒩᒉ")) + DateTime.Now.ToString(StringDecoder.Decode("ᓑᒣᓖᓖᒣᓜᓜ"));
+				MessageBox.Show(this, message, StringDecoder.Decode("ᒻᓎᓕᓎᓊᓜᓎᒉᒮᓟᓎᓗᓝ"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
-			else if (iWay == 4)
+			else if (eventCode == 4)
 			{
 				if (this.clearButton.Enabled)
 				{
