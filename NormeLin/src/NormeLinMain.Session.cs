@@ -250,12 +250,12 @@ namespace NormeLin
         /// <summary>
         /// Connects the camera and initialises the window from it. Returns 0 on success, -1 when no
         /// camera is present or the dialog is cancelled, and otherwise the OpenCamera result. If
-        /// the camera is already connected, nothing happens and it returns 0. With bOpen false the
+        /// the camera is already connected, nothing happens and it returns 0. With allowDialog false the
         /// selection dialog is never shown, which lets RunDeferredCapture reconnect unattended.
         /// </summary>
-        private int RunCaptureSession(bool bOpen)
+        private int RunCaptureSession(bool allowDialog)
         {
-            int num = 0;
+            int result = 0;
             if (!this.camera.IsConnected())
             {
                 this.SetWindowTitle(StringDecoder.Decode("ᒬᓘᓗᓗᓎᓌᓝᓒᓗᓐᒗᒗᒗ"));
@@ -263,18 +263,18 @@ namespace NormeLin
                 bool chosen = false;
                 if (this.camera.GetRetryCount() > 0)
                 {
-                    // Because of short-circuiting, the SetupForm dialog appears only when bOpen is
+                    // Because of short-circuiting, the SetupForm dialog appears only when allowDialog is
                     // true and more than one camera is listed.
-                    if (!bOpen || (this.camera.GetRetryCount() == 1) || (bOpen && form.ShowDialog() == DialogResult.OK))
+                    if (!allowDialog || (this.camera.GetRetryCount() == 1) || (allowDialog && form.ShowDialog() == DialogResult.OK))
                     {
                         // chosen is set before the selection index is checked, so a negative index
-                        // still counts as chosen and leaves num at 0.
+                        // still counts as chosen and leaves result at 0.
                         chosen = true;
-                        int nSelect = this.camera.GetPendingIndex();
-                        if (nSelect >= 0)
+                        int selected = this.camera.GetPendingIndex();
+                        if (selected >= 0)
                         {
-                            num = this.camera.OpenCamera(this, this.frameCallback, this.histogramState, this.errorCallback, this.graphState, this.completeCallback, this.cancelCallback);
-                            if (num == 0)
+                            result = this.camera.OpenCamera(this, this.frameCallback, this.histogramState, this.errorCallback, this.graphState, this.completeCallback, this.cancelCallback);
+                            if (result == 0)
                             {
                                 this.LogDebug(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᓌᓘᓗᓗᓎᓌᓝᓎᓍᒕᒉ") + this.camera.GetCamera(this.camera.GetPendingIndex()));
                                 this.SetWindowTitle(StringDecoder.Decode("ᒭᓒᓜᓌᓘᓟᓎᓛᓒᓗᓐᒉᓌᓊᓖᓎᓛᓊᒉᓙᓛᓘᓙᓎᓛᓝᓒᓎᓜᒗᒗᒗ"));
@@ -347,17 +347,17 @@ namespace NormeLin
                 }
                 if (!chosen)
                 {
-                    num = -1;
+                    result = -1;
                     this.SetWindowTitle("");
                 }
                 form.Dispose();
             }
             // Any non-zero result leaves the window title empty.
-            if (num != 0)
+            if (result != 0)
             {
                 this.SetWindowTitle("");
             }
-            return num;
+            return result;
         }
 
         /// <summary>
@@ -781,9 +781,9 @@ namespace NormeLin
 		/// disconnects, reconnects without a dialog, and resumes or ends the session depending on
 		/// the result, saving the log in both cases.
 		/// </summary>
-		private void RunDeferredCapture(string strMessage)
+		private void RunDeferredCapture(string reason)
 		{
-			this.LogDebug(strMessage);
+			this.LogDebug(reason);
 			Thread.Sleep(1000);
 			for (int waited = 1000; this.camera.IsTakingPicture() && waited < 30000; waited += 500)
 			{
