@@ -872,23 +872,23 @@ namespace NormeLin
 				// added only when non-zero.
 				if (seconds < 600.0)
 				{
-					string text1 = string.Format(StringDecoder.Decode("ᓤᒙᒣᓏᒜᓦ"), seconds);
+					string intervalText = string.Format(StringDecoder.Decode("ᓤᒙᒣᓏᒜᓦ"), seconds);
 					if (this.pollCount > 0 || this.errorCount > 0)
 					{
-						text1 = text1 + StringDecoder.Decode("ᒑ");
+						intervalText = intervalText + StringDecoder.Decode("ᒑ");
 						if (this.pollCount > 0)
 						{
-							text1 = text1 + this.pollCount.ToString() + StringDecoder.Decode("ᒉᒩ") + this.lastFrameNumber.ToString() + StringDecoder.Decode("ᒉ");
+							intervalText = intervalText + this.pollCount.ToString() + StringDecoder.Decode("ᒉᒩ") + this.lastFrameNumber.ToString() + StringDecoder.Decode("ᒉ");
 						}
 						if (this.errorCount > 0)
 						{
-							text1 = text1 + StringDecoder.Decode("ᒼᒦ") + this.errorCount.ToString();
+							intervalText = intervalText + StringDecoder.Decode("ᒼᒦ") + this.errorCount.ToString();
 						}
-						text1 = text1 + StringDecoder.Decode("ᒒ");
+						intervalText = intervalText + StringDecoder.Decode("ᒒ");
 					}
 					NormeLinMain.ShowMessageDelegate showText = new NormeLinMain.ShowMessageDelegate(this.ShowIntervalText);
 					args = new object[1];
-					args[0] = text1;
+					args[0] = intervalText;
 					base.BeginInvoke(showText, args);
 				}
 			}
