@@ -906,10 +906,9 @@ namespace NormeLin
 				}
 				catch (Exception ex)
 				{
-					string message = ex.Message;
 					if (this.isCompactView)
 					{
-						this.LogMessage(StringDecoder.Decode("ᒮᓗᓍᒬᓊᓙᓝᓞᓛᓎᒣᒉᓎᓡᓌᓎᓙᓝᓒᓘᓗᒉ") + message);
+						this.LogMessage(StringDecoder.Decode("ᒮᓗᓍᒬᓊᓙᓝᓞᓛᓎᒣᒉᓎᓡᓌᓎᓙᓝᓒᓘᓗᒉ") + ex.Message);
 					}
 				}
 			}
