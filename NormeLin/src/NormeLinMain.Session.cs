@@ -725,15 +725,15 @@ namespace NormeLin
 							this.histogramBitmap.Dispose();
 						}
 						this.histogramBitmap = new Bitmap(this.backgroundPanel.Width, this.backgroundPanel.Height, PixelFormat.Format32bppArgb);
-						Graphics graphics3 = Graphics.FromImage(this.histogramBitmap);
-						graphics3.DrawImage(this.currentFrame, 0, 0, this.histogramBitmap.Width, this.histogramBitmap.Height);
-						graphics3.Dispose();
-						for (int k = 0; k < this.histogramBitmap.Width; k++)
+						Graphics g = Graphics.FromImage(this.histogramBitmap);
+						g.DrawImage(this.currentFrame, 0, 0, this.histogramBitmap.Width, this.histogramBitmap.Height);
+						g.Dispose();
+						for (int i = 0; i < this.histogramBitmap.Width; i++)
 						{
-							for (int m = 0; m < this.histogramBitmap.Height; m++)
+							for (int j = 0; j < this.histogramBitmap.Height; j++)
 							{
-								Color color2 = this.histogramBitmap.GetPixel(k, m);
-								this.histogramBitmap.SetPixel(k, m, Color.FromArgb(0x80, color2));
+								Color pixel = this.histogramBitmap.GetPixel(i, j);
+								this.histogramBitmap.SetPixel(i, j, Color.FromArgb(0x80, pixel));
 							}
 						}
 						this.imageLoadFailed = true;
