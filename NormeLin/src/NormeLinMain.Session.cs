@@ -701,7 +701,7 @@ namespace NormeLin
 						{
 							this.ghostImage.Dispose();
 						}
-						this.ghostImage = new Bitmap(320, 240, PixelFormat.Format32bppArgb);
+						this.ghostImage = new Bitmap(baseWidth, baseHeight, PixelFormat.Format32bppArgb);
 						Graphics g = Graphics.FromImage(this.ghostImage);
 						g.DrawImage(this.currentFrame, 0, 0, this.ghostImage.Width, this.ghostImage.Height);
 						g.Dispose();
