@@ -296,7 +296,7 @@ namespace NormeLin
         /// </summary>
         private bool ShowPreferences()
         {
-			bool b = false;
+			bool accepted = false;
 			// The using block disposes the dialog after both the copy-in and the copy-back have
 			// finished, including when OK was chosen.
 			using(NormeLinPrefs ut = new NormeLinPrefs()) {
@@ -409,7 +409,7 @@ namespace NormeLin
 				// Everything below runs only after OK. The fields are read back in roughly the
 				// order they were loaded.
 				if(ut.ShowDialog() == DialogResult.OK) {
-					b = true;
+					accepted = true;
 					// The naming values are compared before they are overwritten. Any difference
 					// in folder, session names, file prefix or digit count sets isExportEnabled.
 					// The flag is never cleared here.
@@ -571,9 +571,9 @@ namespace NormeLin
 					emailEnabled = emailEnabled && emailNotifyEnabled;
 				}
 			}// using
-			// b is true only on the OK path. The caller can use it to decide whether to call
+			// accepted is true only on the OK path. The caller can use it to decide whether to call
 			// SaveSettings.
-			return b;
+			return accepted;
 		}
 	}
 }
