@@ -123,12 +123,12 @@ namespace NormeLin
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), StringDecoder.Decode("ᓜᓎᓕᓎᓌᓝᓎᓍᒵᓘᓌᓊᓝᓒᓘᓗ"), historyMaxItems);
 				// The count is written before the entries so a reader knows how many indexed keys
 				// exist. Keys at indexes at or beyond this count are not touched here.
-				int i = historyItems.Count;
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), StringDecoder.Decode("ᓗᓞᓖᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), i);
+				int count = historyItems.Count;
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), StringDecoder.Decode("ᓗᓞᓖᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), count);
 				// Each entry's key is the decoded prefix with the index appended. For three items
 				// the keys are prefix+"0", prefix+"1" and prefix+"2", each holding the item's
 				// ToString().
-				for (int ctr = 0; ctr < i; ctr++) {
+				for (int ctr = 0; ctr < count; ctr++) {
 					((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), StringDecoder.Decode("ᓕᓘᓌᓊᓝᓒᓘᓗ") + ctr.ToString(), historyItems[ctr].ToString());
 				}
 
