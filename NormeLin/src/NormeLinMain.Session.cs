@@ -56,17 +56,17 @@ namespace NormeLin
 				{
 					// The prompt is built from several decoded pieces and shown with Abort, Retry
 					// and Ignore. Abort is the default button.
-					string text1 = StringDecoder.Decode("ᒽᓑᓎᒉᒬᓊᓗᓘᓗᒉᒼᒭᒴᒉᓍᓛᓒᓟᓎᓛᒉᓊᓛᓎᒉᓙᓛᓎᓜᓎᓗᓝᒉᓒᓗᒉᓖᓎᓖᓘᓛᓢᒉᓒᓗᓍᓒᓌᓊᓝᓒᓗᓐᒉᓝᓑᓊᓝ");
-					text1 = text1 + StringDecoder.Decode("ᑶᑳᓎᓒᓝᓑᓎᓛᒉᓝᓑᓎᒉᓌᓊᓖᓎᓛᓊᒉᓌᓘᓗᓗᓎᓌᓝᓒᓘᓗᒉᓑᓊᓜᒉᓎᓗᓌᓘᓞᓗᓝᓎᓛᓎᓍᒉᓊᓗᒉᓎᓛᓛᓘᓛ");
-					text1 = text1 + StringDecoder.Decode("ᑶᑳᓘᓛᒉᓊᓗᓘᓝᓑᓎᓛᒉᓙᓛᓘᓐᓛᓊᓖᒉᓒᓜᒉᓞᓜᓒᓗᓐᒉᓝᓑᓎᒉᓌᓊᓖᓎᓛᓊᒉᓌᓘᓗᓗᓎᓌᓝᓒᓘᓗᒗ");
-					text1 = text1 + StringDecoder.Decode("ᑶᑳ");
-					text1 = text1 + StringDecoder.Decode("ᑶᑳᒹᓛᓎᓜᓜᒉᒪᓋᓘᓛᓝᒉᓝᓘᒉᓛᓎᓜᓎᓝᒉᓝᓑᓎᒉᓍᓛᓒᓟᓎᓛᓜᒕᒉᓌᓕᓎᓊᓛᓒᓗᓐᒉᓝᓑᓎᒉᓎᓛᓛᓘᓛᒉᓊᓗᓍ");
-					text1 = text1 + StringDecoder.Decode("ᑶᑳᓜᓝᓘᓙᓙᓒᓗᓐᒉᓊᓗᓢᒉᓘᓝᓑᓎᓛᒉᓌᓊᓖᓎᓛᓊᒉᓙᓛᓘᓐᓛᓊᓖᓜᒗ");
-					text1 = text1 + StringDecoder.Decode("ᑶᑳ");
-					text1 = text1 + StringDecoder.Decode("ᑶᑳᒹᓕᓎᓊᓜᓎᒉᒻᓎᓝᓛᓢᒉᓒᓏᒉᓢᓘᓞᒉᓑᓊᓟᓎᒉᓎᓗᓍᓎᓍᒉᓝᓑᓎᒉᓘᓝᓑᓎᓛᒉᓌᓊᓖᓎᓛᓊᒉᓙᓛᓘᓐᓛᓊᓖᒗ");
-					text1 = text1 + StringDecoder.Decode("ᑶᑳ");
-					text1 = text1 + StringDecoder.Decode("ᑶᑳᒹᓛᓎᓜᓜᒉᒲᓐᓗᓘᓛᓎᒉᓝᓘᒉᓍᓘᒉᓗᓘᓝᓑᓒᓗᓐᒗᒉ");
-					answer = MessageBox.Show(text1, this.productAttribute.Product, MessageBoxButtons.AbortRetryIgnore, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+					string prompt = StringDecoder.Decode("ᒽᓑᓎᒉᒬᓊᓗᓘᓗᒉᒼᒭᒴᒉᓍᓛᓒᓟᓎᓛᒉᓊᓛᓎᒉᓙᓛᓎᓜᓎᓗᓝᒉᓒᓗᒉᓖᓎᓖᓘᓛᓢᒉᓒᓗᓍᓒᓌᓊᓝᓒᓗᓐᒉᓝᓑᓊᓝ");
+					prompt = prompt + StringDecoder.Decode("ᑶᑳᓎᓒᓝᓑᓎᓛᒉᓝᓑᓎᒉᓌᓊᓖᓎᓛᓊᒉᓌᓘᓗᓗᓎᓌᓝᓒᓘᓗᒉᓑᓊᓜᒉᓎᓗᓌᓘᓞᓗᓝᓎᓛᓎᓍᒉᓊᓗᒉᓎᓛᓛᓘᓛ");
+					prompt = prompt + StringDecoder.Decode("ᑶᑳᓘᓛᒉᓊᓗᓘᓝᓑᓎᓛᒉᓙᓛᓘᓐᓛᓊᓖᒉᓒᓜᒉᓞᓜᓒᓗᓐᒉᓝᓑᓎᒉᓌᓊᓖᓎᓛᓊᒉᓌᓘᓗᓗᓎᓌᓝᓒᓘᓗᒗ");
+					prompt = prompt + StringDecoder.Decode("ᑶᑳ");
+					prompt = prompt + StringDecoder.Decode("ᑶᑳᒹᓛᓎᓜᓜᒉᒪᓋᓘᓛᓝᒉᓝᓘᒉᓛᓎᓜᓎᓝᒉᓝᓑᓎᒉᓍᓛᓒᓟᓎᓛᓜᒕᒉᓌᓕᓎᓊᓛᓒᓗᓐᒉᓝᓑᓎᒉᓎᓛᓛᓘᓛᒉᓊᓗᓍ");
+					prompt = prompt + StringDecoder.Decode("ᑶᑳᓜᓝᓘᓙᓙᓒᓗᓐᒉᓊᓗᓢᒉᓘᓝᓑᓎᓛᒉᓌᓊᓖᓎᓛᓊᒉᓙᓛᓘᓐᓛᓊᓖᓜᒗ");
+					prompt = prompt + StringDecoder.Decode("ᑶᑳ");
+					prompt = prompt + StringDecoder.Decode("ᑶᑳᒹᓕᓎᓊᓜᓎᒉᒻᓎᓝᓛᓢᒉᓒᓏᒉᓢᓘᓞᒉᓑᓊᓟᓎᒉᓎᓗᓍᓎᓍᒉᓝᓑᓎᒉᓘᓝᓑᓎᓛᒉᓌᓊᓖᓎᓛᓊᒉᓙᓛᓘᓐᓛᓊᓖᒗ");
+					prompt = prompt + StringDecoder.Decode("ᑶᑳ");
+					prompt = prompt + StringDecoder.Decode("ᑶᑳᒹᓛᓎᓜᓜᒉᒲᓐᓗᓘᓛᓎᒉᓝᓘᒉᓍᓘᒉᓗᓘᓝᓑᓒᓗᓐᒗᒉ");
+					answer = MessageBox.Show(prompt, this.productAttribute.Product, MessageBoxButtons.AbortRetryIgnore, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
 				}
 				// Ignore stops the loop without clearing conflict. The return value is then false
 				// unless allowClose was set earlier.
