@@ -452,10 +452,8 @@ namespace NormeLin
 		{
 			int width = bounds.Width;
 			int height = bounds.Height;
-			int x = bounds.X;
-			int y = bounds.Y;
-			int left = x;
-			int top = y;
+			int left = bounds.X;
+			int top = bounds.Y;
 			int frameWidth = width;
 			int frameHeight = height;
 			SolidBrush brush = new SolidBrush(Color.FromArgb(this.borderWidth, this.backColor));
