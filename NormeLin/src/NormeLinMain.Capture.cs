@@ -202,10 +202,10 @@ namespace NormeLin
                         sleeping = asleep;
                         if (!asleep)
                             nextPictureTime = now.AddSeconds((double)interval);
-                        string text = (asleep ? wakeTime : now).ToString();
-                        LogDebug(text);
+                        string timeText = (asleep ? wakeTime : now).ToString();
+                        LogDebug(timeText);
                         if (emailEnabled && emailWhenSleepStarts)
-                            BeginInvoke(new SendEmailDelegate(this.SendNotificationMail), new object[] { false, true, text, text, "" });
+                            BeginInvoke(new SendEmailDelegate(this.SendNotificationMail), new object[] { false, true, timeText, timeText, "" });
                     }
                     if (asleep)
                     {
@@ -259,8 +259,8 @@ namespace NormeLin
                     }
                     if (emailEnabled && emailAtIntervals && emailAtIntervalsCount > 0 && timelapseCount % emailAtIntervalsCount == 0)
                     {
-                        string text = timelapseCount.ToString();
-                        BeginInvoke(new SendEmailDelegate(this.SendNotificationMail), new object[] { false, true, text, text, "" });
+                        string countText = timelapseCount.ToString();
+                        BeginInvoke(new SendEmailDelegate(this.SendNotificationMail), new object[] { false, true, countText, countText, "" });
                     }
                     if (timelapseLimit > 0 && timelapseCount >= timelapseLimit)
                     {
