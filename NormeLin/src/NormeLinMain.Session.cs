@@ -152,10 +152,10 @@ namespace NormeLin
 
                         // BeginInvoke queues LogDebug on the form's thread and returns at once.
                         // The log is saved right after the post is queued.
-                        NormeLinMain.ShowMessageDelegate method = new NormeLinMain.ShowMessageDelegate(this.LogDebug);
+                        NormeLinMain.ShowMessageDelegate logDebug = new NormeLinMain.ShowMessageDelegate(this.LogDebug);
                         object[] args = new object[1];
                         args[0] = StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᒮᓟᓎᓗᓝᒉᓀᓊᓛᓗᓒᓗᓐᒊᒉ") + logText;
-                        base.BeginInvoke(method, args);
+                        base.BeginInvoke(logDebug, args);
                         this.SaveLogToCurrentFile();
                     }
                 }
