@@ -915,11 +915,11 @@ namespace NormeLin
 		/// <summary>
 		/// Sets the window title: the product name, followed by the given state unless it is empty.
 		/// </summary>
-		private void SetWindowTitle(string text)
+		private void SetWindowTitle(string state)
 		{
-			if (text.Length > 0)
+			if (state.Length > 0)
 			{
-				this.Text = this.productAttribute.Product + " - " + text;
+				this.Text = this.productAttribute.Product + " - " + state;
 			}
 			else
 			{
