@@ -1083,12 +1083,12 @@ namespace NormeLin
 		/// </summary>
 		private void LogSettings(string prefix)
 		{
-			string text = prefix;
+			string line = prefix;
 			foreach (ComboBox box in new ComboBox[] { this.codecComboBox, this.dayComboBox, this.intervalUnitComboBox, this.formatComboBox, this.minuteComboBox, this.minuteUnitComboBox, this.fileNameComboBox, this.monthComboBox, this.filterComboBox, this.formatComboBox2, this.outputComboBox, this.formatBox })
 			{
-				text += box.Text + " ";
+				line += box.Text + " ";
 			}
-			this.LogDebug(text + this.brightnessTrackBar.Value.ToString());
+			this.LogDebug(line + this.brightnessTrackBar.Value.ToString());
 		}
 
 		/// <summary>
