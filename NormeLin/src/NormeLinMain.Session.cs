@@ -1261,9 +1261,9 @@ namespace NormeLin
 			}
 			foreach (ComboBox box in new ComboBox[] { this.dayComboBox, this.intervalUnitComboBox, this.formatComboBox, this.minuteComboBox, this.minuteUnitComboBox, this.fileNameComboBox, this.monthComboBox, this.filterComboBox, this.formatComboBox2, this.outputComboBox })
 			{
-				foreach (string text in new string[] { this.exposureText, this.apertureText, this.canonModeText })
+				foreach (string readOut in new string[] { this.exposureText, this.apertureText, this.canonModeText })
 				{
-					entry = box.FindStringExact(text);
+					entry = box.FindStringExact(readOut);
 					if (entry >= 0)
 					{
 						box.SelectedIndex = entry;
