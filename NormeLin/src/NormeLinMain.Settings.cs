@@ -22,11 +22,11 @@ namespace NormeLin
 	public partial class NormeLinMain : Form
 	{
         /// <summary>
-        /// Writes every persisted field as a section/key pair. verifyPositionLocation is used only
+        /// Writes every persisted field as a section/key pair. onExit (true on closing) is used only
         /// as the value of one key in the same section as the hot keys, so the caller decides what
         /// gets stored there.
         /// </summary>
-        private void SaveSettings(bool verifyPositionLocation)
+        private void SaveSettings(bool onExit)
         {
 			// One try covers every write. An exception from any SetValue, or an
 			// InvalidCastException if captureEngine does not implement ISettingsWriter, stops the
@@ -93,7 +93,7 @@ namespace NormeLin
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓔᓎᓢᒻᓎᓕᓎᓊᓜᓎ"), (int)prevKey);
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓔᓎᓢᒹᓛᓎᓟᓒᓎᓠ"), (int)nextKey);
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓊᓕᓕᓘᓠᒶᓞᓕᓝᓒᒹᓛᓘᓌᓎᓜᓜ"), allowMultiProcess);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓙᓛᓎᓏᓜᒼᓊᓟᓎᓍᒸᓗᒮᓡᓒᓝ"), verifyPositionLocation);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓙᓛᓎᓏᓜᒼᓊᓟᓎᓍᒸᓗᒮᓡᓒᓝ"), onExit);
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓌᓊᓙᓝᓞᓛᓎᒮᓛᓛᓘᓛᒻᓎᓌᓘᓟᓎᓛ"), isRefreshNeeded);
 
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒷᓘᓝᓒᓏᓢᒸᓗ"), emailEnabled);
