@@ -31,115 +31,115 @@ namespace NormeLin
 		/// calls CheckRunningInstances(true) and forces true, and Ignore leaves the loop with the
 		/// conflict still recorded, so the result is false.
 		/// </summary>
-		private bool ConfirmClose(bool DoWaitDisplay)
+		private bool ConfirmClose(bool noPrompt)
 		{
 			// Forces a true result when set, even if a conflict is still detected.
-			bool flag = false;
+			bool allowClose = false;
 			// Controls whether the loop re-checks and asks again. It starts true, so the first
 			// pass always shows the dialog.
-			bool flag2 = true;
+			bool askAgain = true;
 			// True while another instance or camera program is detected.
-			bool flag3 = this.CheckRunningInstances(false);
+			bool conflict = this.CheckRunningInstances(false);
 			if (this.allowMultiProcess)
 			{
-				flag = true;
-				flag3 = false;
+				allowClose = true;
+				conflict = false;
 			}
-			while (flag3 && flag2)
+			while (conflict && askAgain)
 			{
-				DialogResult wParam;
-				if (DoWaitDisplay)
+				DialogResult answer;
+				if (noPrompt)
 				{
-					wParam = DialogResult.Ignore;
+					answer = DialogResult.Ignore;
 				}
 				else
 				{
 					// The prompt is built from several decoded pieces and shown with Abort, Retry
 					// and Ignore. Abort is the default button.
-					string text1 = StringDecoder.Decode("ᒽᓑᓎᒉᒬᓊᓗᓘᓗᒉᒼᒭᒴᒉᓍᓛᓒᓟᓎᓛᒉᓊᓛᓎᒉᓙᓛᓎᓜᓎᓗᓝᒉᓒᓗᒉᓖᓎᓖᓘᓛᓢᒉᓒᓗᓍᓒᓌᓊᓝᓒᓗᓐᒉᓝᓑᓊᓝ");
-					text1 = text1 + StringDecoder.Decode("ᑶᑳᓎᓒᓝᓑᓎᓛᒉᓝᓑᓎᒉᓌᓊᓖᓎᓛᓊᒉᓌᓘᓗᓗᓎᓌᓝᓒᓘᓗᒉᓑᓊᓜᒉᓎᓗᓌᓘᓞᓗᓝᓎᓛᓎᓍᒉᓊᓗᒉᓎᓛᓛᓘᓛ");
-					text1 = text1 + StringDecoder.Decode("ᑶᑳᓘᓛᒉᓊᓗᓘᓝᓑᓎᓛᒉᓙᓛᓘᓐᓛᓊᓖᒉᓒᓜᒉᓞᓜᓒᓗᓐᒉᓝᓑᓎᒉᓌᓊᓖᓎᓛᓊᒉᓌᓘᓗᓗᓎᓌᓝᓒᓘᓗᒗ");
-					text1 = text1 + StringDecoder.Decode("ᑶᑳ");
-					text1 = text1 + StringDecoder.Decode("ᑶᑳᒹᓛᓎᓜᓜᒉᒪᓋᓘᓛᓝᒉᓝᓘᒉᓛᓎᓜᓎᓝᒉᓝᓑᓎᒉᓍᓛᓒᓟᓎᓛᓜᒕᒉᓌᓕᓎᓊᓛᓒᓗᓐᒉᓝᓑᓎᒉᓎᓛᓛᓘᓛᒉᓊᓗᓍ");
-					text1 = text1 + StringDecoder.Decode("ᑶᑳᓜᓝᓘᓙᓙᓒᓗᓐᒉᓊᓗᓢᒉᓘᓝᓑᓎᓛᒉᓌᓊᓖᓎᓛᓊᒉᓙᓛᓘᓐᓛᓊᓖᓜᒗ");
-					text1 = text1 + StringDecoder.Decode("ᑶᑳ");
-					text1 = text1 + StringDecoder.Decode("ᑶᑳᒹᓕᓎᓊᓜᓎᒉᒻᓎᓝᓛᓢᒉᓒᓏᒉᓢᓘᓞᒉᓑᓊᓟᓎᒉᓎᓗᓍᓎᓍᒉᓝᓑᓎᒉᓘᓝᓑᓎᓛᒉᓌᓊᓖᓎᓛᓊᒉᓙᓛᓘᓐᓛᓊᓖᒗ");
-					text1 = text1 + StringDecoder.Decode("ᑶᑳ");
-					text1 = text1 + StringDecoder.Decode("ᑶᑳᒹᓛᓎᓜᓜᒉᒲᓐᓗᓘᓛᓎᒉᓝᓘᒉᓍᓘᒉᓗᓘᓝᓑᓒᓗᓐᒗᒉ");
-					wParam = MessageBox.Show(text1, this.productAttribute.Product, MessageBoxButtons.AbortRetryIgnore, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+					string prompt = StringDecoder.Decode("ᒽᓑᓎᒉᒬᓊᓗᓘᓗᒉᒼᒭᒴᒉᓍᓛᓒᓟᓎᓛᒉᓊᓛᓎᒉᓙᓛᓎᓜᓎᓗᓝᒉᓒᓗᒉᓖᓎᓖᓘᓛᓢᒉᓒᓗᓍᓒᓌᓊᓝᓒᓗᓐᒉᓝᓑᓊᓝ");
+					prompt = prompt + StringDecoder.Decode("ᑶᑳᓎᓒᓝᓑᓎᓛᒉᓝᓑᓎᒉᓌᓊᓖᓎᓛᓊᒉᓌᓘᓗᓗᓎᓌᓝᓒᓘᓗᒉᓑᓊᓜᒉᓎᓗᓌᓘᓞᓗᓝᓎᓛᓎᓍᒉᓊᓗᒉᓎᓛᓛᓘᓛ");
+					prompt = prompt + StringDecoder.Decode("ᑶᑳᓘᓛᒉᓊᓗᓘᓝᓑᓎᓛᒉᓙᓛᓘᓐᓛᓊᓖᒉᓒᓜᒉᓞᓜᓒᓗᓐᒉᓝᓑᓎᒉᓌᓊᓖᓎᓛᓊᒉᓌᓘᓗᓗᓎᓌᓝᓒᓘᓗᒗ");
+					prompt = prompt + StringDecoder.Decode("ᑶᑳ");
+					prompt = prompt + StringDecoder.Decode("ᑶᑳᒹᓛᓎᓜᓜᒉᒪᓋᓘᓛᓝᒉᓝᓘᒉᓛᓎᓜᓎᓝᒉᓝᓑᓎᒉᓍᓛᓒᓟᓎᓛᓜᒕᒉᓌᓕᓎᓊᓛᓒᓗᓐᒉᓝᓑᓎᒉᓎᓛᓛᓘᓛᒉᓊᓗᓍ");
+					prompt = prompt + StringDecoder.Decode("ᑶᑳᓜᓝᓘᓙᓙᓒᓗᓐᒉᓊᓗᓢᒉᓘᓝᓑᓎᓛᒉᓌᓊᓖᓎᓛᓊᒉᓙᓛᓘᓐᓛᓊᓖᓜᒗ");
+					prompt = prompt + StringDecoder.Decode("ᑶᑳ");
+					prompt = prompt + StringDecoder.Decode("ᑶᑳᒹᓕᓎᓊᓜᓎᒉᒻᓎᓝᓛᓢᒉᓒᓏᒉᓢᓘᓞᒉᓑᓊᓟᓎᒉᓎᓗᓍᓎᓍᒉᓝᓑᓎᒉᓘᓝᓑᓎᓛᒉᓌᓊᓖᓎᓛᓊᒉᓙᓛᓘᓐᓛᓊᓖᒗ");
+					prompt = prompt + StringDecoder.Decode("ᑶᑳ");
+					prompt = prompt + StringDecoder.Decode("ᑶᑳᒹᓛᓎᓜᓜᒉᒲᓐᓗᓘᓛᓎᒉᓝᓘᒉᓍᓘᒉᓗᓘᓝᓑᓒᓗᓐᒗᒉ");
+					answer = MessageBox.Show(prompt, this.productAttribute.Product, MessageBoxButtons.AbortRetryIgnore, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
 				}
-				// Ignore stops the loop without clearing flag3. The return value is then false
-				// unless flag was set earlier.
-				if (wParam == DialogResult.Ignore)
+				// Ignore stops the loop without clearing conflict. The return value is then false
+				// unless allowClose was set earlier.
+				if (answer == DialogResult.Ignore)
 				{
-					flag = false;
-					flag2 = false;
+					allowClose = false;
+					askAgain = false;
 				}
-				else if (wParam == DialogResult.Retry)
+				else if (answer == DialogResult.Retry)
 				{
-					flag2 = true;
+					askAgain = true;
 				}
-				else if (wParam == DialogResult.Abort)
+				else if (answer == DialogResult.Abort)
 				{
 					// Abort runs the check with true and always allows the close, whatever that
 					// check returns.
-					flag3 = this.CheckRunningInstances(true);
-					flag = true;
-					flag2 = false;
+					conflict = this.CheckRunningInstances(true);
+					allowClose = true;
+					askAgain = false;
 				}
-				if (flag2)
+				if (askAgain)
 				{
-					flag3 = this.CheckRunningInstances(false);
+					conflict = this.CheckRunningInstances(false);
 				}
 			}
 			// Example: a conflict is found and the user presses Retry, and the next check finds
-			// nothing. flag3 becomes false, the loop ends, and the method returns true.
-			return flag || !flag3;
+			// nothing. conflict becomes false, the loop ends, and the method returns true.
+			return allowClose || !conflict;
 		}
 		
 		/// <summary>
-		/// Status-event callback from the camera; it always returns 0. iWay sets the handling: 3
+		/// Status-event callback from the camera; it always returns 0. severity sets the handling: 3
 		/// tears down the session and alerts the user, and 2 counts the event as skipped or as an
 		/// error. Any other value takes the informational branch, which runs only while isPaused is
-		/// set. Events with iWay of 0 or less are ignored unless isAutoStart or isAutoScale is set.
+		/// set. Events with severity of 0 or less are ignored unless isAutoStart or isAutoScale is set.
 		/// </summary>
-		private uint ReportStatusMessage(string strMessage, ref int iWay)
+		private uint ReportStatusMessage(string message, ref int severity)
 		{
-            if (this.isAutoStart || this.isAutoScale || iWay > 0)
+            if (this.isAutoStart || this.isAutoScale || severity > 0)
             {
-                string text1 = string.Format(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᓎᓟᓎᓗᓝᒣᒉᓤᒙᓦᒉ"), strMessage);
-                bool flag;
-                if (iWay == 3)
+                string logText = string.Format(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᓎᓟᓎᓗᓝᒣᒉᓤᒙᓦᒉ"), message);
+                bool logEvent;
+                if (severity == 3)
                 {
 					// Shutdown order: stop live view, disconnect, end the session, then flush the
 					// log before the optional mail and the modal message box. This keeps the log
 					// on disk even while the dialog is open.
-					this.LogDebug(StringDecoder.Decode("ᒼᓑᓞᓝᓝᓒᓗᓐᒉᓍᓘᓠᓗᒊᒉ") + text1);
+					this.LogDebug(StringDecoder.Decode("ᒼᓑᓞᓝᓝᓒᓗᓐᒉᓍᓘᓠᓗᒊᒉ") + logText);
                     this.ShowStoppedState();
                     this.FinishCapture();
                     this.EndSessionIfActive();
                     this.SaveLogToCurrentFile();
 					if (this.emailEnabled && this.emailOnCameraShutdown)
 					{
-						this.SendNotificationMail(true, true, StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᓜᓑᓞᓝᓍᓘᓠᓗ"), strMessage, "");
+						this.SendNotificationMail(true, true, StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᓜᓑᓞᓝᓍᓘᓠᓗ"), message, "");
 					}
                     // The user's message gets the current time appended, formatted with a decoded
                     // pattern.
-                    strMessage = (strMessage + StringDecoder.Decode("ᒕᒉᒼᓑᓞᓝᓝᓒᓗᓐᒉᓍᓘᓠᓗᒉᒩᒉ")) + DateTime.Now.ToString(StringDecoder.Decode("ᓑᒣᓖᓖᒣᓜᓜ"));
-                    MessageBox.Show(this, strMessage, StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᒮᓟᓎᓗᓝ"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    message = (message + StringDecoder.Decode("ᒕᒉᒼᓑᓞᓝᓝᓒᓗᓐᒉᓍᓘᓠᓗᒉᒩᒉ")) + DateTime.Now.ToString(StringDecoder.Decode("ᓑᒣᓖᓖᒣᓜᓜ"));
+                    MessageBox.Show(this, message, StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᒮᓟᓎᓗᓝ"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
-                else if (iWay == 2)
+                else if (severity == 2)
                 {
                     // A message containing this decoded substring only refreshes the camera
                     // display and counts as skipped. Every other severity-2 message raises
                     // errorCount.
-                    if (strMessage.IndexOf(StringDecoder.Decode("ᓌᓘᓗᓗᓎᓌᓝᓒᓘᓗᒉᓠᓒᓕᓕᒉᓝᓒᓖᓎᓘᓞᓝ")) >= 0)
+                    if (message.IndexOf(StringDecoder.Decode("ᓌᓘᓗᓗᓎᓌᓝᓒᓘᓗᒉᓠᓒᓕᓕᒉᓝᓒᓖᓎᓘᓞᓝ")) >= 0)
                     {
                         this.camera.Refresh();
                         this.skippedCount++;
                         if (this.isAutoScale)
                         {
-                            this.LogMessage(StringDecoder.Decode("ᒮᓟᓎᓗᓝᓜᒉ") + text1 + StringDecoder.Decode("ᒉᓝᓒᓌᓔᓕᓎᓍ"));
+                            this.LogMessage(StringDecoder.Decode("ᒮᓟᓎᓗᓝᓜᒉ") + logText + StringDecoder.Decode("ᒉᓝᓒᓌᓔᓕᓎᓍ"));
                         }
                     }
                     else
@@ -147,15 +147,15 @@ namespace NormeLin
                         this.errorCount++;
                         if (this.isNightMode)
                         {
-                            this.LogMessage(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᒮᓟᓎᓗᓝᒉᓀᓊᓛᓗᓒᓗᓐᒊᒉ") + text1 + StringDecoder.Decode("ᒉᓏᓒᓕᓎᒬᓘᓞᓗᓝᒦ") + this.cameraCount.ToString());
+                            this.LogMessage(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᒮᓟᓎᓗᓝᒉᓀᓊᓛᓗᓒᓗᓐᒊᒉ") + logText + StringDecoder.Decode("ᒉᓏᓒᓕᓎᒬᓘᓞᓗᓝᒦ") + this.cameraCount.ToString());
                         }
 
                         // BeginInvoke queues LogDebug on the form's thread and returns at once.
                         // The log is saved right after the post is queued.
-                        NormeLinMain.ShowMessageDelegate method = new NormeLinMain.ShowMessageDelegate(this.LogDebug);
+                        NormeLinMain.ShowMessageDelegate logDebug = new NormeLinMain.ShowMessageDelegate(this.LogDebug);
                         object[] args = new object[1];
-                        args[0] = StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᒮᓟᓎᓗᓝᒉᓀᓊᓛᓗᓒᓗᓐᒊᒉ") + text1;
-                        base.BeginInvoke(method, args);
+                        args[0] = StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᒮᓟᓎᓗᓝᒉᓀᓊᓛᓗᓒᓗᓐᒊᒉ") + logText;
+                        base.BeginInvoke(logDebug, args);
                         this.SaveLogToCurrentFile();
                     }
                 }
@@ -165,42 +165,42 @@ namespace NormeLin
                     // its first occurrence is logged. Example: previewWidth at 0 logs and becomes
                     // 1, and a repeat finds 1, is not logged, and makes it 2. Messages matching
                     // none of the codes are always logged.
-                    flag = true;
-                    if (strMessage.IndexOf(StringDecoder.Decode("ᒙᓡᒙᒙᒙᒙᒙᒙᒙᒪ")) >= 0)
+                    logEvent = true;
+                    if (message.IndexOf(StringDecoder.Decode("ᒙᓡᒙᒙᒙᒙᒙᒙᒙᒪ")) >= 0)
                     {
                         if (this.previewWidth > 0)
                         {
-                            flag = false;
+                            logEvent = false;
                         }
                         this.previewWidth++;
                     }
-					else if (strMessage.IndexOf(StringDecoder.Decode("ᒙᓡᒙᒙᒙᒙᒙᒙᒙᒡ")) >= 0)
+					else if (message.IndexOf(StringDecoder.Decode("ᒙᓡᒙᒙᒙᒙᒙᒙᒙᒡ")) >= 0)
 					{
 						if (this.histogramWidth > 0)
 						{
-							flag = false;
+							logEvent = false;
 						}
 						this.histogramWidth++;
 					}
-					else if (strMessage.IndexOf(StringDecoder.Decode("ᒙᓡᒙᒙᒙᒙᒙᒙᒙᒮ")) >= 0)
+					else if (message.IndexOf(StringDecoder.Decode("ᒙᓡᒙᒙᒙᒙᒙᒙᒙᒮ")) >= 0)
 					{
 						if (this.histogramHeight > 0)
 						{
-							flag = false;
+							logEvent = false;
 						}
 						this.histogramHeight++;
 					}
-					else if (strMessage.IndexOf(StringDecoder.Decode("ᒙᓡᒙᒙᒙᒙᒙᒙᒙᒬ")) >= 0)
+					else if (message.IndexOf(StringDecoder.Decode("ᒙᓡᒙᒙᒙᒙᒙᒙᒙᒬ")) >= 0)
 					{						
 						if (this.previewHeight > 0)
 						{
-							flag = false;
+							logEvent = false;
 						}
 						this.previewHeight++;
 					}
-                    if (flag)
+                    if (logEvent)
                     {
-                        this.LogDebug(StringDecoder.Decode("ᒲᓗᓏᓘᒉ") + text1);
+                        this.LogDebug(StringDecoder.Decode("ᒲᓗᓏᓘᒉ") + logText);
                     }
                 }
             }
@@ -208,32 +208,32 @@ namespace NormeLin
 		}
 
 		/// <summary>
-		/// Failure callback; it always returns 0. The logged text is the message with iWay appended
-		/// directly. iWay 3 runs the same teardown as ReportStatusMessage. iWay 4 restarts capture
+		/// Failure callback; it always returns 0. The logged text is the message with eventCode appended
+		/// directly. eventCode 3 runs the same teardown as ReportStatusMessage. eventCode 4 restarts capture
 		/// when clearButton is enabled, and otherwise stops capture with -1.
 		/// </summary>
-		private uint ReportFailure(string strMessage, ref int iWay)
+		private uint ReportFailure(string message, ref int eventCode)
 		{
-            string text1 = StringDecoder.Decode("ᒻᓎᓕᓎᓊᓜᓎᒉᓎᓟᓎᓗᓝᒣᒉ") + strMessage + iWay.ToString();
+            string logText = StringDecoder.Decode("ᒻᓎᓕᓎᓊᓜᓎᒉᓎᓟᓎᓗᓝᒣᒉ") + message + eventCode.ToString();
             if (this.isAutoStart)
             {
-                this.LogMessage(text1);
+                this.LogMessage(logText);
             }
-			if (iWay == 3)
+			if (eventCode == 3)
 			{
-				this.LogDebug(StringDecoder.Decode("ᒼᓑᓞᓝᓝᓒᓗᓐᒉᓍᓘᓠᓗᒊᒉ") + text1);
+				this.LogDebug(StringDecoder.Decode("ᒼᓑᓞᓝᓝᓒᓗᓐᒉᓍᓘᓠᓗᒊᒉ") + logText);
 				this.ShowStoppedState();
 				this.FinishCapture();
 				this.EndSessionIfActive();
 				this.SaveLogToCurrentFile();
 				if (this.emailEnabled && this.emailOnCameraShutdown)
 				{
-					this.SendNotificationMail(true, true, StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᓜᓑᓞᓝᓍᓘᓠᓗ"), text1, "");
+					this.SendNotificationMail(true, true, StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᓜᓑᓞᓝᓍᓘᓠᓗ"), logText, "");
 				}
-				strMessage = (strMessage + StringDecoder.Decode("ᒕᒉᒼᓑᓞᓝᓝᓒᓗᓐᒉᓍᓘᓠᓗᒉᒩᒉ")) + DateTime.Now.ToString(StringDecoder.Decode("ᓑᒣᓖᓖᒣᓜᓜ"));
-				MessageBox.Show(this, strMessage, StringDecoder.Decode("ᒻᓎᓕᓎᓊᓜᓎᒉᒮᓟᓎᓗᓝ"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				message = (message + StringDecoder.Decode("ᒕᒉᒼᓑᓞᓝᓝᓒᓗᓐᒉᓍᓘᓠᓗᒉᒩᒉ")) + DateTime.Now.ToString(StringDecoder.Decode("ᓑᒣᓖᓖᒣᓜᓜ"));
+				MessageBox.Show(this, message, StringDecoder.Decode("ᒻᓎᓕᓎᓊᓜᓎᒉᒮᓟᓎᓗᓝ"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
-			else if (iWay == 4)
+			else if (eventCode == 4)
 			{
 				if (this.clearButton.Enabled)
 				{
@@ -250,12 +250,12 @@ namespace NormeLin
         /// <summary>
         /// Connects the camera and initialises the window from it. Returns 0 on success, -1 when no
         /// camera is present or the dialog is cancelled, and otherwise the OpenCamera result. If
-        /// the camera is already connected, nothing happens and it returns 0. With bOpen false the
+        /// the camera is already connected, nothing happens and it returns 0. With allowDialog false the
         /// selection dialog is never shown, which lets RunDeferredCapture reconnect unattended.
         /// </summary>
-        private int RunCaptureSession(bool bOpen)
+        private int RunCaptureSession(bool allowDialog)
         {
-            int num = 0;
+            int result = 0;
             if (!this.camera.IsConnected())
             {
                 this.SetWindowTitle(StringDecoder.Decode("ᒬᓘᓗᓗᓎᓌᓝᓒᓗᓐᒗᒗᒗ"));
@@ -263,18 +263,18 @@ namespace NormeLin
                 bool chosen = false;
                 if (this.camera.GetDeviceCount() > 0)
                 {
-                    // Because of short-circuiting, the SetupForm dialog appears only when bOpen is
+                    // Because of short-circuiting, the SetupForm dialog appears only when allowDialog is
                     // true and more than one camera is listed.
-                    if (!bOpen || (this.camera.GetDeviceCount() == 1) || (bOpen && form.ShowDialog() == DialogResult.OK))
+                    if (!allowDialog || (this.camera.GetDeviceCount() == 1) || (allowDialog && form.ShowDialog() == DialogResult.OK))
                     {
                         // chosen is set before the selection index is checked, so a negative index
-                        // still counts as chosen and leaves num at 0.
+                        // still counts as chosen and leaves result at 0.
                         chosen = true;
-                        int nSelect = this.camera.GetPendingIndex();
-                        if (nSelect >= 0)
+                        int selected = this.camera.GetPendingIndex();
+                        if (selected >= 0)
                         {
-                            num = this.camera.OpenCamera(this, this.frameCallback, this.histogramState, this.errorCallback, this.graphState, this.completeCallback, this.cancelCallback);
-                            if (num == 0)
+                            result = this.camera.OpenCamera(this, this.frameCallback, this.histogramState, this.errorCallback, this.graphState, this.completeCallback, this.cancelCallback);
+                            if (result == 0)
                             {
                                 this.LogDebug(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᓌᓘᓗᓗᓎᓌᓝᓎᓍᒕᒉ") + this.camera.GetCamera(this.camera.GetPendingIndex()));
                                 this.SetWindowTitle(StringDecoder.Decode("ᒭᓒᓜᓌᓘᓟᓎᓛᓒᓗᓐᒉᓌᓊᓖᓎᓛᓊᒉᓙᓛᓘᓙᓎᓛᓝᓒᓎᓜᒗᒗᒗ"));
@@ -347,17 +347,17 @@ namespace NormeLin
                 }
                 if (!chosen)
                 {
-                    num = -1;
+                    result = -1;
                     this.SetWindowTitle("");
                 }
                 form.Dispose();
             }
             // Any non-zero result leaves the window title empty.
-            if (num != 0)
+            if (result != 0)
             {
                 this.SetWindowTitle("");
             }
-            return num;
+            return result;
         }
 
         /// <summary>
@@ -452,10 +452,8 @@ namespace NormeLin
 		{
 			int width = bounds.Width;
 			int height = bounds.Height;
-			int x = bounds.X;
-			int y = bounds.Y;
-			int left = x;
-			int top = y;
+			int left = bounds.X;
+			int top = bounds.Y;
 			int frameWidth = width;
 			int frameHeight = height;
 			SolidBrush brush = new SolidBrush(Color.FromArgb(this.borderWidth, this.backColor));
@@ -701,7 +699,7 @@ namespace NormeLin
 						{
 							this.ghostImage.Dispose();
 						}
-						this.ghostImage = new Bitmap(320, 240, PixelFormat.Format32bppArgb);
+						this.ghostImage = new Bitmap(baseWidth, baseHeight, PixelFormat.Format32bppArgb);
 						Graphics g = Graphics.FromImage(this.ghostImage);
 						g.DrawImage(this.currentFrame, 0, 0, this.ghostImage.Width, this.ghostImage.Height);
 						g.Dispose();
@@ -725,15 +723,15 @@ namespace NormeLin
 							this.histogramBitmap.Dispose();
 						}
 						this.histogramBitmap = new Bitmap(this.backgroundPanel.Width, this.backgroundPanel.Height, PixelFormat.Format32bppArgb);
-						Graphics graphics3 = Graphics.FromImage(this.histogramBitmap);
-						graphics3.DrawImage(this.currentFrame, 0, 0, this.histogramBitmap.Width, this.histogramBitmap.Height);
-						graphics3.Dispose();
-						for (int k = 0; k < this.histogramBitmap.Width; k++)
+						Graphics g = Graphics.FromImage(this.histogramBitmap);
+						g.DrawImage(this.currentFrame, 0, 0, this.histogramBitmap.Width, this.histogramBitmap.Height);
+						g.Dispose();
+						for (int i = 0; i < this.histogramBitmap.Width; i++)
 						{
-							for (int m = 0; m < this.histogramBitmap.Height; m++)
+							for (int j = 0; j < this.histogramBitmap.Height; j++)
 							{
-								Color color2 = this.histogramBitmap.GetPixel(k, m);
-								this.histogramBitmap.SetPixel(k, m, Color.FromArgb(0x80, color2));
+								Color pixel = this.histogramBitmap.GetPixel(i, j);
+								this.histogramBitmap.SetPixel(i, j, Color.FromArgb(0x80, pixel));
 							}
 						}
 						this.imageLoadFailed = true;
@@ -781,9 +779,9 @@ namespace NormeLin
 		/// disconnects, reconnects without a dialog, and resumes or ends the session depending on
 		/// the result, saving the log in both cases.
 		/// </summary>
-		private void RunDeferredCapture(string strMessage)
+		private void RunDeferredCapture(string reason)
 		{
-			this.LogDebug(strMessage);
+			this.LogDebug(reason);
 			Thread.Sleep(1000);
 			for (int waited = 1000; this.camera.IsTakingPicture() && waited < 30000; waited += 500)
 			{
@@ -872,23 +870,23 @@ namespace NormeLin
 				// added only when non-zero.
 				if (seconds < 600.0)
 				{
-					string text1 = string.Format(StringDecoder.Decode("ᓤᒙᒣᓏᒜᓦ"), seconds);
+					string intervalText = string.Format(StringDecoder.Decode("ᓤᒙᒣᓏᒜᓦ"), seconds);
 					if (this.pollCount > 0 || this.errorCount > 0)
 					{
-						text1 = text1 + StringDecoder.Decode("ᒑ");
+						intervalText = intervalText + StringDecoder.Decode("ᒑ");
 						if (this.pollCount > 0)
 						{
-							text1 = text1 + this.pollCount.ToString() + StringDecoder.Decode("ᒉᒩ") + this.lastFrameNumber.ToString() + StringDecoder.Decode("ᒉ");
+							intervalText = intervalText + this.pollCount.ToString() + StringDecoder.Decode("ᒉᒩ") + this.lastFrameNumber.ToString() + StringDecoder.Decode("ᒉ");
 						}
 						if (this.errorCount > 0)
 						{
-							text1 = text1 + StringDecoder.Decode("ᒼᒦ") + this.errorCount.ToString();
+							intervalText = intervalText + StringDecoder.Decode("ᒼᒦ") + this.errorCount.ToString();
 						}
-						text1 = text1 + StringDecoder.Decode("ᒒ");
+						intervalText = intervalText + StringDecoder.Decode("ᒒ");
 					}
 					NormeLinMain.ShowMessageDelegate showText = new NormeLinMain.ShowMessageDelegate(this.ShowIntervalText);
 					args = new object[1];
-					args[0] = text1;
+					args[0] = intervalText;
 					base.BeginInvoke(showText, args);
 				}
 			}
@@ -906,10 +904,9 @@ namespace NormeLin
 				}
 				catch (Exception ex)
 				{
-					string message = ex.Message;
 					if (this.isCompactView)
 					{
-						this.LogMessage(StringDecoder.Decode("ᒮᓗᓍᒬᓊᓙᓝᓞᓛᓎᒣᒉᓎᓡᓌᓎᓙᓝᓒᓘᓗᒉ") + message);
+						this.LogMessage(StringDecoder.Decode("ᒮᓗᓍᒬᓊᓙᓝᓞᓛᓎᒣᒉᓎᓡᓌᓎᓙᓝᓒᓘᓗᒉ") + ex.Message);
 					}
 				}
 			}
@@ -918,11 +915,11 @@ namespace NormeLin
 		/// <summary>
 		/// Sets the window title: the product name, followed by the given state unless it is empty.
 		/// </summary>
-		private void SetWindowTitle(string text)
+		private void SetWindowTitle(string state)
 		{
-			if (text.Length > 0)
+			if (state.Length > 0)
 			{
-				this.Text = this.productAttribute.Product + " - " + text;
+				this.Text = this.productAttribute.Product + " - " + state;
 			}
 			else
 			{
@@ -1086,12 +1083,12 @@ namespace NormeLin
 		/// </summary>
 		private void LogSettings(string prefix)
 		{
-			string text = prefix;
+			string line = prefix;
 			foreach (ComboBox box in new ComboBox[] { this.codecComboBox, this.dayComboBox, this.intervalUnitComboBox, this.formatComboBox, this.minuteComboBox, this.minuteUnitComboBox, this.fileNameComboBox, this.monthComboBox, this.filterComboBox, this.formatComboBox2, this.outputComboBox, this.formatBox })
 			{
-				text += box.Text + " ";
+				line += box.Text + " ";
 			}
-			this.LogDebug(text + this.brightnessTrackBar.Value.ToString());
+			this.LogDebug(line + this.brightnessTrackBar.Value.ToString());
 		}
 
 		/// <summary>
@@ -1264,9 +1261,9 @@ namespace NormeLin
 			}
 			foreach (ComboBox box in new ComboBox[] { this.dayComboBox, this.intervalUnitComboBox, this.formatComboBox, this.minuteComboBox, this.minuteUnitComboBox, this.fileNameComboBox, this.monthComboBox, this.filterComboBox, this.formatComboBox2, this.outputComboBox })
 			{
-				foreach (string text in new string[] { this.exposureText, this.apertureText, this.canonModeText })
+				foreach (string readOut in new string[] { this.exposureText, this.apertureText, this.canonModeText })
 				{
-					entry = box.FindStringExact(text);
+					entry = box.FindStringExact(readOut);
 					if (entry >= 0)
 					{
 						box.SelectedIndex = entry;

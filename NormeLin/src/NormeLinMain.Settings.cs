@@ -22,11 +22,11 @@ namespace NormeLin
 	public partial class NormeLinMain : Form
 	{
         /// <summary>
-        /// Writes every persisted field as a section/key pair. verifyPositionLocation is used only
+        /// Writes every persisted field as a section/key pair. onExit (true on closing) is used only
         /// as the value of one key in the same section as the hot keys, so the caller decides what
         /// gets stored there.
         /// </summary>
-        private void SaveSettings(bool verifyPositionLocation)
+        private void SaveSettings(bool onExit)
         {
 			// One try covers every write. An exception from any SetValue, or an
 			// InvalidCastException if captureEngine does not implement ISettingsWriter, stops the
@@ -93,7 +93,7 @@ namespace NormeLin
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓔᓎᓢᒻᓎᓕᓎᓊᓜᓎ"), (int)prevKey);
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓔᓎᓢᒹᓛᓎᓟᓒᓎᓠ"), (int)nextKey);
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓊᓕᓕᓘᓠᒶᓞᓕᓝᓒᒹᓛᓘᓌᓎᓜᓜ"), allowMultiProcess);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓙᓛᓎᓏᓜᒼᓊᓟᓎᓍᒸᓗᒮᓡᓒᓝ"), verifyPositionLocation);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓙᓛᓎᓏᓜᒼᓊᓟᓎᓍᒸᓗᒮᓡᓒᓝ"), onExit);
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓌᓊᓙᓝᓞᓛᓎᒮᓛᓛᓘᓛᒻᓎᓌᓘᓟᓎᓛ"), isRefreshNeeded);
 
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒷᓘᓝᓒᓏᓢᒸᓗ"), emailEnabled);
@@ -123,12 +123,12 @@ namespace NormeLin
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), StringDecoder.Decode("ᓜᓎᓕᓎᓌᓝᓎᓍᒵᓘᓌᓊᓝᓒᓘᓗ"), historyMaxItems);
 				// The count is written before the entries so a reader knows how many indexed keys
 				// exist. Keys at indexes at or beyond this count are not touched here.
-				int i = historyItems.Count;
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), StringDecoder.Decode("ᓗᓞᓖᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), i);
+				int count = historyItems.Count;
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), StringDecoder.Decode("ᓗᓞᓖᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), count);
 				// Each entry's key is the decoded prefix with the index appended. For three items
 				// the keys are prefix+"0", prefix+"1" and prefix+"2", each holding the item's
 				// ToString().
-				for (int ctr = 0; ctr < i; ctr++) {
+				for (int ctr = 0; ctr < count; ctr++) {
 					((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), StringDecoder.Decode("ᓕᓘᓌᓊᓝᓒᓘᓗ") + ctr.ToString(), historyItems[ctr].ToString());
 				}
 
@@ -296,7 +296,7 @@ namespace NormeLin
         /// </summary>
         private bool ShowPreferences()
         {
-			bool b = false;
+			bool accepted = false;
 			// The using block disposes the dialog after both the copy-in and the copy-back have
 			// finished, including when OK was chosen.
 			using(NormeLinPrefs ut = new NormeLinPrefs()) {
@@ -409,7 +409,7 @@ namespace NormeLin
 				// Everything below runs only after OK. The fields are read back in roughly the
 				// order they were loaded.
 				if(ut.ShowDialog() == DialogResult.OK) {
-					b = true;
+					accepted = true;
 					// The naming values are compared before they are overwritten. Any difference
 					// in folder, session names, file prefix or digit count sets isExportEnabled.
 					// The flag is never cleared here.
@@ -571,9 +571,9 @@ namespace NormeLin
 					emailEnabled = emailEnabled && emailNotifyEnabled;
 				}
 			}// using
-			// b is true only on the OK path. The caller can use it to decide whether to call
+			// accepted is true only on the OK path. The caller can use it to decide whether to call
 			// SaveSettings.
-			return b;
+			return accepted;
 		}
 	}
 }
