@@ -273,7 +273,7 @@ namespace NormeLin
                         int nSelect = this.camera.GetPendingIndex();
                         if (nSelect >= 0)
                         {
-                            num = this.camera.OpenCamera(this, this.frameCallback, this.histogramState, this.errorCallback, this.graphState, this.completeCallback, this.cancelCallback);
+                            num = this.camera.OpenCamera(this, this.statusCallback, this.objectEventCallback, this.imageReadyCallback, this.progressCallback, this.downloadProgressCallback, this.cameraErrorCallback);
                             if (num == 0)
                             {
                                 this.LogDebug(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᓌᓘᓗᓗᓎᓌᓝᓎᓍᒕᒉ") + this.camera.GetCamera(this.camera.GetPendingIndex()));

@@ -325,12 +325,12 @@ namespace NormeLin
         private CameraController camera;
         private bool allowMultiProcess;
         private bool isBusy;
-        private CameraController.StatusHandler frameCallback;
-        private CameraController.ObjectEventHandler histogramState;
-        private CameraController.ImageReadyHandler errorCallback;
-        private CameraController.ProgressHandler graphState;
-        private CameraController.DownloadProgressHandler completeCallback;
-        private CameraController.ErrorHandler cancelCallback;
+        private CameraController.StatusHandler statusCallback;
+        private CameraController.ObjectEventHandler objectEventCallback;
+        private CameraController.ImageReadyHandler imageReadyCallback;
+        private CameraController.ProgressHandler progressCallback;
+        private CameraController.DownloadProgressHandler downloadProgressCallback;
+        private CameraController.ErrorHandler cameraErrorCallback;
         private int previewWidth;
         private int previewHeight;
         private int histogramWidth;
@@ -537,12 +537,12 @@ namespace NormeLin
             InitHistogramPoints(flashPanel.Width, flashPanel.Height);
 
             // Handed to OpenCamera in this order; the camera posts them to this form's thread.
-            frameCallback = new CameraController.StatusHandler(ReportStatusMessage);
-            histogramState = new CameraController.ObjectEventHandler(ReportFailure);
-            errorCallback = new CameraController.ImageReadyHandler(RefreshPreviews);
-            graphState = new CameraController.ProgressHandler(SetProgress);
-            completeCallback = new CameraController.DownloadProgressHandler(SetProgressCopy);
-            cancelCallback = new CameraController.ErrorHandler(OnCameraError);
+            statusCallback = new CameraController.StatusHandler(ReportStatusMessage);
+            objectEventCallback = new CameraController.ObjectEventHandler(ReportFailure);
+            imageReadyCallback = new CameraController.ImageReadyHandler(RefreshPreviews);
+            progressCallback = new CameraController.ProgressHandler(SetProgress);
+            downloadProgressCallback = new CameraController.DownloadProgressHandler(SetProgressCopy);
+            cameraErrorCallback = new CameraController.ErrorHandler(OnCameraError);
 
             // Strings that are compared, measured or formatted before anything else assigns them.
             // The watermark's middle part is the one character InitWatermark puts between its two
