@@ -1,13 +1,13 @@
 /*
- * Runs the time-lapse. P is the thread behind the start/stop button: it waits for the start
+ * Runs the time-lapse. RunTimelapseThread is the thread behind the start/stop button: it waits for the start
  * condition, takes a picture every intervalBox seconds, pauses inside the sleep window and ends on
  * the stop condition. StartCapture takes one stored picture and BeginCapture one preview picture.
  * Every picture is taken on a worker thread of its own (RunCaptureLoop), so stopping the
- * time-lapse, which aborts P, never cuts a file short. A stored picture is named like the sample of
+ * time-lapse, which aborts RunTimelapseThread, never cuts a file short. A stored picture is named like the sample of
  * the preferences: capture folder, session folder (session prefix as a date pattern plus session
  * name), file prefix and a counter of numberDigits digits. The finished file is handed on in
  * instanceName to the copy thread, which wakes the watermark thread, fills the movie-preview ring
- * (ProcessCapturedFrame) and the last-picture page (LoadSelectedImage); ReportElapsed then wakes P.
+ * (ProcessCapturedFrame) and the last-picture page (LoadSelectedImage); ReportElapsed then wakes RunTimelapseThread.
  */
 namespace NormeLin
 {
@@ -127,7 +127,7 @@ namespace NormeLin
                     instanceName = fileName;
                     isPreviewPicture = preview;
                     frameMutex.ReleaseMutex();
-                    updateThread.Interrupt();
+                    copyPicThread.Interrupt();
                     LogDebug(fileName);
                 }
                 else
@@ -146,7 +146,7 @@ namespace NormeLin
 
         // time-lapse thread: a picture every interval between the start and stop conditions,
         // paused inside the sleep window
-        private void P()
+        private void RunTimelapseThread()
         {
             Thread.CurrentThread.Name = "Timelapse";
             decimal interval = 0;
@@ -172,7 +172,7 @@ namespace NormeLin
                     nextPictureTime = startTime;
             }));
             SetSettingsInternally();
-            while (!isExitRequested)
+            while (!timelapseStopRequested)
             {
                 try
                 {

@@ -369,7 +369,7 @@ namespace NormeLin
         {
             // A time-lapse whose thread has ended at its stop condition is left to the stop it
             // queued, and is not resumed.
-            this.resumeTimelapse = this.isConfirmExit && this.captureThread2.IsAlive;
+            this.resumeTimelapse = this.isConfirmExit && this.timelapseThread.IsAlive;
             if (this.camera != null && this.camera.IsConnected())
             {
                 if (this.resumeTimelapse)
@@ -892,7 +892,7 @@ namespace NormeLin
 					base.BeginInvoke(showText, args);
 				}
 			}
-			// When isConfirmExit is set, captureThread2 is interrupted. Any exception from that is
+			// When isConfirmExit is set, timelapseThread is interrupted. Any exception from that is
 			// caught and, with isCompactView set, logged.
 			if (this.isConfirmExit)
 			{
@@ -902,7 +902,7 @@ namespace NormeLin
 					{
 						this.LogMessage(StringDecoder.Decode("ᒮᓗᓍᒬᓊᓙᓝᓞᓛᓎᒣᒉᓙᓎᓛᓏᓘᓛᓖᓒᓗᓐᒉᓝᓑᓛᓎᓊᓍᒉᓒᓗᓝᓎᓛᓛᓞᓙᓝ"));
 					}
-					this.captureThread2.Interrupt();
+					this.timelapseThread.Interrupt();
 				}
 				catch (Exception ex)
 				{

@@ -236,11 +236,11 @@ namespace NormeLin
                 if (isStatusBarShown)
                     LogMessage(StringDecoder.Decode("ᓀᓊᓝᓎᓛᓖᓊᓛᓔᒉᓝᓑᓛᓎᓊᓍᒉᓜᓝᓊᓛᓝᓎᓍ"));
                 InitWatermark();
-                captureThread = new Thread(new ThreadStart(this.RunMarkPicThread));
+                markPicThread = new Thread(new ThreadStart(this.RunMarkPicThread));
                 isThreadAborted = false;
                 isThreadRunning = true;
                 threadPriority = 0;
-                captureThread.Start();
+                markPicThread.Start();
             }
         }
 
@@ -252,7 +252,7 @@ namespace NormeLin
                 isThreadAborted = true;
                 try
                 {
-                    captureThread.Abort();
+                    markPicThread.Abort();
                 }
                 catch (ThreadStateException exception)
                 {
@@ -289,7 +289,7 @@ namespace NormeLin
                     }
                     try
                     {
-                        captureThread.Interrupt();
+                        markPicThread.Interrupt();
                     }
                     catch (Exception)
                     {
@@ -316,11 +316,11 @@ namespace NormeLin
             if (!isUpdateRunning)
             {
                 singleInstanceMutex = new System.Threading.Mutex();
-                updateThread = new Thread(new ThreadStart(this.RunCopyPicThread));
+                copyPicThread = new Thread(new ThreadStart(this.RunCopyPicThread));
                 isUpdateAvailable = false;
                 isUpdateRunning = true;
                 updateProgress = 0;
-                updateThread.Start();
+                copyPicThread.Start();
             }
         }
 
@@ -332,7 +332,7 @@ namespace NormeLin
                 isUpdateAvailable = true;
                 try
                 {
-                    updateThread.Abort();
+                    copyPicThread.Abort();
                 }
                 catch (ThreadStateException exception)
                 {
@@ -350,10 +350,10 @@ namespace NormeLin
             {
                 // let's kill the thread properly
                 string exceptionMessage = "";
-                isExitRequested = true;
+                timelapseStopRequested = true;
                 try
                 {
-                    captureThread2.Abort();
+                    timelapseThread.Abort();
                 }
                 catch (ThreadStateException exception)
                 {
@@ -390,9 +390,9 @@ namespace NormeLin
                 isConfirmExit = true;
                 browseButton.Text = StringDecoder.Decode("ᒼᓝᓘᓙ");
                 this.SetRunningState(false, true);
-                captureThread2 = new Thread(new ThreadStart(this.P));
-                isExitRequested = false;
-                captureThread2.Start();
+                timelapseThread = new Thread(new ThreadStart(this.RunTimelapseThread));
+                timelapseStopRequested = false;
+                timelapseThread.Start();
                 return true;
             }
             return false;

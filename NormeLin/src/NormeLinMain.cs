@@ -413,12 +413,12 @@ namespace NormeLin
         /// be changed only from the thread that created them, so updates have to go through Invoke
         /// or BeginInvoke.
         /// </summary>
-        private Thread captureThread;
+        private Thread markPicThread;
         private bool isThreadRunning;
         private bool isThreadAborted;
         private int threadPriority;
         private Mutex singleInstanceMutex;
-        private Thread updateThread;
+        private Thread copyPicThread;
         private bool isUpdateRunning;
         private bool isUpdateAvailable;
         private int updateProgress;
@@ -427,8 +427,8 @@ namespace NormeLin
         /// and answering No keeps the window open. When false, the close goes straight to shutdown.
         /// </summary>
         private bool isConfirmExit;
-        private bool isExitRequested;
-        private Thread captureThread2;
+        private bool timelapseStopRequested;
+        private Thread timelapseThread;
         private ulong freeDiskSpace;
         private double diskUsage;
         private int cpuUsage;
