@@ -6,7 +6,7 @@
  * time-lapse, which aborts RunTimelapseThread, never cuts a file short. A stored picture is named like the sample of
  * the preferences: capture folder, session folder (session prefix as a date pattern plus session
  * name), file prefix and a counter of numberDigits digits. The finished file is handed on in
- * instanceName to the copy thread, which wakes the watermark thread, fills the movie-preview ring
+ * lastPicturePath to the copy thread, which wakes the watermark thread, fills the movie-preview ring
  * (ProcessCapturedFrame) and the last-picture page (LoadSelectedImage); ReportElapsed then wakes RunTimelapseThread.
  */
 namespace NormeLin
@@ -124,7 +124,7 @@ namespace NormeLin
                 if (result == 0)
                 {
                     frameMutex.WaitOne();
-                    instanceName = fileName;
+                    lastPicturePath = fileName;
                     isPreviewPicture = preview;
                     frameMutex.ReleaseMutex();
                     copyPicThread.Interrupt();
@@ -373,7 +373,7 @@ namespace NormeLin
             frameMutex.WaitOne();
             try
             {
-                using (FileStream stream = new FileStream(instanceName, FileMode.Open, FileAccess.Read))
+                using (FileStream stream = new FileStream(lastPicturePath, FileMode.Open, FileAccess.Read))
                 using (Image image = Image.FromStream(stream))
                     frame = new Bitmap(image, baseWidth, baseHeight);
             }
@@ -418,7 +418,7 @@ namespace NormeLin
             frameMutex.WaitOne();
             try
             {
-                using (FileStream stream = new FileStream(instanceName, FileMode.Open, FileAccess.Read))
+                using (FileStream stream = new FileStream(lastPicturePath, FileMode.Open, FileAccess.Read))
                 using (Image image = Image.FromStream(stream))
                 {
                     if (currentFrame != null)

@@ -148,7 +148,7 @@ namespace NormeLin
                 }
                 catch (System.Threading.ThreadInterruptedException)
                 {
-                    if (isLicensed && instanceName.Length > 0 && camera != null)
+                    if (isLicensed && lastPicturePath.Length > 0 && camera != null)
                     {
                         // choose the jpeg quality according to the camera capture mode
                         if (camera.GetHistogramGroup() == CameraController.HistogramGroup.Large)
@@ -176,11 +176,11 @@ namespace NormeLin
                             if (isStatusBarShown)
                             {
                                 ShowMessageDelegate del = new ShowMessageDelegate(this.LogMessage);
-                                p = new Object[] { StringDecoder.Decode("ᓀᓊᓝᓎᓛᓖᓊᓛᓔᒉᓏᓒᓕᓎᒉ") + instanceName };
+                                p = new Object[] { StringDecoder.Decode("ᓀᓊᓝᓎᓛᓖᓊᓛᓔᒉᓏᓒᓕᓎᒉ") + lastPicturePath };
                                 BeginInvoke(del, p);
                             }
                             // mark image with watermark
-                            dstPic = instanceName.Replace(StringDecoder.Decode("ᒗᓓᓙᓐ"), StringDecoder.Decode("ᓈᓠᓖᒗᓓᓙᓐ"));
+                            dstPic = lastPicturePath.Replace(StringDecoder.Decode("ᒗᓓᓙᓐ"), StringDecoder.Decode("ᓈᓠᓖᒗᓓᓙᓐ"));
                             try
                             {
                             }
@@ -188,9 +188,9 @@ namespace NormeLin
                             {
                                 // KillMarkPicThread's Abort waits for a finally, so the marked
                                 // copy always takes the picture's place
-                                MarkImage(instanceName, dstPic, jpegQuality);
-                                File.Delete(instanceName);
-                                File.Move(dstPic, instanceName);
+                                MarkImage(lastPicturePath, dstPic, jpegQuality);
+                                File.Delete(lastPicturePath);
+                                File.Move(dstPic, lastPicturePath);
                             }
                             frameMutex.ReleaseMutex();
                         }

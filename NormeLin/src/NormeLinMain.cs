@@ -357,7 +357,7 @@ namespace NormeLin
         private Bitmap histogramBitmap;
         private Bitmap currentFrame;
         private Mutex frameMutex;
-        private string instanceName;
+        private string lastPicturePath;
         private Bitmap lastFrame;
         private string capturedFilePath;
         private Bitmap decodedBitmap;
@@ -548,7 +548,7 @@ namespace NormeLin
             // The watermark's middle part is the one character InitWatermark puts between its two
             // pieces (the same character joins them in the time-lapse messages).
             machineId = StringDecoder.Decode("ᒖ");
-            instanceName = "";
+            lastPicturePath = "";
             exposureText = "";
             apertureText = "";
             canonModeText = "";
