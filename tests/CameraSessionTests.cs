@@ -266,7 +266,7 @@ public class CameraSessionTests
             Assert.True(threshold.Enabled);
             Control footer = p.Get<Control>("flashPanel");
             footer.DrawToBitmap(new Bitmap(footer.Width, footer.Height), footer.ClientRectangle);
-            Assert.True(p.Get<bool>("isMemoryLow"));
+            Assert.True(p.Get<bool>("ownHistogramReady"));
             Assert.False(p.Get<Label>("startTimeLabel").Visible);
             Bitmap alert = p.Get<Bitmap>("alertBitmap");
             Assert.Equal(p.Get<Color>("alertColor").ToArgb(), alert.GetPixel(15, 5).ToArgb());

@@ -1075,7 +1075,7 @@ namespace NormeLin
 			this.currentFrame = null;
 			this.ghostReady = false;
 			this.imageLoadFailed = false;
-			this.isMemoryLow = false;
+			this.ownHistogramReady = false;
 			this.frameMutex.ReleaseMutex();
 			this.backgroundPanel.Invalidate();
 			this.flashPanel.Invalidate();
@@ -1367,19 +1367,19 @@ namespace NormeLin
 		/// the mean luminance, and alertBitmap, which paints alertColor over every pixel whose chosen
 		/// channels (flashWhite = luminance, flashRed, flashGreen, flashBlue) reach the threshold.
 		/// </summary>
-		private void U()
+		private void BuildOwnHistogram()
 		{
 			for (int level = 0; level < 256; level++)
 			{
-				this.frameSizes[level] = 0;
-				this.frameOffsets[level] = 0;
-				this.frameTimestamps[level] = 0;
-				this.frameHashes[level] = 0;
+				this.ownLumaHistogram[level] = 0;
+				this.ownRedHistogram[level] = 0;
+				this.ownGreenHistogram[level] = 0;
+				this.ownBlueHistogram[level] = 0;
 			}
 			this.frameMutex.WaitOne();
 			try
 			{
-				this.isMemoryLow = this.currentFrame != null;
+				this.ownHistogramReady = this.currentFrame != null;
 				if (this.currentFrame != null)
 				{
 					int width = this.currentFrame.Width;
@@ -1401,11 +1401,11 @@ namespace NormeLin
 							int blue = pixels[x];
 							int green = pixels[x + 1];
 							int red = pixels[x + 2];
-							int luma = Math.Min(255, (int)(this.brightnessHistory[red] + this.contrastHistory[green] + this.gammaHistory[blue]));
-							this.frameSizes[luma]++;
-							this.frameOffsets[red]++;
-							this.frameTimestamps[green]++;
-							this.frameHashes[blue]++;
+							int luma = Math.Min(255, (int)(this.redLumaTable[red] + this.greenLumaTable[green] + this.blueLumaTable[blue]));
+							this.ownLumaHistogram[luma]++;
+							this.ownRedHistogram[red]++;
+							this.ownGreenHistogram[green]++;
+							this.ownBlueHistogram[blue]++;
 							total += luma;
 							bool over = (this.flashWhite && luma >= threshold) || (this.flashRed && red >= threshold) || (this.flashGreen && green >= threshold) || (this.flashBlue && blue >= threshold);
 							pixels[x] = over ? this.alertColor.B : (byte)0;
@@ -1421,19 +1421,19 @@ namespace NormeLin
 						this.alertBitmap.Dispose();
 					}
 					this.alertBitmap = bitmap;
-					this.averageFrameTime = total / (width * height);
+					this.meanLuminance = total / (width * height);
 				}
 			}
 			finally
 			{
 				this.frameMutex.ReleaseMutex();
 			}
-			this.totalDiskSpace = 1;
-			this.totalFrameBytes = 1;
+			this.ownLumaPeak = 1;
+			this.ownColorPeak = 1;
 			for (int level = 0; level < 256; level++)
 			{
-				this.totalDiskSpace = Math.Max(this.totalDiskSpace, this.frameSizes[level]);
-				this.totalFrameBytes = Math.Max(this.totalFrameBytes, Math.Max(this.frameOffsets[level], Math.Max(this.frameTimestamps[level], this.frameHashes[level])));
+				this.ownLumaPeak = Math.Max(this.ownLumaPeak, this.ownLumaHistogram[level]);
+				this.ownColorPeak = Math.Max(this.ownColorPeak, Math.Max(this.ownRedHistogram[level], Math.Max(this.ownGreenHistogram[level], this.ownBlueHistogram[level])));
 			}
 			this.bitmapDirty = false;
 		}

@@ -471,9 +471,9 @@ namespace NormeLin
                 temp = i;
 
                 // Store monochrome table
-                brightnessHistory[i] = temp * 0.3;
-                contrastHistory[i] = temp * 0.59;
-                gammaHistory[i] = temp * 0.11;
+                redLumaTable[i] = temp * 0.3;
+                greenLumaTable[i] = temp * 0.59;
+                blueLumaTable[i] = temp * 0.11;
             }
             isAlertRepeat = true;
         }
@@ -492,7 +492,7 @@ namespace NormeLin
             motionPoints[256].Y = Y;
             motionPoints[257].X = 0;
             motionPoints[257].Y = Y;
-            averageFrameTime = 0d;
+            meanLuminance = 0d;
         }
 
         // draw the histogram
@@ -504,22 +504,22 @@ namespace NormeLin
             histogramGradientColour.Dispose();
             for (int index = 0; index < 256; index++)
             {
-                motionPoints[index].Y = (int)((ulong)Y1 - (ulong)((long)frameSizes[index] * Y1) / totalDiskSpace);
+                motionPoints[index].Y = (int)((ulong)Y1 - (ulong)((long)ownLumaHistogram[index] * Y1) / ownLumaPeak);
             }
             gridDc.FillPolygon(Brushes.White, motionPoints, histogramFillMode);
             for (int index = 0; index < 256; index++)
             {
-                motionPoints[index].Y = (int)((ulong)Y1 - (ulong)((long)frameOffsets[index] * Y1) / totalFrameBytes);
+                motionPoints[index].Y = (int)((ulong)Y1 - (ulong)((long)ownRedHistogram[index] * Y1) / ownColorPeak);
             }
             gridDc.DrawPolygon(Pens.Red, motionPoints);
             for (int index = 0; index < 256; index++)
             {
-                motionPoints[index].Y = (int)((ulong)Y1 - (ulong)((long)frameTimestamps[index] * Y1) / totalFrameBytes);
+                motionPoints[index].Y = (int)((ulong)Y1 - (ulong)((long)ownGreenHistogram[index] * Y1) / ownColorPeak);
             }
             gridDc.DrawPolygon(Pens.Green, motionPoints);
             for (int index = 0; index < 256; index++)
             {
-                motionPoints[index].Y = (int)((ulong)Y1 - (ulong)((long)frameHashes[index] * Y1) / totalFrameBytes);
+                motionPoints[index].Y = (int)((ulong)Y1 - (ulong)((long)ownBlueHistogram[index] * Y1) / ownColorPeak);
             }
             gridDc.DrawPolygon(Pens.Blue, motionPoints);
             if (loopCheckBox.Checked)
@@ -554,13 +554,13 @@ namespace NormeLin
                 else if (camera != null && manualRadioButton.Checked)
                 {
                     if (bitmapDirty)
-                        U();
-                    if (isMemoryLow)
+                        BuildOwnHistogram();
+                    if (ownHistogramReady)
                     {
                         this.DrawHistogram(e.Graphics, 0, 0, flashPanel.Width, flashPanel.Height);
-                        outputFolderLabel.Text = string.Format(StringDecoder.Decode("ᒶᓎᓊᓗᒉᒵᓞᓖᓒᓗᓊᓗᓌᓎᒉᓤᒙᒣᒯᒛᓦ"), averageFrameTime);
+                        outputFolderLabel.Text = string.Format(StringDecoder.Decode("ᒶᓎᓊᓗᒉᒵᓞᓖᓒᓗᓊᓗᓌᓎᒉᓤᒙᒣᒯᒛᓦ"), meanLuminance);
                     }
-                    startTimeLabel.Visible = !isMemoryLow;
+                    startTimeLabel.Visible = !ownHistogramReady;
                 }
                 else
                 {

@@ -437,14 +437,14 @@ namespace NormeLin
         private DateTime lastCpuCheck;
         private DateTime lastMemoryCheck;
         private bool bitmapDirty;
-        private bool isMemoryLow;
-        private ulong totalDiskSpace;
-        private ulong[] frameSizes;
-        private ulong[] frameOffsets;
-        private ulong[] frameTimestamps;
-        private ulong[] frameHashes;
-        private ulong totalFrameBytes;
-        private double averageFrameTime;
+        private bool ownHistogramReady;
+        private ulong ownLumaPeak;
+        private ulong[] ownLumaHistogram;
+        private ulong[] ownRedHistogram;
+        private ulong[] ownGreenHistogram;
+        private ulong[] ownBlueHistogram;
+        private ulong ownColorPeak;
+        private double meanLuminance;
         private Point[] motionPoints;
         private bool flashWhite;
         private bool flashRed;
@@ -456,9 +456,9 @@ namespace NormeLin
         private bool isAlertActive;
         private bool isAlertMuted;
         private bool isAlertRepeat;
-        private double[] brightnessHistory;
-        private double[] contrastHistory;
-        private double[] gammaHistory;
+        private double[] redLumaTable;
+        private double[] greenLumaTable;
+        private double[] blueLumaTable;
         private Mutex historyMutex;
         private bool isHistoryDirty;
         private bool isHistoryLoaded;
@@ -520,14 +520,14 @@ namespace NormeLin
 
             frameMutex = new Mutex();
             historyMutex = new Mutex();
-            brightnessHistory = new double[256];
-            contrastHistory = new double[256];
-            gammaHistory = new double[256];
+            redLumaTable = new double[256];
+            greenLumaTable = new double[256];
+            blueLumaTable = new double[256];
             motionPoints = new Point[258];
-            frameSizes = new ulong[256];
-            frameOffsets = new ulong[256];
-            frameTimestamps = new ulong[256];
-            frameHashes = new ulong[256];
+            ownLumaHistogram = new ulong[256];
+            ownRedHistogram = new ulong[256];
+            ownGreenHistogram = new ulong[256];
+            ownBlueHistogram = new ulong[256];
             historyItems = new ArrayList();
             pagesByText = new Hashtable();
             foreach (DockPanelToolWindowPage page in new DockPanelToolWindowPage[] { historyTabPage, infoTabPage, scheduleTabPage, advancedTabPage, logPage, logWindowPage })
