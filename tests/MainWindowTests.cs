@@ -61,10 +61,10 @@ public class MainWindowTests
         using (ProgramFixture p = new ProgramFixture())
         {
             DockPanelToolWindowPage page = p.Get<DockPanelToolWindowPage>("historyTabPage");
-            MenuItem item = p.Get<MenuItem>("viewFullMenuItem");
+            MenuItem item = p.Get<MenuItem>("showLiveViewMenuItem");
             p.Popup("toolsMenuItem");
             Assert.True(item.Checked);
-            p.Click("viewFullMenuItem");
+            p.Click("showLiveViewMenuItem");
             p.Popup("toolsMenuItem");
             Assert.False(page.Visible);
             Assert.False(item.Checked);

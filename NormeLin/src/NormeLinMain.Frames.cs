@@ -727,7 +727,7 @@ namespace NormeLin
         /// </summary>
         private void UpdatePageCheckStates(object sender, EventArgs e)
         {
-            foreach (MenuItem item in new MenuItem[] { viewFullMenuItem, viewCompactMenuItem, recentMenuItem, clearRecentMenuItem, openFolderMenuItem, frenchMenuItem })
+            foreach (MenuItem item in new MenuItem[] { showLiveViewMenuItem, showHistogramMenuItem, showCameraInfoMenuItem, showMoviePreviewMenuItem, showLastPictureMenuItem, showLogMenuItem })
             {
                 DockPanelToolWindowPage page = PageOfMenuItem(item);
                 item.Checked = page != null && page.Visible;

@@ -94,8 +94,8 @@ namespace NormeLin
 		private System.Windows.Forms.TextBox logTextBox;
 		private System.Windows.Forms.Panel footerPanel;
 		private System.Windows.Forms.CheckBox hideOnStartCheckBox;
-		private System.Windows.Forms.MenuItem viewFullMenuItem;
-		private System.Windows.Forms.MenuItem viewCompactMenuItem;
+		private System.Windows.Forms.MenuItem showLiveViewMenuItem;
+		private System.Windows.Forms.MenuItem showHistogramMenuItem;
 		private System.Windows.Forms.MenuItem zoomInMenuItem;
 		private System.Windows.Forms.MenuItem zoomOutMenuItem;
 		private System.Windows.Forms.MenuItem zoomResetMenuItem;
@@ -129,9 +129,9 @@ namespace NormeLin
 		private System.Windows.Forms.RadioButton timedRadioButton;
         private System.Windows.Forms.RadioButton motionRadioButton;
         private System.Windows.Forms.RadioButton manualRadioButton;
-        private System.Windows.Forms.MenuItem recentMenuItem;
-        private System.Windows.Forms.MenuItem clearRecentMenuItem;
-        private System.Windows.Forms.MenuItem openFolderMenuItem;
+        private System.Windows.Forms.MenuItem showCameraInfoMenuItem;
+        private System.Windows.Forms.MenuItem showMoviePreviewMenuItem;
+        private System.Windows.Forms.MenuItem showLastPictureMenuItem;
         private System.Windows.Forms.MenuItem exportMenuItem2;
         private System.Windows.Forms.MenuItem importMenuItem;
         private System.Windows.Forms.MenuItem preferencesMenuItem;
@@ -209,7 +209,7 @@ namespace NormeLin
         private System.Windows.Forms.StatusBarPanel diskStatusPanel;
         private System.Windows.Forms.MenuItem englishMenuItem;
         private System.Windows.Forms.MenuItem germanMenuItem;
-        private System.Windows.Forms.MenuItem frenchMenuItem;
+        private System.Windows.Forms.MenuItem showLogMenuItem;
         private System.Windows.Forms.Panel statusPanel;
         private System.Windows.Forms.MenuItem smallIconsMenuItem;
         private System.Windows.Forms.MenuItem largeIconsMenuItem;

@@ -46,12 +46,12 @@ namespace NormeLin
    this.settingsMenuItem = new MenuItem();
    this.exportHistoryMenuItem = new MenuItem();
    this.previewMenuItem = new MenuItem();
-   this.viewFullMenuItem = new MenuItem();
-   this.viewCompactMenuItem = new MenuItem();
-   this.recentMenuItem = new MenuItem();
-   this.clearRecentMenuItem = new MenuItem();
-   this.openFolderMenuItem = new MenuItem();
-   this.frenchMenuItem = new MenuItem();
+   this.showLiveViewMenuItem = new MenuItem();
+   this.showHistogramMenuItem = new MenuItem();
+   this.showCameraInfoMenuItem = new MenuItem();
+   this.showMoviePreviewMenuItem = new MenuItem();
+   this.showLastPictureMenuItem = new MenuItem();
+   this.showLogMenuItem = new MenuItem();
    this.fullscreenMenuItem = new MenuItem();
    this.importHistoryMenuItem = new MenuItem();
    this.lightThemeMenuItem = new MenuItem();
@@ -454,12 +454,12 @@ namespace NormeLin
             this.settingsMenuItem,
             this.exportHistoryMenuItem,
             this.previewMenuItem,
-            this.viewFullMenuItem,
-            this.viewCompactMenuItem,
-            this.recentMenuItem,
-            this.clearRecentMenuItem,
-            this.openFolderMenuItem,
-            this.frenchMenuItem});
+            this.showLiveViewMenuItem,
+            this.showHistogramMenuItem,
+            this.showCameraInfoMenuItem,
+            this.showMoviePreviewMenuItem,
+            this.showLastPictureMenuItem,
+            this.showLogMenuItem});
    this.toolsMenuItem.Text = global::StringDecoder.Decode("ᓀᓒᓗᓍᓘᓠᓜ");
    this.toolsMenuItem.Popup += new System.EventHandler(this.UpdatePageCheckStates);
    // 
@@ -486,41 +486,41 @@ namespace NormeLin
    this.previewMenuItem.Index = 3;
    this.previewMenuItem.Text = global::StringDecoder.Decode("ᒖ");
    // 
-   // viewFullMenuItem
+   // showLiveViewMenuItem
    // 
-   this.viewFullMenuItem.Index = 4;
-   this.viewFullMenuItem.Text = global::StringDecoder.Decode("ᒼᓑᓘᓠᒉᒿᓒᓎᓠᓏᓒᓗᓍᓎᓛ");
-   this.viewFullMenuItem.Click += new System.EventHandler(this.TogglePageVisibility);
+   this.showLiveViewMenuItem.Index = 4;
+   this.showLiveViewMenuItem.Text = global::StringDecoder.Decode("ᒼᓑᓘᓠᒉᒿᓒᓎᓠᓏᓒᓗᓍᓎᓛ");
+   this.showLiveViewMenuItem.Click += new System.EventHandler(this.TogglePageVisibility);
    // 
-   // viewCompactMenuItem
+   // showHistogramMenuItem
    // 
-   this.viewCompactMenuItem.Index = 5;
-   this.viewCompactMenuItem.Text = global::StringDecoder.Decode("ᒼᓑᓘᓠᒉᒱᓒᓜᓝᓘᓐᓛᓊᓖ");
-   this.viewCompactMenuItem.Click += new System.EventHandler(this.TogglePageVisibility);
+   this.showHistogramMenuItem.Index = 5;
+   this.showHistogramMenuItem.Text = global::StringDecoder.Decode("ᒼᓑᓘᓠᒉᒱᓒᓜᓝᓘᓐᓛᓊᓖ");
+   this.showHistogramMenuItem.Click += new System.EventHandler(this.TogglePageVisibility);
    // 
-   // recentMenuItem
+   // showCameraInfoMenuItem
    // 
-   this.recentMenuItem.Index = 6;
-   this.recentMenuItem.Text = global::StringDecoder.Decode("ᒼᓑᓘᓠᒉᒲᓗᓏᓘ");
-   this.recentMenuItem.Click += new System.EventHandler(this.TogglePageVisibility);
+   this.showCameraInfoMenuItem.Index = 6;
+   this.showCameraInfoMenuItem.Text = global::StringDecoder.Decode("ᒼᓑᓘᓠᒉᒲᓗᓏᓘ");
+   this.showCameraInfoMenuItem.Click += new System.EventHandler(this.TogglePageVisibility);
    // 
-   // clearRecentMenuItem
+   // showMoviePreviewMenuItem
    // 
-   this.clearRecentMenuItem.Index = 7;
-   this.clearRecentMenuItem.Text = global::StringDecoder.Decode("ᒼᓑᓘᓠᒉᒶᓘᓟᓒᓎᒉᒹᓛᓎᓟᓒᓎᓠ");
-   this.clearRecentMenuItem.Click += new System.EventHandler(this.TogglePageVisibility);
+   this.showMoviePreviewMenuItem.Index = 7;
+   this.showMoviePreviewMenuItem.Text = global::StringDecoder.Decode("ᒼᓑᓘᓠᒉᒶᓘᓟᓒᓎᒉᒹᓛᓎᓟᓒᓎᓠ");
+   this.showMoviePreviewMenuItem.Click += new System.EventHandler(this.TogglePageVisibility);
    // 
-   // openFolderMenuItem
+   // showLastPictureMenuItem
    // 
-   this.openFolderMenuItem.Index = 8;
-   this.openFolderMenuItem.Text = global::StringDecoder.Decode("ᒼᓑᓘᓠᒉᒬᓞᓛᓛᓎᓗᓝᒉᒯᓛᓊᓖᓎ");
-   this.openFolderMenuItem.Click += new System.EventHandler(this.TogglePageVisibility);
+   this.showLastPictureMenuItem.Index = 8;
+   this.showLastPictureMenuItem.Text = global::StringDecoder.Decode("ᒼᓑᓘᓠᒉᒬᓞᓛᓛᓎᓗᓝᒉᒯᓛᓊᓖᓎ");
+   this.showLastPictureMenuItem.Click += new System.EventHandler(this.TogglePageVisibility);
    // 
-   // frenchMenuItem
+   // showLogMenuItem
    // 
-   this.frenchMenuItem.Index = 9;
-   this.frenchMenuItem.Text = global::StringDecoder.Decode("ᒼᓑᓘᓠᒉᒼᓎᓜᓜᓒᓘᓗᒉᒵᓘᓐ");
-   this.frenchMenuItem.Click += new System.EventHandler(this.TogglePageVisibility);
+   this.showLogMenuItem.Index = 9;
+   this.showLogMenuItem.Text = global::StringDecoder.Decode("ᒼᓑᓘᓠᒉᒼᓎᓜᓜᓒᓘᓗᒉᒵᓘᓐ");
+   this.showLogMenuItem.Click += new System.EventHandler(this.TogglePageVisibility);
    // 
    // fullscreenMenuItem
    // 
