@@ -17,8 +17,8 @@ public class CameraSessionTests
 {
     const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
-    static readonly string[] Lists = { "codecComboBox", "dayComboBox", "intervalUnitComboBox", "formatComboBox", "minuteComboBox",
-        "minuteUnitComboBox", "fileNameComboBox", "monthComboBox", "filterComboBox", "formatComboBox2", "outputComboBox", "formatBox" };
+    static readonly string[] Lists = { "isoComboBox", "apertureComboBox", "meteringModeComboBox", "driveModeComboBox", "afModeComboBox",
+        "meterModeComboBox", "imageQualityComboBox", "whiteBalanceComboBox", "pictureStyleComboBox", "aeModeComboBox", "compensationComboBox", "formatBox" };
 
     static string[] CameraValues(CameraController c)
     {
@@ -51,7 +51,7 @@ public class CameraSessionTests
             p.Click("captureMenuItem");
             CameraController camera = p.Get<CameraController>("camera");
             Assert.True(camera.IsConnected());
-            Assert.Equal(camera.GetAvIndex(), p.Get<ComboBox>("dayComboBox").Items.Count);
+            Assert.Equal(camera.GetAvIndex(), p.Get<ComboBox>("apertureComboBox").Items.Count);
             string[] values = CameraValues(camera);
             for (int i = 0; i < Lists.Length; i++)
                 Assert.Equal(p.Get<ComboBox>(Lists[i]).Items.IndexOf(values[i]), p.Get<ComboBox>(Lists[i]).SelectedIndex);
@@ -114,7 +114,7 @@ public class CameraSessionTests
             p.Set("hasSavedSettings", true);
             p.Set("initialSettingsSaveOnDisconnect", true);
             p.Click("captureMenuItem");
-            ComboBox av = p.Get<ComboBox>("dayComboBox");
+            ComboBox av = p.Get<ComboBox>("apertureComboBox");
             int chosen = av.SelectedIndex == 0 ? 1 : 0;
             av.SelectedIndex = chosen;
             p.Get<CheckBox>("autoRestartCheck").Checked = true;

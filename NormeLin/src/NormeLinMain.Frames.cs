@@ -625,7 +625,7 @@ namespace NormeLin
         /// </summary>
         private void UpdatePreviewSize()
         {
-            int index = (camera != null && camera.IsConnected()) ? fileNameComboBox.SelectedIndex : -1;
+            int index = (camera != null && camera.IsConnected()) ? imageQualityComboBox.SelectedIndex : -1;
             if (cameraCropSizes != null && index >= 0 && index < cameraCropSizes.Length)
             {
                 previewSize = cameraCropSizes[index];

@@ -993,17 +993,17 @@ namespace NormeLin
 		{
 			bool busy = this.isBusy;
 			this.isBusy = true;
-			this.FillList(this.codecComboBox, this.camera.GetIsoIndex(), this.camera.GetIsoName);
-			this.FillList(this.dayComboBox, this.camera.GetAvIndex(), this.camera.GetAvName);
-			this.FillList(this.intervalUnitComboBox, this.camera.GetMeteringIndex(), this.camera.GetMeteringName);
-			this.FillList(this.formatComboBox, this.camera.GetDriveIndex(), this.camera.GetDriveName);
-			this.FillList(this.minuteComboBox, this.camera.GetAfModeIndex(), this.camera.GetAfModeName);
-			this.FillList(this.minuteUnitComboBox, this.camera.GetMeterModeIndex(), this.camera.GetMeterModeName);
-			this.FillList(this.fileNameComboBox, this.camera.GetImageQualityIndex(), this.camera.GetImageQualityName);
-			this.FillList(this.monthComboBox, this.camera.GetWbIndex(), this.camera.GetWbName);
-			this.FillList(this.filterComboBox, this.camera.GetPictureStyleIndex(), this.camera.GetPictureStyleName);
-			this.FillList(this.formatComboBox2, this.camera.GetAeModeIndex(), this.camera.GetAeModeName);
-			this.FillList(this.outputComboBox, this.camera.GetImageQualityCount(), this.camera.GetImageQualityName);
+			this.FillList(this.isoComboBox, this.camera.GetIsoIndex(), this.camera.GetIsoName);
+			this.FillList(this.apertureComboBox, this.camera.GetAvIndex(), this.camera.GetAvName);
+			this.FillList(this.meteringModeComboBox, this.camera.GetMeteringIndex(), this.camera.GetMeteringName);
+			this.FillList(this.driveModeComboBox, this.camera.GetDriveIndex(), this.camera.GetDriveName);
+			this.FillList(this.afModeComboBox, this.camera.GetAfModeIndex(), this.camera.GetAfModeName);
+			this.FillList(this.meterModeComboBox, this.camera.GetMeterModeIndex(), this.camera.GetMeterModeName);
+			this.FillList(this.imageQualityComboBox, this.camera.GetImageQualityIndex(), this.camera.GetImageQualityName);
+			this.FillList(this.whiteBalanceComboBox, this.camera.GetWbIndex(), this.camera.GetWbName);
+			this.FillList(this.pictureStyleComboBox, this.camera.GetPictureStyleIndex(), this.camera.GetPictureStyleName);
+			this.FillList(this.aeModeComboBox, this.camera.GetAeModeIndex(), this.camera.GetAeModeName);
+			this.FillList(this.compensationComboBox, this.camera.GetImageQualityCount(), this.camera.GetImageQualityName);
 			this.FillList(this.formatBox, this.camera.GetHistogramIndex(), this.camera.GetHistogramName);
 			this.brightnessTrackBar.SetRange(this.camera.GetMinValue(), this.camera.GetMaxValue());
 			this.isBusy = busy;
@@ -1026,17 +1026,17 @@ namespace NormeLin
 		{
 			bool busy = this.isBusy;
 			this.isBusy = true;
-			this.codecComboBox.SelectedIndex = this.camera.IndexOfIsoName(this.camera.GetName(this.camera.GetIsoValue()));
-			this.dayComboBox.SelectedIndex = this.camera.IndexOfAvName(this.camera.GetName(this.camera.GetAvValue()));
-			this.intervalUnitComboBox.SelectedIndex = this.camera.IndexOfMeteringName(this.camera.GetName(this.camera.GetMeteringMode()));
-			this.formatComboBox.SelectedIndex = this.camera.IndexOfDriveName(this.camera.GetName(this.camera.GetDriveMode()));
-			this.minuteComboBox.SelectedIndex = this.camera.IndexOfAfModeName(this.camera.GetName(this.camera.GetAfMode()));
-			this.minuteUnitComboBox.SelectedIndex = this.camera.IndexOfMeterModeName(this.camera.GetName(this.camera.GetMeterMode()));
-			this.fileNameComboBox.SelectedIndex = this.camera.IndexOfImageQualityName(this.camera.GetName(this.camera.GetImageQuality()));
-			this.monthComboBox.SelectedIndex = this.camera.IndexOfWbName(this.camera.GetName(this.camera.GetWbValue()));
-			this.filterComboBox.SelectedIndex = this.camera.IndexOfPictureStyleName(this.camera.GetName(this.camera.GetPictureStyle()));
-			this.formatComboBox2.SelectedIndex = this.camera.IndexOfAeModeName(this.camera.GetName(this.camera.GetAeMode()));
-			this.outputComboBox.SelectedIndex = this.camera.IndexOfImageQualityName(this.camera.GetName(this.camera.GetExposureCompensation()));
+			this.isoComboBox.SelectedIndex = this.camera.IndexOfIsoName(this.camera.GetName(this.camera.GetIsoValue()));
+			this.apertureComboBox.SelectedIndex = this.camera.IndexOfAvName(this.camera.GetName(this.camera.GetAvValue()));
+			this.meteringModeComboBox.SelectedIndex = this.camera.IndexOfMeteringName(this.camera.GetName(this.camera.GetMeteringMode()));
+			this.driveModeComboBox.SelectedIndex = this.camera.IndexOfDriveName(this.camera.GetName(this.camera.GetDriveMode()));
+			this.afModeComboBox.SelectedIndex = this.camera.IndexOfAfModeName(this.camera.GetName(this.camera.GetAfMode()));
+			this.meterModeComboBox.SelectedIndex = this.camera.IndexOfMeterModeName(this.camera.GetName(this.camera.GetMeterMode()));
+			this.imageQualityComboBox.SelectedIndex = this.camera.IndexOfImageQualityName(this.camera.GetName(this.camera.GetImageQuality()));
+			this.whiteBalanceComboBox.SelectedIndex = this.camera.IndexOfWbName(this.camera.GetName(this.camera.GetWbValue()));
+			this.pictureStyleComboBox.SelectedIndex = this.camera.IndexOfPictureStyleName(this.camera.GetName(this.camera.GetPictureStyle()));
+			this.aeModeComboBox.SelectedIndex = this.camera.IndexOfAeModeName(this.camera.GetName(this.camera.GetAeMode()));
+			this.compensationComboBox.SelectedIndex = this.camera.IndexOfImageQualityName(this.camera.GetName(this.camera.GetExposureCompensation()));
 			this.formatBox.SelectedIndex = this.camera.GetHistogramPosition();
 			this.brightnessTrackBar.Value = Math.Max(this.brightnessTrackBar.Minimum, Math.Min(this.brightnessTrackBar.Maximum, this.camera.GetCurrentValue()));
 			this.UpdateValueLabels();
@@ -1087,7 +1087,7 @@ namespace NormeLin
 		private void LogSettings(string prefix)
 		{
 			string text = prefix;
-			foreach (ComboBox box in new ComboBox[] { this.codecComboBox, this.dayComboBox, this.intervalUnitComboBox, this.formatComboBox, this.minuteComboBox, this.minuteUnitComboBox, this.fileNameComboBox, this.monthComboBox, this.filterComboBox, this.formatComboBox2, this.outputComboBox, this.formatBox })
+			foreach (ComboBox box in new ComboBox[] { this.isoComboBox, this.apertureComboBox, this.meteringModeComboBox, this.driveModeComboBox, this.afModeComboBox, this.meterModeComboBox, this.imageQualityComboBox, this.whiteBalanceComboBox, this.pictureStyleComboBox, this.aeModeComboBox, this.compensationComboBox, this.formatBox })
 			{
 				text += box.Text + " ";
 			}
@@ -1110,59 +1110,59 @@ namespace NormeLin
 			}
 		}
 
-		private void OnFirstListChanged(object sender, EventArgs e)
+		private void OnIsoListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.codecComboBox, index => this.camera.TryGetIsoAt(index));
+			this.ApplyListChange(this.isoComboBox, index => this.camera.TryGetIsoAt(index));
 		}
 
-		private void OnSecondListChanged(object sender, EventArgs e)
+		private void OnApertureListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.dayComboBox, index => this.camera.TryGetAvAt(index));
+			this.ApplyListChange(this.apertureComboBox, index => this.camera.TryGetAvAt(index));
 		}
 
-		private void OnThirdListChanged(object sender, EventArgs e)
+		private void OnMeteringModeListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.intervalUnitComboBox, index => this.camera.TryGetMeteringAt(index));
+			this.ApplyListChange(this.meteringModeComboBox, index => this.camera.TryGetMeteringAt(index));
 		}
 
-		private void OnFourthListChanged(object sender, EventArgs e)
+		private void OnDriveModeListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.formatComboBox, index => this.camera.TryGetDriveAt(index));
+			this.ApplyListChange(this.driveModeComboBox, index => this.camera.TryGetDriveAt(index));
 		}
 
-		private void OnSeventhListChanged(object sender, EventArgs e)
+		private void OnImageQualityListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.fileNameComboBox, index => this.camera.TryGetImageQualityAt(index));
+			this.ApplyListChange(this.imageQualityComboBox, index => this.camera.TryGetImageQualityAt(index));
 		}
 
-		private void OnEighthListChanged(object sender, EventArgs e)
+		private void OnAfModeListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.minuteComboBox, index => this.camera.TryGetAfModeAt(index));
+			this.ApplyListChange(this.afModeComboBox, index => this.camera.TryGetAfModeAt(index));
 		}
 
-		private void OnNinthListChanged(object sender, EventArgs e)
+		private void OnMeterModeListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.minuteUnitComboBox, index => this.camera.TryGetMeterModeAt(index));
+			this.ApplyListChange(this.meterModeComboBox, index => this.camera.TryGetMeterModeAt(index));
 		}
 
-		private void OnTenthListChanged(object sender, EventArgs e)
+		private void OnWhiteBalanceListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.monthComboBox, index => this.camera.TryGetWbAt(index));
+			this.ApplyListChange(this.whiteBalanceComboBox, index => this.camera.TryGetWbAt(index));
 		}
 
-		private void OnEleventhListChanged(object sender, EventArgs e)
+		private void OnPictureStyleListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.filterComboBox, index => this.camera.TryGetPictureStyleAt(index));
+			this.ApplyListChange(this.pictureStyleComboBox, index => this.camera.TryGetPictureStyleAt(index));
 		}
 
-		private void OnTwelfthListChanged(object sender, EventArgs e)
+		private void OnAeModeListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.formatComboBox2, index => this.camera.TryGetAeModeAt(index));
+			this.ApplyListChange(this.aeModeComboBox, index => this.camera.TryGetAeModeAt(index));
 		}
 
-		private void OnThirteenthListChanged(object sender, EventArgs e)
+		private void OnCompensationListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.outputComboBox, index => this.camera.TryGetCompensationAt(index));
+			this.ApplyListChange(this.compensationComboBox, index => this.camera.TryGetCompensationAt(index));
 		}
 
 		/// <summary>
@@ -1252,17 +1252,17 @@ namespace NormeLin
 		}
 
 		/// <summary>
-		/// Selects the list entry named in testButton's caption in codecComboBox, then in the other
+		/// Selects the list entry named in testButton's caption in isoComboBox, then in the other
 		/// lists the entries equal to the last picture's read-outs, and sends them to the camera.
 		/// </summary>
 		private void RestoreComboSelections(object sender, EventArgs e)
 		{
-			int entry = this.codecComboBox.FindStringExact(StringDecoder.Decode("ᒶᓊᓗᓞᓊᓕ"));
+			int entry = this.isoComboBox.FindStringExact(StringDecoder.Decode("ᒶᓊᓗᓞᓊᓕ"));
 			if (entry >= 0)
 			{
-				this.codecComboBox.SelectedIndex = entry;
+				this.isoComboBox.SelectedIndex = entry;
 			}
-			foreach (ComboBox box in new ComboBox[] { this.dayComboBox, this.intervalUnitComboBox, this.formatComboBox, this.minuteComboBox, this.minuteUnitComboBox, this.fileNameComboBox, this.monthComboBox, this.filterComboBox, this.formatComboBox2, this.outputComboBox })
+			foreach (ComboBox box in new ComboBox[] { this.apertureComboBox, this.meteringModeComboBox, this.driveModeComboBox, this.afModeComboBox, this.meterModeComboBox, this.imageQualityComboBox, this.whiteBalanceComboBox, this.pictureStyleComboBox, this.aeModeComboBox, this.compensationComboBox })
 			{
 				foreach (string text in new string[] { this.exposureText, this.apertureText, this.canonModeText })
 				{

@@ -404,7 +404,7 @@ namespace NormeLin
             if (camera != null && camera.IsLiveViewActive())
             {
                 resolutionLabel.Text = string.Concat(Math.Max(camera.GetAvailableShots() - 1, 0).ToString(), StringDecoder.Decode("ᒉᓌᓊᓗᒉᓋᓎᒉᓜᓝᓘᓛᓎᓍᒉᓒᓗᒉᓌᓊᓖᓎᓛᓊ"));
-                testButton.Enabled = !StringDecoder.Decode("ᒶᓊᓗᓞᓊᓕ").Equals(codecComboBox.SelectedItem) && !exposureText.Equals(StringDecoder.Decode("ᒨ"))
+                testButton.Enabled = !StringDecoder.Decode("ᒶᓊᓗᓞᓊᓕ").Equals(isoComboBox.SelectedItem) && !exposureText.Equals(StringDecoder.Decode("ᒨ"))
                     && !apertureText.Equals(StringDecoder.Decode("ᒨ")) && !canonModeText.Equals(StringDecoder.Decode("ᒨ"));
             }
             else

@@ -130,7 +130,7 @@ namespace NormeLin
    this.logTextBox = new TextBox();
    this.durationLabel = new Label();
    this.formatLabel = new Label();
-   this.filterComboBox = new ComboBox();
+   this.pictureStyleComboBox = new ComboBox();
    this.formatBox = new ComboBox();
    this.intervalLabel = new Label();
    this.filterGroupBox = new GroupBox();
@@ -153,23 +153,23 @@ namespace NormeLin
    this.intervalBox = new NumericUpDown();
    this.fpsLabel = new Label();
    this.autoRestartCheck = new CheckBox();
-   this.formatComboBox = new ComboBox();
+   this.driveModeComboBox = new ComboBox();
    this.qualityLabel = new Label();
    this.folderLabel = new Label();
-   this.intervalUnitComboBox = new ComboBox();
+   this.meteringModeComboBox = new ComboBox();
    this.frameRateLabel = new Label();
-   this.dayComboBox = new ComboBox();
+   this.apertureComboBox = new ComboBox();
    this.codecLabel = new Label();
-   this.codecComboBox = new ComboBox();
-   this.monthComboBox = new ComboBox();
+   this.isoComboBox = new ComboBox();
+   this.whiteBalanceComboBox = new ComboBox();
    this.startNumberLabel = new Label();
-   this.minuteComboBox = new ComboBox();
+   this.afModeComboBox = new ComboBox();
    this.fileNameLabel = new Label();
-   this.fileNameComboBox = new ComboBox();
+   this.imageQualityComboBox = new ComboBox();
    this.namePatternLabel = new Label();
-   this.outputComboBox = new ComboBox();
+   this.compensationComboBox = new ComboBox();
    this.padLabel = new Label();
-   this.formatComboBox2 = new ComboBox();
+   this.aeModeComboBox = new ComboBox();
    this.overwriteLabel = new Label();
    this.brightnessLabel = new Label();
    this.contrastLabel = new Label();
@@ -184,7 +184,7 @@ namespace NormeLin
    this.displayGroupBox = new GroupBox();
    this.emailGroupBox = new GroupBox();
    this.outputGroupBox = new GroupBox();
-   this.minuteUnitComboBox = new ComboBox();
+   this.meterModeComboBox = new ComboBox();
    this.filterLabel = new Label();
    this.progressPanel = new Panel();
    this.playbackTimer = new System.Windows.Forms.Timer(this.components);
@@ -1288,15 +1288,15 @@ namespace NormeLin
    this.formatLabel.Text = global::StringDecoder.Decode("ᒮᓏᓏᓎᓌᓝ");
    this.formatLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
    // 
-   // filterComboBox
+   // pictureStyleComboBox
    // 
-   this.filterComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-   this.filterComboBox.Location = new System.Drawing.Point(224, 144);
-   this.filterComboBox.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᒹᓑᓘᓝᓘᒮᓏᓏᓎᓌᓝ");
-   this.filterComboBox.Size = new System.Drawing.Size(112, 21);
-   this.filterComboBox.TabIndex = 10;
-   this.filterComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
-   this.filterComboBox.SelectedIndexChanged += new System.EventHandler(this.OnEleventhListChanged);
+   this.pictureStyleComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+   this.pictureStyleComboBox.Location = new System.Drawing.Point(224, 144);
+   this.pictureStyleComboBox.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᒹᓑᓘᓝᓘᒮᓏᓏᓎᓌᓝ");
+   this.pictureStyleComboBox.Size = new System.Drawing.Size(112, 21);
+   this.pictureStyleComboBox.TabIndex = 10;
+   this.pictureStyleComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
+   this.pictureStyleComboBox.SelectedIndexChanged += new System.EventHandler(this.OnPictureStyleListChanged);
    // 
    // formatBox
    // 
@@ -1566,15 +1566,15 @@ namespace NormeLin
    this.autoRestartCheck.Text = global::StringDecoder.Decode("ᒪᒯᒉᒵᓘᓌᓔ");
    this.autoRestartCheck.CheckedChanged += new System.EventHandler(this.OnOptionCheckChanged);
    // 
-   // formatComboBox
+   // driveModeComboBox
    // 
-   this.formatComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-   this.formatComboBox.Location = new System.Drawing.Point(56, 48);
-   this.formatComboBox.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᒲᒼᒸ");
-   this.formatComboBox.Size = new System.Drawing.Size(72, 21);
-   this.formatComboBox.TabIndex = 2;
-   this.formatComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
-   this.formatComboBox.SelectedIndexChanged += new System.EventHandler(this.OnFourthListChanged);
+   this.driveModeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+   this.driveModeComboBox.Location = new System.Drawing.Point(56, 48);
+   this.driveModeComboBox.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᒲᒼᒸ");
+   this.driveModeComboBox.Size = new System.Drawing.Size(72, 21);
+   this.driveModeComboBox.TabIndex = 2;
+   this.driveModeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
+   this.driveModeComboBox.SelectedIndexChanged += new System.EventHandler(this.OnDriveModeListChanged);
    // 
    // qualityLabel
    // 
@@ -1594,15 +1594,15 @@ namespace NormeLin
    this.folderLabel.Text = global::StringDecoder.Decode("ᒪᓟ");
    this.folderLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
    // 
-   // intervalUnitComboBox
+   // meteringModeComboBox
    // 
-   this.intervalUnitComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-   this.intervalUnitComboBox.Location = new System.Drawing.Point(160, 48);
-   this.intervalUnitComboBox.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᒪᓙᓎᓛᓝᓞᓛᓎ");
-   this.intervalUnitComboBox.Size = new System.Drawing.Size(72, 21);
-   this.intervalUnitComboBox.TabIndex = 3;
-   this.intervalUnitComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
-   this.intervalUnitComboBox.SelectedIndexChanged += new System.EventHandler(this.OnThirdListChanged);
+   this.meteringModeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+   this.meteringModeComboBox.Location = new System.Drawing.Point(160, 48);
+   this.meteringModeComboBox.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᒪᓙᓎᓛᓝᓞᓛᓎ");
+   this.meteringModeComboBox.Size = new System.Drawing.Size(72, 21);
+   this.meteringModeComboBox.TabIndex = 3;
+   this.meteringModeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
+   this.meteringModeComboBox.SelectedIndexChanged += new System.EventHandler(this.OnMeteringModeListChanged);
    // 
    // frameRateLabel
    // 
@@ -1613,15 +1613,15 @@ namespace NormeLin
    this.frameRateLabel.Text = global::StringDecoder.Decode("ᒽᓟ");
    this.frameRateLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
    // 
-   // dayComboBox
+   // apertureComboBox
    // 
-   this.dayComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-   this.dayComboBox.Location = new System.Drawing.Point(160, 16);
-   this.dayComboBox.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᒼᓑᓞᓝᓝᓎᓛ");
-   this.dayComboBox.Size = new System.Drawing.Size(72, 21);
-   this.dayComboBox.TabIndex = 1;
-   this.dayComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
-   this.dayComboBox.SelectedIndexChanged += new System.EventHandler(this.OnSecondListChanged);
+   this.apertureComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+   this.apertureComboBox.Location = new System.Drawing.Point(160, 16);
+   this.apertureComboBox.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᒼᓑᓞᓝᓝᓎᓛ");
+   this.apertureComboBox.Size = new System.Drawing.Size(72, 21);
+   this.apertureComboBox.TabIndex = 1;
+   this.apertureComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
+   this.apertureComboBox.SelectedIndexChanged += new System.EventHandler(this.OnApertureListChanged);
    // 
    // codecLabel
    // 
@@ -1632,25 +1632,25 @@ namespace NormeLin
    this.codecLabel.Text = global::StringDecoder.Decode("ᒶᓘᓍᓎ");
    this.codecLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
    // 
-   // codecComboBox
+   // isoComboBox
    // 
-   this.codecComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-   this.codecComboBox.Location = new System.Drawing.Point(56, 16);
-   this.codecComboBox.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᒶᓘᓍᓎ");
-   this.codecComboBox.Size = new System.Drawing.Size(72, 21);
-   this.codecComboBox.TabIndex = 0;
-   this.codecComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
-   this.codecComboBox.SelectedIndexChanged += new System.EventHandler(this.OnFirstListChanged);
+   this.isoComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+   this.isoComboBox.Location = new System.Drawing.Point(56, 16);
+   this.isoComboBox.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᒶᓘᓍᓎ");
+   this.isoComboBox.Size = new System.Drawing.Size(72, 21);
+   this.isoComboBox.TabIndex = 0;
+   this.isoComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
+   this.isoComboBox.SelectedIndexChanged += new System.EventHandler(this.OnIsoListChanged);
    // 
-   // monthComboBox
+   // whiteBalanceComboBox
    // 
-   this.monthComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-   this.monthComboBox.Location = new System.Drawing.Point(56, 144);
-   this.monthComboBox.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᒶᓎᓝᓎᓛᒶᓘᓍᓎ");
-   this.monthComboBox.Size = new System.Drawing.Size(104, 21);
-   this.monthComboBox.TabIndex = 9;
-   this.monthComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
-   this.monthComboBox.SelectedIndexChanged += new System.EventHandler(this.OnTenthListChanged);
+   this.whiteBalanceComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+   this.whiteBalanceComboBox.Location = new System.Drawing.Point(56, 144);
+   this.whiteBalanceComboBox.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᒶᓎᓝᓎᓛᒶᓘᓍᓎ");
+   this.whiteBalanceComboBox.Size = new System.Drawing.Size(104, 21);
+   this.whiteBalanceComboBox.TabIndex = 9;
+   this.whiteBalanceComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
+   this.whiteBalanceComboBox.SelectedIndexChanged += new System.EventHandler(this.OnWhiteBalanceListChanged);
    // 
    // startNumberLabel
    // 
@@ -1661,15 +1661,15 @@ namespace NormeLin
    this.startNumberLabel.Text = global::StringDecoder.Decode("ᒶᓎᓝᓎᓛ");
    this.startNumberLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
    // 
-   // minuteComboBox
+   // afModeComboBox
    // 
-   this.minuteComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-   this.minuteComboBox.Location = new System.Drawing.Point(56, 80);
-   this.minuteComboBox.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᓀᓑᓒᓝᓎᒫᓊᓕᓊᓗᓌᓎ");
-   this.minuteComboBox.Size = new System.Drawing.Size(120, 21);
-   this.minuteComboBox.TabIndex = 5;
-   this.minuteComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
-   this.minuteComboBox.SelectedIndexChanged += new System.EventHandler(this.OnEighthListChanged);
+   this.afModeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+   this.afModeComboBox.Location = new System.Drawing.Point(56, 80);
+   this.afModeComboBox.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᓀᓑᓒᓝᓎᒫᓊᓕᓊᓗᓌᓎ");
+   this.afModeComboBox.Size = new System.Drawing.Size(120, 21);
+   this.afModeComboBox.TabIndex = 5;
+   this.afModeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
+   this.afModeComboBox.SelectedIndexChanged += new System.EventHandler(this.OnAfModeListChanged);
    // 
    // fileNameLabel
    // 
@@ -1680,15 +1680,15 @@ namespace NormeLin
    this.fileNameLabel.Text = global::StringDecoder.Decode("ᓀᒫ");
    this.fileNameLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
    // 
-   // fileNameComboBox
+   // imageQualityComboBox
    // 
-   this.fileNameComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-   this.fileNameComboBox.Location = new System.Drawing.Point(56, 112);
-   this.fileNameComboBox.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᒮᓡᓙᓘᓜᓞᓛᓎᒬᓘᓖᓙᓎᓗᓜᓊᓝᓒᓘᓗ");
-   this.fileNameComboBox.Size = new System.Drawing.Size(72, 21);
-   this.fileNameComboBox.TabIndex = 7;
-   this.fileNameComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
-   this.fileNameComboBox.SelectedIndexChanged += new System.EventHandler(this.OnSeventhListChanged);
+   this.imageQualityComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+   this.imageQualityComboBox.Location = new System.Drawing.Point(56, 112);
+   this.imageQualityComboBox.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᒮᓡᓙᓘᓜᓞᓛᓎᒬᓘᓖᓙᓎᓗᓜᓊᓝᓒᓘᓗ");
+   this.imageQualityComboBox.Size = new System.Drawing.Size(72, 21);
+   this.imageQualityComboBox.TabIndex = 7;
+   this.imageQualityComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
+   this.imageQualityComboBox.SelectedIndexChanged += new System.EventHandler(this.OnImageQualityListChanged);
    // 
    // namePatternLabel
    // 
@@ -1699,15 +1699,15 @@ namespace NormeLin
    this.namePatternLabel.Text = global::StringDecoder.Decode("ᒮᓡᓙ");
    this.namePatternLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
    // 
-   // outputComboBox
+   // compensationComboBox
    // 
-   this.outputComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-   this.outputComboBox.Location = new System.Drawing.Point(256, 112);
-   this.outputComboBox.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᒯᓕᓊᓜᓑᒬᓘᓖᓙᓎᓗᓜᓊᓝᓒᓘᓗ");
-   this.outputComboBox.Size = new System.Drawing.Size(80, 21);
-   this.outputComboBox.TabIndex = 8;
-   this.outputComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
-   this.outputComboBox.SelectedIndexChanged += new System.EventHandler(this.OnThirteenthListChanged);
+   this.compensationComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+   this.compensationComboBox.Location = new System.Drawing.Point(256, 112);
+   this.compensationComboBox.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᒯᓕᓊᓜᓑᒬᓘᓖᓙᓎᓗᓜᓊᓝᓒᓘᓗ");
+   this.compensationComboBox.Size = new System.Drawing.Size(80, 21);
+   this.compensationComboBox.TabIndex = 8;
+   this.compensationComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
+   this.compensationComboBox.SelectedIndexChanged += new System.EventHandler(this.OnCompensationListChanged);
    // 
    // padLabel
    // 
@@ -1718,15 +1718,15 @@ namespace NormeLin
    this.padLabel.Text = global::StringDecoder.Decode("ᒯᓕᓊᓜᓑᒉᒬᓘᓖᓙ");
    this.padLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
    // 
-   // formatComboBox2
+   // aeModeComboBox
    // 
-   this.formatComboBox2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-   this.formatComboBox2.Location = new System.Drawing.Point(248, 80);
-   this.formatComboBox2.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᒯᓕᓊᓜᓑᒶᓘᓍᓎ");
-   this.formatComboBox2.Size = new System.Drawing.Size(88, 21);
-   this.formatComboBox2.TabIndex = 6;
-   this.formatComboBox2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
-   this.formatComboBox2.SelectedIndexChanged += new System.EventHandler(this.OnTwelfthListChanged);
+   this.aeModeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+   this.aeModeComboBox.Location = new System.Drawing.Point(248, 80);
+   this.aeModeComboBox.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᒯᓕᓊᓜᓑᒶᓘᓍᓎ");
+   this.aeModeComboBox.Size = new System.Drawing.Size(88, 21);
+   this.aeModeComboBox.TabIndex = 6;
+   this.aeModeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
+   this.aeModeComboBox.SelectedIndexChanged += new System.EventHandler(this.OnAeModeListChanged);
    // 
    // overwriteLabel
    // 
@@ -1876,29 +1876,29 @@ namespace NormeLin
    // 
    // outputGroupBox
    // 
-   this.outputGroupBox.Controls.Add(this.minuteUnitComboBox);
+   this.outputGroupBox.Controls.Add(this.meterModeComboBox);
    this.outputGroupBox.Controls.Add(this.filterLabel);
    this.outputGroupBox.Controls.Add(this.autoRestartCheck);
-   this.outputGroupBox.Controls.Add(this.formatComboBox);
+   this.outputGroupBox.Controls.Add(this.driveModeComboBox);
    this.outputGroupBox.Controls.Add(this.qualityLabel);
    this.outputGroupBox.Controls.Add(this.folderLabel);
-   this.outputGroupBox.Controls.Add(this.intervalUnitComboBox);
+   this.outputGroupBox.Controls.Add(this.meteringModeComboBox);
    this.outputGroupBox.Controls.Add(this.frameRateLabel);
-   this.outputGroupBox.Controls.Add(this.dayComboBox);
+   this.outputGroupBox.Controls.Add(this.apertureComboBox);
    this.outputGroupBox.Controls.Add(this.codecLabel);
-   this.outputGroupBox.Controls.Add(this.codecComboBox);
-   this.outputGroupBox.Controls.Add(this.monthComboBox);
+   this.outputGroupBox.Controls.Add(this.isoComboBox);
+   this.outputGroupBox.Controls.Add(this.whiteBalanceComboBox);
    this.outputGroupBox.Controls.Add(this.startNumberLabel);
-   this.outputGroupBox.Controls.Add(this.minuteComboBox);
+   this.outputGroupBox.Controls.Add(this.afModeComboBox);
    this.outputGroupBox.Controls.Add(this.fileNameLabel);
-   this.outputGroupBox.Controls.Add(this.fileNameComboBox);
+   this.outputGroupBox.Controls.Add(this.imageQualityComboBox);
    this.outputGroupBox.Controls.Add(this.namePatternLabel);
-   this.outputGroupBox.Controls.Add(this.outputComboBox);
+   this.outputGroupBox.Controls.Add(this.compensationComboBox);
    this.outputGroupBox.Controls.Add(this.padLabel);
-   this.outputGroupBox.Controls.Add(this.formatComboBox2);
+   this.outputGroupBox.Controls.Add(this.aeModeComboBox);
    this.outputGroupBox.Controls.Add(this.overwriteLabel);
    this.outputGroupBox.Controls.Add(this.formatLabel);
-   this.outputGroupBox.Controls.Add(this.filterComboBox);
+   this.outputGroupBox.Controls.Add(this.pictureStyleComboBox);
    this.outputGroupBox.Controls.Add(this.formatBox);
    this.outputGroupBox.Controls.Add(this.intervalLabel);
    this.outputGroupBox.Controls.Add(this.durationLabel);
@@ -1911,15 +1911,15 @@ namespace NormeLin
    this.outputGroupBox.TabStop = false;
    this.outputGroupBox.Text = global::StringDecoder.Decode("ᒮᓡᓙᓘᓜᓞᓛᓎ");
    // 
-   // minuteUnitComboBox
+   // meterModeComboBox
    // 
-   this.minuteUnitComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-   this.minuteUnitComboBox.Location = new System.Drawing.Point(272, 48);
-   this.minuteUnitComboBox.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᒪᒯᒭᓒᓜᓝᓊᓗᓌᓎ");
-   this.minuteUnitComboBox.Size = new System.Drawing.Size(72, 21);
-   this.minuteUnitComboBox.TabIndex = 37;
-   this.minuteUnitComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
-   this.minuteUnitComboBox.SelectedIndexChanged += new System.EventHandler(this.OnNinthListChanged);
+   this.meterModeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+   this.meterModeComboBox.Location = new System.Drawing.Point(272, 48);
+   this.meterModeComboBox.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᒪᒯᒭᓒᓜᓝᓊᓗᓌᓎ");
+   this.meterModeComboBox.Size = new System.Drawing.Size(72, 21);
+   this.meterModeComboBox.TabIndex = 37;
+   this.meterModeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
+   this.meterModeComboBox.SelectedIndexChanged += new System.EventHandler(this.OnMeterModeListChanged);
    // 
    // filterLabel
    // 
