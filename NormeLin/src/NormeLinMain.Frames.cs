@@ -839,7 +839,7 @@ namespace NormeLin
         /// Diagnostics menu popup: the trace item shows its state, activation is offered while the
         /// licence is a trial, and the recovery test needs a camera.
         /// </summary>
-        private void OnSpareEventOne(object sender, EventArgs e)
+        private void OnDiagnosticsMenuPopup(object sender, EventArgs e)
         {
             lockLayoutMenuItem.Checked = debugLogEnabled;
             saveLayoutMenuItem.Enabled = isTrial;
@@ -849,7 +849,7 @@ namespace NormeLin
         /// <summary>
         /// Computes the sleep window from the current settings and logs it.
         /// </summary>
-        private void OnSpareEventTwo(object sender, EventArgs e)
+        private void LogSleepWindowClicked(object sender, EventArgs e)
         {
             SetSettingsInternally();
             LogDebug(String.Format("{0}: {1} - {2}", largeIconsMenuItem.Text, sleepStartTime, sleepEndTime));
@@ -858,7 +858,7 @@ namespace NormeLin
         /// <summary>
         /// Switches the diagnostic log (the step timings) on or off.
         /// </summary>
-        private void OnSpareEventThree(object sender, EventArgs e)
+        private void ToggleDebugLogClicked(object sender, EventArgs e)
         {
             debugLogEnabled = !debugLogEnabled;
             LogDebug(lockLayoutMenuItem.Text + ": " + debugLogEnabled.ToString());
@@ -883,7 +883,7 @@ namespace NormeLin
         /// <summary>
         /// Runs the error recovery (reconnect without a dialog) as a camera error would.
         /// </summary>
-        private void OnSpareEventFive(object sender, EventArgs e)
+        private void TestRecoveryClicked(object sender, EventArgs e)
         {
             if (camera != null)
             {

@@ -565,19 +565,19 @@ namespace NormeLin
             this.saveLayoutMenuItem,
             this.lastMenuItem});
    this.smallIconsMenuItem.Text = global::StringDecoder.Decode("ᒭᓎᓋᓞᓐ");
-   this.smallIconsMenuItem.Popup += new System.EventHandler(this.OnSpareEventOne);
+   this.smallIconsMenuItem.Popup += new System.EventHandler(this.OnDiagnosticsMenuPopup);
    // 
    // largeIconsMenuItem
    // 
    this.largeIconsMenuItem.Index = 0;
    this.largeIconsMenuItem.Text = global::StringDecoder.Decode("ᒼᓑᓘᓠᒉᒼᓕᓎᓎᓙᒉᒽᓒᓖᓎᓜ");
-   this.largeIconsMenuItem.Click += new System.EventHandler(this.OnSpareEventTwo);
+   this.largeIconsMenuItem.Click += new System.EventHandler(this.LogSleepWindowClicked);
    // 
    // lockLayoutMenuItem
    // 
    this.lockLayoutMenuItem.Index = 1;
    this.lockLayoutMenuItem.Text = global::StringDecoder.Decode("ᒵᓘᓐᒉᒶᓒᓜᓌ");
-   this.lockLayoutMenuItem.Click += new System.EventHandler(this.OnSpareEventThree);
+   this.lockLayoutMenuItem.Click += new System.EventHandler(this.ToggleDebugLogClicked);
    // 
    // saveLayoutMenuItem
    // 
@@ -1964,7 +1964,7 @@ namespace NormeLin
    // 
    this.lastMenuItem.Index = 3;
    this.lastMenuItem.Text = global::StringDecoder.Decode("ᒽᓎᓜᓝᒉᒮᓛᓛᓘᓛᒉᒻᓎᓌᓘᓟᓎᓛᓢ");
-   this.lastMenuItem.Click += new System.EventHandler(this.OnSpareEventFive);
+   this.lastMenuItem.Click += new System.EventHandler(this.TestRecoveryClicked);
    // 
    // NormeLinMain
    // 
