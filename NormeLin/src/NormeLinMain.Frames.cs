@@ -184,7 +184,7 @@ namespace NormeLin
             public ulong ModifiedTicks;
         }
 
-        private void OnPreviewPaint2(object sender, PaintEventArgs e)
+        private void OnStatusPanelPaint(object sender, PaintEventArgs e)
         {
             // Recomputes the preview size on every paint, so the size always matches the current
             // layout.
@@ -597,7 +597,7 @@ namespace NormeLin
         /// Fits the last-picture panel into its host like OnPanelLayout does for live view, without
         /// a header: scaled down to the base ratio, never up, centred; errors leave it as it was.
         /// </summary>
-        private void OnPanelLayout2(object sender, LayoutEventArgs e)
+        private void OnCanvasHostLayout(object sender, LayoutEventArgs e)
         {
             try
             {

@@ -1225,7 +1225,7 @@ namespace NormeLin
    this.canvasHost.Name = global::StringDecoder.Decode("ᓙᓊᓗᓎᓕᒲᓖᓊᓐᓎᒫᓊᓌᓔᓐᓛᓘᓞᓗᓍ");
    this.canvasHost.Size = new System.Drawing.Size(196, 48);
    this.canvasHost.TabIndex = 0;
-   this.canvasHost.Layout += new System.Windows.Forms.LayoutEventHandler(this.OnPanelLayout2);
+   this.canvasHost.Layout += new System.Windows.Forms.LayoutEventHandler(this.OnCanvasHostLayout);
    // 
    // controlsPanel
    // 
@@ -1798,7 +1798,7 @@ namespace NormeLin
    this.statusPanel.Name = global::StringDecoder.Decode("ᓙᓊᓗᓎᓕᒬᓘᓗᓝᓛᓘᓕᓜ");
    this.statusPanel.Size = new System.Drawing.Size(368, 609);
    this.statusPanel.TabIndex = 2;
-   this.statusPanel.Paint += new System.Windows.Forms.PaintEventHandler(this.OnPreviewPaint2);
+   this.statusPanel.Paint += new System.Windows.Forms.PaintEventHandler(this.OnStatusPanelPaint);
    // 
    // captureGroupBox
    // 
