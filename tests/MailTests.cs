@@ -76,7 +76,7 @@ public class MailTests
             {
                 fx.OnDialog(sendTest);
                 fx.Answer(DialogResult.Yes);
-                fx.Click("exportMenuItem2");
+                fx.Click("editPreferencesMenuItem");
                 SmtpListener.Mail mail = Wait(smtp, 1)[0];
                 Assert.Equal("<camera@localhost>", mail.From);
                 Assert.Equal(new[] { "<me@localhost>", "<cc@localhost>", "<bcc@localhost>" }, mail.To);
@@ -87,14 +87,14 @@ public class MailTests
                 fx.Set("emailFrom", "");
                 fx.OnDialog(sendTest);
                 fx.Answer(DialogResult.Yes);
-                fx.Click("exportMenuItem2");
+                fx.Click("editPreferencesMenuItem");
                 fx.Set("emailFrom", "camera@localhost");
             }
             // nothing listens now, and an empty server keeps "localhost": the error box again
             fx.Set("emailServer", "");
             fx.OnDialog(sendTest);
             fx.Answer(DialogResult.Yes);
-            fx.Click("exportMenuItem2");
+            fx.Click("editPreferencesMenuItem");
             Assert.Equal(2, fx.Dialogs.FindAll(d => d.StartsWith(StringDecoder.Decode("ᒽᓎᓜᓝᒉᒮᓖᓊᓒᓕᒉᒮᓛᓛᓘᓛ") + "|", StringComparison.Ordinal)).Count);
         }
     }

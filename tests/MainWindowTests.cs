@@ -43,10 +43,10 @@ public class MainWindowTests
                 prefs.ColorMask = prefs.ColorGrid = prefs.ColorCrop = prefs.FlashColor = Color.Teal;
                 f.DialogResult = DialogResult.OK;
             });
-            p.Click("exportMenuItem2");
+            p.Click("editPreferencesMenuItem");
             Assert.Equal(2, shown);
             p.OnDialog(f => { ((NormeLinPrefs)f).BeepSeconds = 9; f.DialogResult = DialogResult.Cancel; });
-            p.Click("exportMenuItem2");
+            p.Click("editPreferencesMenuItem");
             Assert.Equal(7, p.Get<int>("beepSeconds"));
             p.Restart();
             Assert.Equal(7, p.Get<int>("beepSeconds"));

@@ -132,7 +132,7 @@ namespace NormeLin
         private System.Windows.Forms.MenuItem showCameraInfoMenuItem;
         private System.Windows.Forms.MenuItem showMoviePreviewMenuItem;
         private System.Windows.Forms.MenuItem showLastPictureMenuItem;
-        private System.Windows.Forms.MenuItem exportMenuItem2;
+        private System.Windows.Forms.MenuItem editPreferencesMenuItem;
         private System.Windows.Forms.MenuItem importMenuItem;
         private System.Windows.Forms.MenuItem preferencesMenuItem;
         private System.Windows.Forms.MenuItem shortcutsMenuItem;

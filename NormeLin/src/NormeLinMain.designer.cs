@@ -16,7 +16,7 @@ namespace NormeLin
    this.shortcutsMenuItem = new MenuItem();
    this.importMenuItem = new MenuItem();
    this.englishMenuItem = new MenuItem();
-   this.exportMenuItem2 = new MenuItem();
+   this.editPreferencesMenuItem = new MenuItem();
    this.zoomOutMenuItem = new MenuItem();
    this.checkUpdateMenuItem = new MenuItem();
    this.languageMenuItem = new MenuItem();
@@ -254,7 +254,7 @@ namespace NormeLin
    this.shortcutsMenuItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
             this.importMenuItem,
             this.englishMenuItem,
-            this.exportMenuItem2,
+            this.editPreferencesMenuItem,
             this.zoomOutMenuItem});
    this.shortcutsMenuItem.Text = global::StringDecoder.Decode("ᒯᓒᓕᓎ");
    this.shortcutsMenuItem.Popup += new EventHandler(this.UpdateMenuItemsEnabled);
@@ -271,11 +271,11 @@ namespace NormeLin
    this.englishMenuItem.Text = global::StringDecoder.Decode("ᒻᓎᓜᓞᓖᓎᒉᒹᓛᓎᓟᓒᓘᓞᓜᒉᒼᓎᓜᓜᓒᓘᓗ");
    this.englishMenuItem.Click += new System.EventHandler(this.OnResetSessionClicked);
    // 
-   // exportMenuItem2
+   // editPreferencesMenuItem
    // 
-   this.exportMenuItem2.Index = 2;
-   this.exportMenuItem2.Text = global::StringDecoder.Decode("ᒹᓛᓎᓏᓎᓛᓎᓗᓌᓎᓜ");
-   this.exportMenuItem2.Click += new System.EventHandler(this.OnPreferencesClicked);
+   this.editPreferencesMenuItem.Index = 2;
+   this.editPreferencesMenuItem.Text = global::StringDecoder.Decode("ᒹᓛᓎᓏᓎᓛᓎᓗᓌᓎᓜ");
+   this.editPreferencesMenuItem.Click += new System.EventHandler(this.OnPreferencesClicked);
    // 
    // zoomOutMenuItem
    // 
