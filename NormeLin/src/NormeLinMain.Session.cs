@@ -1170,7 +1170,7 @@ namespace NormeLin
 		/// mode refuses a format the camera flags with IsHistogramAlert; the list then goes back to
 		/// the camera's format.
 		/// </summary>
-		private void OnDeviceListChanged(object sender, EventArgs e)
+		private void OnFormatListChanged(object sender, EventArgs e)
 		{
 			this.ApplyListChange(this.formatBox, delegate(int index)
 			{

@@ -1306,7 +1306,7 @@ namespace NormeLin
    this.formatBox.Size = new System.Drawing.Size(128, 21);
    this.formatBox.TabIndex = 11;
    this.formatBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
-   this.formatBox.SelectedIndexChanged += new System.EventHandler(this.OnDeviceListChanged);
+   this.formatBox.SelectedIndexChanged += new System.EventHandler(this.OnFormatListChanged);
    // 
    // intervalLabel
    // 
