@@ -463,7 +463,7 @@ namespace NormeLin
         // InitCreateColourDictionary
         private void BuildLuminanceTables()
         {
-            isAlertMuted = true;
+            lumaTablesReady = true;
             double temp;
             // colour in terms of luminance (gray_value = 0.3 * Red + 0.59 * Green + 0.11 * Blue);
             for (int i = 0; i <= 255; i++)
@@ -481,7 +481,7 @@ namespace NormeLin
         // uses to setup histogram
         private void InitHistogramPoints(int X, int Y)
         {
-            if (!isAlertMuted)
+            if (!lumaTablesReady)
                 BuildLuminanceTables();
             for (int i = 0; i <= 255; i++)
             {

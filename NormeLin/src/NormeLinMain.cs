@@ -454,7 +454,7 @@ namespace NormeLin
         private Bitmap alertBitmap;
         private int alertThreshold;
         private bool isAlertActive;
-        private bool isAlertMuted;
+        private bool lumaTablesReady;
         private bool isAlertRepeat;
         private double[] redLumaTable;
         private double[] greenLumaTable;
