@@ -284,7 +284,7 @@ namespace NormeLin
                     {
                         ShowMessageDelegate del = new ShowMessageDelegate(this.LogMessage);
                         p = new Object[] { StringDecoder.Decode("ᒭᓒᓜᓙᓕᓊᓢᒽᓑᓛᓎᓊᓍᒉ") + exception.Message +
-                            StringDecoder.Decode("ᒉᓍᓒᓜᓙᓕᓊᓢᒬᓘᓞᓗᓝᒉᒦ") + updateProgress.ToString() };
+                            StringDecoder.Decode("ᒉᓍᓒᓜᓙᓕᓊᓢᒬᓘᓞᓗᓝᒉᒦ") + copyPicCount.ToString() };
                         BeginInvoke(del, p);
                     }
                     try
@@ -296,7 +296,7 @@ namespace NormeLin
                     }
                     ProcessCapturedFrame();
                     LoadSelectedImage();
-                    updateProgress++;
+                    copyPicCount++;
                 }
                 catch (ThreadAbortException exception)
                 {
@@ -319,7 +319,7 @@ namespace NormeLin
                 copyPicThread = new Thread(new ThreadStart(this.RunCopyPicThread));
                 isUpdateAvailable = false;
                 isUpdateRunning = true;
-                updateProgress = 0;
+                copyPicCount = 0;
                 copyPicThread.Start();
             }
         }

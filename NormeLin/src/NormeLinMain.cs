@@ -421,7 +421,7 @@ namespace NormeLin
         private Thread copyPicThread;
         private bool isUpdateRunning;
         private bool isUpdateAvailable;
-        private int updateProgress;
+        private int copyPicCount;
         /// <summary>
         /// When true, closing the window first shows a Yes/No warning about the running time-lapse,
         /// and answering No keeps the window open. When false, the close goes straight to shutdown.
