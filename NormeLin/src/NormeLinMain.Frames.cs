@@ -788,7 +788,7 @@ namespace NormeLin
         /// <summary>
         /// Help menu popup: its items are always available, so nothing changes.
         /// </summary>
-        private void OnPlaceholderClicked(object sender, EventArgs e)
+        private void OnHelpMenuPopup(object sender, EventArgs e)
         {
         }
 

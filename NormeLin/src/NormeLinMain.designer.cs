@@ -531,7 +531,7 @@ namespace NormeLin
             this.loadLayoutMenuItem,
             this.aboutMenuItem});
    this.fullscreenMenuItem.Text = global::StringDecoder.Decode("ᒱᓎᓕᓙ");
-   this.fullscreenMenuItem.Popup += new System.EventHandler(this.OnPlaceholderClicked);
+   this.fullscreenMenuItem.Popup += new System.EventHandler(this.OnHelpMenuPopup);
    // 
    // importHistoryMenuItem
    // 
