@@ -184,7 +184,7 @@ namespace NormeLin
             public ulong ModifiedTicks;
         }
 
-        private void OnPreviewPaint2(object sender, PaintEventArgs e)
+        private void OnStatusPanelPaint(object sender, PaintEventArgs e)
         {
             // Recomputes the preview size on every paint, so the size always matches the current
             // layout.
@@ -597,7 +597,7 @@ namespace NormeLin
         /// Fits the last-picture panel into its host like OnPanelLayout does for live view, without
         /// a header: scaled down to the base ratio, never up, centred; errors leave it as it was.
         /// </summary>
-        private void OnPanelLayout2(object sender, LayoutEventArgs e)
+        private void OnCanvasHostLayout(object sender, LayoutEventArgs e)
         {
             try
             {
@@ -625,7 +625,7 @@ namespace NormeLin
         /// </summary>
         private void UpdatePreviewSize()
         {
-            int index = (camera != null && camera.IsConnected()) ? fileNameComboBox.SelectedIndex : -1;
+            int index = (camera != null && camera.IsConnected()) ? imageQualityComboBox.SelectedIndex : -1;
             if (cameraCropSizes != null && index >= 0 && index < cameraCropSizes.Length)
             {
                 previewSize = cameraCropSizes[index];
@@ -727,7 +727,7 @@ namespace NormeLin
         /// </summary>
         private void UpdatePageCheckStates(object sender, EventArgs e)
         {
-            foreach (MenuItem item in new MenuItem[] { viewFullMenuItem, viewCompactMenuItem, recentMenuItem, clearRecentMenuItem, openFolderMenuItem, frenchMenuItem })
+            foreach (MenuItem item in new MenuItem[] { showLiveViewMenuItem, showHistogramMenuItem, showCameraInfoMenuItem, showMoviePreviewMenuItem, showLastPictureMenuItem, showLogMenuItem })
             {
                 DockPanelToolWindowPage page = PageOfMenuItem(item);
                 item.Checked = page != null && page.Visible;
@@ -788,7 +788,7 @@ namespace NormeLin
         /// <summary>
         /// Help menu popup: its items are always available, so nothing changes.
         /// </summary>
-        private void OnPlaceholderClicked(object sender, EventArgs e)
+        private void OnHelpMenuPopup(object sender, EventArgs e)
         {
         }
 
@@ -839,7 +839,7 @@ namespace NormeLin
         /// Diagnostics menu popup: the trace item shows its state, activation is offered while the
         /// licence is a trial, and the recovery test needs a camera.
         /// </summary>
-        private void OnSpareEventOne(object sender, EventArgs e)
+        private void OnDiagnosticsMenuPopup(object sender, EventArgs e)
         {
             lockLayoutMenuItem.Checked = debugLogEnabled;
             saveLayoutMenuItem.Enabled = isTrial;
@@ -849,7 +849,7 @@ namespace NormeLin
         /// <summary>
         /// Computes the sleep window from the current settings and logs it.
         /// </summary>
-        private void OnSpareEventTwo(object sender, EventArgs e)
+        private void LogSleepWindowClicked(object sender, EventArgs e)
         {
             SetSettingsInternally();
             LogDebug(String.Format("{0}: {1} - {2}", largeIconsMenuItem.Text, sleepStartTime, sleepEndTime));
@@ -858,7 +858,7 @@ namespace NormeLin
         /// <summary>
         /// Switches the diagnostic log (the step timings) on or off.
         /// </summary>
-        private void OnSpareEventThree(object sender, EventArgs e)
+        private void ToggleDebugLogClicked(object sender, EventArgs e)
         {
             debugLogEnabled = !debugLogEnabled;
             LogDebug(lockLayoutMenuItem.Text + ": " + debugLogEnabled.ToString());
@@ -883,7 +883,7 @@ namespace NormeLin
         /// <summary>
         /// Runs the error recovery (reconnect without a dialog) as a camera error would.
         /// </summary>
-        private void OnSpareEventFive(object sender, EventArgs e)
+        private void TestRecoveryClicked(object sender, EventArgs e)
         {
             if (camera != null)
             {

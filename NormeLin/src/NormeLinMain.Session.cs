@@ -273,7 +273,7 @@ namespace NormeLin
                         int selected = this.camera.GetPendingIndex();
                         if (selected >= 0)
                         {
-                            result = this.camera.OpenCamera(this, this.frameCallback, this.histogramState, this.errorCallback, this.graphState, this.completeCallback, this.cancelCallback);
+                            result = this.camera.OpenCamera(this, this.statusCallback, this.objectEventCallback, this.imageReadyCallback, this.progressCallback, this.downloadProgressCallback, this.cameraErrorCallback);
                             if (result == 0)
                             {
                                 this.LogDebug(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᓌᓘᓗᓗᓎᓌᓝᓎᓍᒕᒉ") + this.camera.GetCamera(this.camera.GetPendingIndex()));
@@ -369,7 +369,7 @@ namespace NormeLin
         {
             // A time-lapse whose thread has ended at its stop condition is left to the stop it
             // queued, and is not resumed.
-            this.resumeTimelapse = this.isConfirmExit && this.captureThread2.IsAlive;
+            this.resumeTimelapse = this.isConfirmExit && this.timelapseThread.IsAlive;
             if (this.camera != null && this.camera.IsConnected())
             {
                 if (this.resumeTimelapse)
@@ -890,7 +890,7 @@ namespace NormeLin
 					base.BeginInvoke(showText, args);
 				}
 			}
-			// When isConfirmExit is set, captureThread2 is interrupted. Any exception from that is
+			// When isConfirmExit is set, timelapseThread is interrupted. Any exception from that is
 			// caught and, with isCompactView set, logged.
 			if (this.isConfirmExit)
 			{
@@ -900,7 +900,7 @@ namespace NormeLin
 					{
 						this.LogMessage(StringDecoder.Decode("ᒮᓗᓍᒬᓊᓙᓝᓞᓛᓎᒣᒉᓙᓎᓛᓏᓘᓛᓖᓒᓗᓐᒉᓝᓑᓛᓎᓊᓍᒉᓒᓗᓝᓎᓛᓛᓞᓙᓝ"));
 					}
-					this.captureThread2.Interrupt();
+					this.timelapseThread.Interrupt();
 				}
 				catch (Exception ex)
 				{
@@ -990,17 +990,17 @@ namespace NormeLin
 		{
 			bool busy = this.isBusy;
 			this.isBusy = true;
-			this.FillList(this.codecComboBox, this.camera.GetIsoCount(), this.camera.GetIsoName);
-			this.FillList(this.dayComboBox, this.camera.GetAvCount(), this.camera.GetAvName);
-			this.FillList(this.intervalUnitComboBox, this.camera.GetMeteringCount(), this.camera.GetMeteringName);
-			this.FillList(this.formatComboBox, this.camera.GetDriveCount(), this.camera.GetDriveName);
-			this.FillList(this.minuteComboBox, this.camera.GetAfModeCount(), this.camera.GetAfModeName);
-			this.FillList(this.minuteUnitComboBox, this.camera.GetMeterModeCount(), this.camera.GetMeterModeName);
-			this.FillList(this.fileNameComboBox, this.camera.GetImageQualityCount(), this.camera.GetImageQualityName);
-			this.FillList(this.monthComboBox, this.camera.GetWbCount(), this.camera.GetWbName);
-			this.FillList(this.filterComboBox, this.camera.GetPictureStyleCount(), this.camera.GetPictureStyleName);
-			this.FillList(this.formatComboBox2, this.camera.GetAeModeCount(), this.camera.GetAeModeName);
-			this.FillList(this.outputComboBox, this.camera.GetCompensationCount(), this.camera.GetImageQualityName);
+			this.FillList(this.isoComboBox, this.camera.GetIsoCount(), this.camera.GetIsoName);
+			this.FillList(this.apertureComboBox, this.camera.GetAvCount(), this.camera.GetAvName);
+			this.FillList(this.meteringModeComboBox, this.camera.GetMeteringCount(), this.camera.GetMeteringName);
+			this.FillList(this.driveModeComboBox, this.camera.GetDriveCount(), this.camera.GetDriveName);
+			this.FillList(this.afModeComboBox, this.camera.GetAfModeCount(), this.camera.GetAfModeName);
+			this.FillList(this.meterModeComboBox, this.camera.GetMeterModeCount(), this.camera.GetMeterModeName);
+			this.FillList(this.imageQualityComboBox, this.camera.GetImageQualityCount(), this.camera.GetImageQualityName);
+			this.FillList(this.whiteBalanceComboBox, this.camera.GetWbCount(), this.camera.GetWbName);
+			this.FillList(this.pictureStyleComboBox, this.camera.GetPictureStyleCount(), this.camera.GetPictureStyleName);
+			this.FillList(this.aeModeComboBox, this.camera.GetAeModeCount(), this.camera.GetAeModeName);
+			this.FillList(this.compensationComboBox, this.camera.GetCompensationCount(), this.camera.GetImageQualityName);
 			this.FillList(this.formatBox, this.camera.GetHistogramCount(), this.camera.GetHistogramName);
 			this.brightnessTrackBar.SetRange(this.camera.GetMinZoom(), this.camera.GetMaxZoom());
 			this.isBusy = busy;
@@ -1023,17 +1023,17 @@ namespace NormeLin
 		{
 			bool busy = this.isBusy;
 			this.isBusy = true;
-			this.codecComboBox.SelectedIndex = this.camera.IndexOfIsoName(this.camera.GetName(this.camera.GetIsoValue()));
-			this.dayComboBox.SelectedIndex = this.camera.IndexOfAvName(this.camera.GetName(this.camera.GetAvValue()));
-			this.intervalUnitComboBox.SelectedIndex = this.camera.IndexOfMeteringName(this.camera.GetName(this.camera.GetMeteringMode()));
-			this.formatComboBox.SelectedIndex = this.camera.IndexOfDriveName(this.camera.GetName(this.camera.GetDriveMode()));
-			this.minuteComboBox.SelectedIndex = this.camera.IndexOfAfModeName(this.camera.GetName(this.camera.GetAfMode()));
-			this.minuteUnitComboBox.SelectedIndex = this.camera.IndexOfMeterModeName(this.camera.GetName(this.camera.GetMeterMode()));
-			this.fileNameComboBox.SelectedIndex = this.camera.IndexOfImageQualityName(this.camera.GetName(this.camera.GetImageQuality()));
-			this.monthComboBox.SelectedIndex = this.camera.IndexOfWbName(this.camera.GetName(this.camera.GetWbValue()));
-			this.filterComboBox.SelectedIndex = this.camera.IndexOfPictureStyleName(this.camera.GetName(this.camera.GetPictureStyle()));
-			this.formatComboBox2.SelectedIndex = this.camera.IndexOfAeModeName(this.camera.GetName(this.camera.GetAeMode()));
-			this.outputComboBox.SelectedIndex = this.camera.IndexOfImageQualityName(this.camera.GetName(this.camera.GetExposureCompensation()));
+			this.isoComboBox.SelectedIndex = this.camera.IndexOfIsoName(this.camera.GetName(this.camera.GetIsoValue()));
+			this.apertureComboBox.SelectedIndex = this.camera.IndexOfAvName(this.camera.GetName(this.camera.GetAvValue()));
+			this.meteringModeComboBox.SelectedIndex = this.camera.IndexOfMeteringName(this.camera.GetName(this.camera.GetMeteringMode()));
+			this.driveModeComboBox.SelectedIndex = this.camera.IndexOfDriveName(this.camera.GetName(this.camera.GetDriveMode()));
+			this.afModeComboBox.SelectedIndex = this.camera.IndexOfAfModeName(this.camera.GetName(this.camera.GetAfMode()));
+			this.meterModeComboBox.SelectedIndex = this.camera.IndexOfMeterModeName(this.camera.GetName(this.camera.GetMeterMode()));
+			this.imageQualityComboBox.SelectedIndex = this.camera.IndexOfImageQualityName(this.camera.GetName(this.camera.GetImageQuality()));
+			this.whiteBalanceComboBox.SelectedIndex = this.camera.IndexOfWbName(this.camera.GetName(this.camera.GetWbValue()));
+			this.pictureStyleComboBox.SelectedIndex = this.camera.IndexOfPictureStyleName(this.camera.GetName(this.camera.GetPictureStyle()));
+			this.aeModeComboBox.SelectedIndex = this.camera.IndexOfAeModeName(this.camera.GetName(this.camera.GetAeMode()));
+			this.compensationComboBox.SelectedIndex = this.camera.IndexOfImageQualityName(this.camera.GetName(this.camera.GetExposureCompensation()));
 			this.formatBox.SelectedIndex = this.camera.GetHistogramPosition();
 			this.brightnessTrackBar.Value = Math.Max(this.brightnessTrackBar.Minimum, Math.Min(this.brightnessTrackBar.Maximum, this.camera.GetZoomPosition()));
 			this.UpdateValueLabels();
@@ -1072,7 +1072,7 @@ namespace NormeLin
 			this.currentFrame = null;
 			this.ghostReady = false;
 			this.imageLoadFailed = false;
-			this.isMemoryLow = false;
+			this.ownHistogramReady = false;
 			this.frameMutex.ReleaseMutex();
 			this.backgroundPanel.Invalidate();
 			this.flashPanel.Invalidate();
@@ -1084,7 +1084,7 @@ namespace NormeLin
 		private void LogSettings(string prefix)
 		{
 			string line = prefix;
-			foreach (ComboBox box in new ComboBox[] { this.codecComboBox, this.dayComboBox, this.intervalUnitComboBox, this.formatComboBox, this.minuteComboBox, this.minuteUnitComboBox, this.fileNameComboBox, this.monthComboBox, this.filterComboBox, this.formatComboBox2, this.outputComboBox, this.formatBox })
+			foreach (ComboBox box in new ComboBox[] { this.isoComboBox, this.apertureComboBox, this.meteringModeComboBox, this.driveModeComboBox, this.afModeComboBox, this.meterModeComboBox, this.imageQualityComboBox, this.whiteBalanceComboBox, this.pictureStyleComboBox, this.aeModeComboBox, this.compensationComboBox, this.formatBox })
 			{
 				line += box.Text + " ";
 			}
@@ -1107,59 +1107,59 @@ namespace NormeLin
 			}
 		}
 
-		private void OnFirstListChanged(object sender, EventArgs e)
+		private void OnIsoListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.codecComboBox, index => this.camera.TrySetIsoAt(index));
+			this.ApplyListChange(this.isoComboBox, index => this.camera.TrySetIsoAt(index));
 		}
 
-		private void OnSecondListChanged(object sender, EventArgs e)
+		private void OnApertureListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.dayComboBox, index => this.camera.TrySetAvAt(index));
+			this.ApplyListChange(this.apertureComboBox, index => this.camera.TrySetAvAt(index));
 		}
 
-		private void OnThirdListChanged(object sender, EventArgs e)
+		private void OnMeteringModeListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.intervalUnitComboBox, index => this.camera.TrySetMeteringAt(index));
+			this.ApplyListChange(this.meteringModeComboBox, index => this.camera.TrySetMeteringAt(index));
 		}
 
-		private void OnFourthListChanged(object sender, EventArgs e)
+		private void OnDriveModeListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.formatComboBox, index => this.camera.TrySetDriveAt(index));
+			this.ApplyListChange(this.driveModeComboBox, index => this.camera.TrySetDriveAt(index));
 		}
 
-		private void OnSeventhListChanged(object sender, EventArgs e)
+		private void OnImageQualityListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.fileNameComboBox, index => this.camera.TrySetImageQualityAt(index));
+			this.ApplyListChange(this.imageQualityComboBox, index => this.camera.TrySetImageQualityAt(index));
 		}
 
-		private void OnEighthListChanged(object sender, EventArgs e)
+		private void OnAfModeListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.minuteComboBox, index => this.camera.TrySetAfModeAt(index));
+			this.ApplyListChange(this.afModeComboBox, index => this.camera.TrySetAfModeAt(index));
 		}
 
-		private void OnNinthListChanged(object sender, EventArgs e)
+		private void OnMeterModeListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.minuteUnitComboBox, index => this.camera.TrySetMeterModeAt(index));
+			this.ApplyListChange(this.meterModeComboBox, index => this.camera.TrySetMeterModeAt(index));
 		}
 
-		private void OnTenthListChanged(object sender, EventArgs e)
+		private void OnWhiteBalanceListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.monthComboBox, index => this.camera.TrySetWbAt(index));
+			this.ApplyListChange(this.whiteBalanceComboBox, index => this.camera.TrySetWbAt(index));
 		}
 
-		private void OnEleventhListChanged(object sender, EventArgs e)
+		private void OnPictureStyleListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.filterComboBox, index => this.camera.TrySetPictureStyleAt(index));
+			this.ApplyListChange(this.pictureStyleComboBox, index => this.camera.TrySetPictureStyleAt(index));
 		}
 
-		private void OnTwelfthListChanged(object sender, EventArgs e)
+		private void OnAeModeListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.formatComboBox2, index => this.camera.TrySetAeModeAt(index));
+			this.ApplyListChange(this.aeModeComboBox, index => this.camera.TrySetAeModeAt(index));
 		}
 
-		private void OnThirteenthListChanged(object sender, EventArgs e)
+		private void OnCompensationListChanged(object sender, EventArgs e)
 		{
-			this.ApplyListChange(this.outputComboBox, index => this.camera.TrySetCompensationAt(index));
+			this.ApplyListChange(this.compensationComboBox, index => this.camera.TrySetCompensationAt(index));
 		}
 
 		/// <summary>
@@ -1167,7 +1167,7 @@ namespace NormeLin
 		/// mode refuses a format the camera flags with IsHistogramAlert; the list then goes back to
 		/// the camera's format.
 		/// </summary>
-		private void OnDeviceListChanged(object sender, EventArgs e)
+		private void OnFormatListChanged(object sender, EventArgs e)
 		{
 			this.ApplyListChange(this.formatBox, delegate(int index)
 			{
@@ -1249,17 +1249,17 @@ namespace NormeLin
 		}
 
 		/// <summary>
-		/// Selects the list entry named in testButton's caption in codecComboBox, then in the other
+		/// Selects the list entry named in testButton's caption in isoComboBox, then in the other
 		/// lists the entries equal to the last picture's read-outs, and sends them to the camera.
 		/// </summary>
 		private void RestoreComboSelections(object sender, EventArgs e)
 		{
-			int entry = this.codecComboBox.FindStringExact(StringDecoder.Decode("ᒶᓊᓗᓞᓊᓕ"));
+			int entry = this.isoComboBox.FindStringExact(StringDecoder.Decode("ᒶᓊᓗᓞᓊᓕ"));
 			if (entry >= 0)
 			{
-				this.codecComboBox.SelectedIndex = entry;
+				this.isoComboBox.SelectedIndex = entry;
 			}
-			foreach (ComboBox box in new ComboBox[] { this.dayComboBox, this.intervalUnitComboBox, this.formatComboBox, this.minuteComboBox, this.minuteUnitComboBox, this.fileNameComboBox, this.monthComboBox, this.filterComboBox, this.formatComboBox2, this.outputComboBox })
+			foreach (ComboBox box in new ComboBox[] { this.apertureComboBox, this.meteringModeComboBox, this.driveModeComboBox, this.afModeComboBox, this.meterModeComboBox, this.imageQualityComboBox, this.whiteBalanceComboBox, this.pictureStyleComboBox, this.aeModeComboBox, this.compensationComboBox })
 			{
 				foreach (string readOut in new string[] { this.exposureText, this.apertureText, this.canonModeText })
 				{
@@ -1364,19 +1364,19 @@ namespace NormeLin
 		/// the mean luminance, and alertBitmap, which paints alertColor over every pixel whose chosen
 		/// channels (flashWhite = luminance, flashRed, flashGreen, flashBlue) reach the threshold.
 		/// </summary>
-		private void U()
+		private void BuildOwnHistogram()
 		{
 			for (int level = 0; level < 256; level++)
 			{
-				this.frameSizes[level] = 0;
-				this.frameOffsets[level] = 0;
-				this.frameTimestamps[level] = 0;
-				this.frameHashes[level] = 0;
+				this.ownLumaHistogram[level] = 0;
+				this.ownRedHistogram[level] = 0;
+				this.ownGreenHistogram[level] = 0;
+				this.ownBlueHistogram[level] = 0;
 			}
 			this.frameMutex.WaitOne();
 			try
 			{
-				this.isMemoryLow = this.currentFrame != null;
+				this.ownHistogramReady = this.currentFrame != null;
 				if (this.currentFrame != null)
 				{
 					int width = this.currentFrame.Width;
@@ -1398,11 +1398,11 @@ namespace NormeLin
 							int blue = pixels[x];
 							int green = pixels[x + 1];
 							int red = pixels[x + 2];
-							int luma = Math.Min(255, (int)(this.brightnessHistory[red] + this.contrastHistory[green] + this.gammaHistory[blue]));
-							this.frameSizes[luma]++;
-							this.frameOffsets[red]++;
-							this.frameTimestamps[green]++;
-							this.frameHashes[blue]++;
+							int luma = Math.Min(255, (int)(this.redLumaTable[red] + this.greenLumaTable[green] + this.blueLumaTable[blue]));
+							this.ownLumaHistogram[luma]++;
+							this.ownRedHistogram[red]++;
+							this.ownGreenHistogram[green]++;
+							this.ownBlueHistogram[blue]++;
 							total += luma;
 							bool over = (this.flashWhite && luma >= threshold) || (this.flashRed && red >= threshold) || (this.flashGreen && green >= threshold) || (this.flashBlue && blue >= threshold);
 							pixels[x] = over ? this.alertColor.B : (byte)0;
@@ -1418,19 +1418,19 @@ namespace NormeLin
 						this.alertBitmap.Dispose();
 					}
 					this.alertBitmap = bitmap;
-					this.averageFrameTime = total / (width * height);
+					this.meanLuminance = total / (width * height);
 				}
 			}
 			finally
 			{
 				this.frameMutex.ReleaseMutex();
 			}
-			this.totalDiskSpace = 1;
-			this.totalFrameBytes = 1;
+			this.ownLumaPeak = 1;
+			this.ownColorPeak = 1;
 			for (int level = 0; level < 256; level++)
 			{
-				this.totalDiskSpace = Math.Max(this.totalDiskSpace, this.frameSizes[level]);
-				this.totalFrameBytes = Math.Max(this.totalFrameBytes, Math.Max(this.frameOffsets[level], Math.Max(this.frameTimestamps[level], this.frameHashes[level])));
+				this.ownLumaPeak = Math.Max(this.ownLumaPeak, this.ownLumaHistogram[level]);
+				this.ownColorPeak = Math.Max(this.ownColorPeak, Math.Max(this.ownRedHistogram[level], Math.Max(this.ownGreenHistogram[level], this.ownBlueHistogram[level])));
 			}
 			this.bitmapDirty = false;
 		}

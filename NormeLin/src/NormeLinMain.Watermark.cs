@@ -148,7 +148,7 @@ namespace NormeLin
                 }
                 catch (System.Threading.ThreadInterruptedException)
                 {
-                    if (isLicensed && instanceName.Length > 0 && camera != null)
+                    if (isLicensed && lastPicturePath.Length > 0 && camera != null)
                     {
                         // choose the jpeg quality according to the camera capture mode
                         if (camera.GetHistogramGroup() == CameraController.HistogramGroup.Large)
@@ -176,11 +176,11 @@ namespace NormeLin
                             if (isStatusBarShown)
                             {
                                 ShowMessageDelegate del = new ShowMessageDelegate(this.LogMessage);
-                                p = new Object[] { StringDecoder.Decode("ᓀᓊᓝᓎᓛᓖᓊᓛᓔᒉᓏᓒᓕᓎᒉ") + instanceName };
+                                p = new Object[] { StringDecoder.Decode("ᓀᓊᓝᓎᓛᓖᓊᓛᓔᒉᓏᓒᓕᓎᒉ") + lastPicturePath };
                                 BeginInvoke(del, p);
                             }
                             // mark image with watermark
-                            dstPic = instanceName.Replace(StringDecoder.Decode("ᒗᓓᓙᓐ"), StringDecoder.Decode("ᓈᓠᓖᒗᓓᓙᓐ"));
+                            dstPic = lastPicturePath.Replace(StringDecoder.Decode("ᒗᓓᓙᓐ"), StringDecoder.Decode("ᓈᓠᓖᒗᓓᓙᓐ"));
                             try
                             {
                             }
@@ -188,9 +188,9 @@ namespace NormeLin
                             {
                                 // KillMarkPicThread's Abort waits for a finally, so the marked
                                 // copy always takes the picture's place
-                                MarkImage(instanceName, dstPic, jpegQuality);
-                                File.Delete(instanceName);
-                                File.Move(dstPic, instanceName);
+                                MarkImage(lastPicturePath, dstPic, jpegQuality);
+                                File.Delete(lastPicturePath);
+                                File.Move(dstPic, lastPicturePath);
                             }
                             frameMutex.ReleaseMutex();
                         }
@@ -236,11 +236,11 @@ namespace NormeLin
                 if (isStatusBarShown)
                     LogMessage(StringDecoder.Decode("ᓀᓊᓝᓎᓛᓖᓊᓛᓔᒉᓝᓑᓛᓎᓊᓍᒉᓜᓝᓊᓛᓝᓎᓍ"));
                 InitWatermark();
-                captureThread = new Thread(new ThreadStart(this.RunMarkPicThread));
+                markPicThread = new Thread(new ThreadStart(this.RunMarkPicThread));
                 isThreadAborted = false;
                 isThreadRunning = true;
                 threadPriority = 0;
-                captureThread.Start();
+                markPicThread.Start();
             }
         }
 
@@ -252,7 +252,7 @@ namespace NormeLin
                 isThreadAborted = true;
                 try
                 {
-                    captureThread.Abort();
+                    markPicThread.Abort();
                 }
                 catch (ThreadStateException exception)
                 {
@@ -284,19 +284,19 @@ namespace NormeLin
                     {
                         ShowMessageDelegate del = new ShowMessageDelegate(this.LogMessage);
                         p = new Object[] { StringDecoder.Decode("ᒭᓒᓜᓙᓕᓊᓢᒽᓑᓛᓎᓊᓍᒉ") + exception.Message +
-                            StringDecoder.Decode("ᒉᓍᓒᓜᓙᓕᓊᓢᒬᓘᓞᓗᓝᒉᒦ") + updateProgress.ToString() };
+                            StringDecoder.Decode("ᒉᓍᓒᓜᓙᓕᓊᓢᒬᓘᓞᓗᓝᒉᒦ") + copyPicCount.ToString() };
                         BeginInvoke(del, p);
                     }
                     try
                     {
-                        captureThread.Interrupt();
+                        markPicThread.Interrupt();
                     }
                     catch (Exception)
                     {
                     }
                     ProcessCapturedFrame();
                     LoadSelectedImage();
-                    updateProgress++;
+                    copyPicCount++;
                 }
                 catch (ThreadAbortException exception)
                 {
@@ -316,11 +316,11 @@ namespace NormeLin
             if (!isUpdateRunning)
             {
                 singleInstanceMutex = new System.Threading.Mutex();
-                updateThread = new Thread(new ThreadStart(this.RunCopyPicThread));
+                copyPicThread = new Thread(new ThreadStart(this.RunCopyPicThread));
                 isUpdateAvailable = false;
                 isUpdateRunning = true;
-                updateProgress = 0;
-                updateThread.Start();
+                copyPicCount = 0;
+                copyPicThread.Start();
             }
         }
 
@@ -332,7 +332,7 @@ namespace NormeLin
                 isUpdateAvailable = true;
                 try
                 {
-                    updateThread.Abort();
+                    copyPicThread.Abort();
                 }
                 catch (ThreadStateException exception)
                 {
@@ -350,10 +350,10 @@ namespace NormeLin
             {
                 // let's kill the thread properly
                 string exceptionMessage = "";
-                isExitRequested = true;
+                timelapseStopRequested = true;
                 try
                 {
-                    captureThread2.Abort();
+                    timelapseThread.Abort();
                 }
                 catch (ThreadStateException exception)
                 {
@@ -390,9 +390,9 @@ namespace NormeLin
                 isConfirmExit = true;
                 browseButton.Text = StringDecoder.Decode("ᒼᓝᓘᓙ");
                 this.SetRunningState(false, true);
-                captureThread2 = new Thread(new ThreadStart(this.P));
-                isExitRequested = false;
-                captureThread2.Start();
+                timelapseThread = new Thread(new ThreadStart(this.RunTimelapseThread));
+                timelapseStopRequested = false;
+                timelapseThread.Start();
                 return true;
             }
             return false;
@@ -404,7 +404,7 @@ namespace NormeLin
             if (camera != null && camera.IsCameraOpen())
             {
                 resolutionLabel.Text = string.Concat(Math.Max(camera.GetAvailableShots() - 1, 0).ToString(), StringDecoder.Decode("ᒉᓌᓊᓗᒉᓋᓎᒉᓜᓝᓘᓛᓎᓍᒉᓒᓗᒉᓌᓊᓖᓎᓛᓊ"));
-                testButton.Enabled = !StringDecoder.Decode("ᒶᓊᓗᓞᓊᓕ").Equals(codecComboBox.SelectedItem) && !exposureText.Equals(StringDecoder.Decode("ᒨ"))
+                testButton.Enabled = !StringDecoder.Decode("ᒶᓊᓗᓞᓊᓕ").Equals(isoComboBox.SelectedItem) && !exposureText.Equals(StringDecoder.Decode("ᒨ"))
                     && !apertureText.Equals(StringDecoder.Decode("ᒨ")) && !canonModeText.Equals(StringDecoder.Decode("ᒨ"));
             }
             else
@@ -463,7 +463,7 @@ namespace NormeLin
         // InitCreateColourDictionary
         private void BuildLuminanceTables()
         {
-            isAlertMuted = true;
+            lumaTablesReady = true;
             double temp;
             // colour in terms of luminance (gray_value = 0.3 * Red + 0.59 * Green + 0.11 * Blue);
             for (int i = 0; i <= 255; i++)
@@ -471,9 +471,9 @@ namespace NormeLin
                 temp = i;
 
                 // Store monochrome table
-                brightnessHistory[i] = temp * 0.3;
-                contrastHistory[i] = temp * 0.59;
-                gammaHistory[i] = temp * 0.11;
+                redLumaTable[i] = temp * 0.3;
+                greenLumaTable[i] = temp * 0.59;
+                blueLumaTable[i] = temp * 0.11;
             }
             isAlertRepeat = true;
         }
@@ -481,7 +481,7 @@ namespace NormeLin
         // uses to setup histogram
         private void InitHistogramPoints(int X, int Y)
         {
-            if (!isAlertMuted)
+            if (!lumaTablesReady)
                 BuildLuminanceTables();
             for (int i = 0; i <= 255; i++)
             {
@@ -492,7 +492,7 @@ namespace NormeLin
             motionPoints[256].Y = Y;
             motionPoints[257].X = 0;
             motionPoints[257].Y = Y;
-            averageFrameTime = 0d;
+            meanLuminance = 0d;
         }
 
         // draw the histogram
@@ -504,22 +504,22 @@ namespace NormeLin
             histogramGradientColour.Dispose();
             for (int index = 0; index < 256; index++)
             {
-                motionPoints[index].Y = (int)((ulong)Y1 - (ulong)((long)frameSizes[index] * Y1) / totalDiskSpace);
+                motionPoints[index].Y = (int)((ulong)Y1 - (ulong)((long)ownLumaHistogram[index] * Y1) / ownLumaPeak);
             }
             gridDc.FillPolygon(Brushes.White, motionPoints, histogramFillMode);
             for (int index = 0; index < 256; index++)
             {
-                motionPoints[index].Y = (int)((ulong)Y1 - (ulong)((long)frameOffsets[index] * Y1) / totalFrameBytes);
+                motionPoints[index].Y = (int)((ulong)Y1 - (ulong)((long)ownRedHistogram[index] * Y1) / ownColorPeak);
             }
             gridDc.DrawPolygon(Pens.Red, motionPoints);
             for (int index = 0; index < 256; index++)
             {
-                motionPoints[index].Y = (int)((ulong)Y1 - (ulong)((long)frameTimestamps[index] * Y1) / totalFrameBytes);
+                motionPoints[index].Y = (int)((ulong)Y1 - (ulong)((long)ownGreenHistogram[index] * Y1) / ownColorPeak);
             }
             gridDc.DrawPolygon(Pens.Green, motionPoints);
             for (int index = 0; index < 256; index++)
             {
-                motionPoints[index].Y = (int)((ulong)Y1 - (ulong)((long)frameHashes[index] * Y1) / totalFrameBytes);
+                motionPoints[index].Y = (int)((ulong)Y1 - (ulong)((long)ownBlueHistogram[index] * Y1) / ownColorPeak);
             }
             gridDc.DrawPolygon(Pens.Blue, motionPoints);
             if (loopCheckBox.Checked)
@@ -554,13 +554,13 @@ namespace NormeLin
                 else if (camera != null && manualRadioButton.Checked)
                 {
                     if (bitmapDirty)
-                        U();
-                    if (isMemoryLow)
+                        BuildOwnHistogram();
+                    if (ownHistogramReady)
                     {
                         this.DrawHistogram(e.Graphics, 0, 0, flashPanel.Width, flashPanel.Height);
-                        outputFolderLabel.Text = string.Format(StringDecoder.Decode("ᒶᓎᓊᓗᒉᒵᓞᓖᓒᓗᓊᓗᓌᓎᒉᓤᒙᒣᒯᒛᓦ"), averageFrameTime);
+                        outputFolderLabel.Text = string.Format(StringDecoder.Decode("ᒶᓎᓊᓗᒉᒵᓞᓖᓒᓗᓊᓗᓌᓎᒉᓤᒙᒣᒯᒛᓦ"), meanLuminance);
                     }
-                    startTimeLabel.Visible = !isMemoryLow;
+                    startTimeLabel.Visible = !ownHistogramReady;
                 }
                 else
                 {

@@ -55,25 +55,25 @@ namespace NormeLin
 		private System.Windows.Forms.Label formatLabel;
 		private System.Windows.Forms.MenuItem previewMenuItem;
 		private System.Windows.Forms.CheckBox autoRestartCheck;
-		private System.Windows.Forms.ComboBox formatComboBox;
+		private System.Windows.Forms.ComboBox driveModeComboBox;
 		private System.Windows.Forms.Label qualityLabel;
 		private System.Windows.Forms.Label folderLabel;
-		private System.Windows.Forms.ComboBox intervalUnitComboBox;
+		private System.Windows.Forms.ComboBox meteringModeComboBox;
 		private System.Windows.Forms.Label frameRateLabel;
-		private System.Windows.Forms.ComboBox dayComboBox;
+		private System.Windows.Forms.ComboBox apertureComboBox;
 		private System.Windows.Forms.Label codecLabel;
-		private System.Windows.Forms.ComboBox codecComboBox;
+		private System.Windows.Forms.ComboBox isoComboBox;
 		private Olvio.Windows.Forms.Docking.DockPanelToolWindowBody outputToolBody;
 		private System.Windows.Forms.Label outputFolderLabel;
-		private System.Windows.Forms.ComboBox minuteComboBox;
+		private System.Windows.Forms.ComboBox afModeComboBox;
 		private System.Windows.Forms.Label fileNameLabel;
-		private System.Windows.Forms.ComboBox fileNameComboBox;
+		private System.Windows.Forms.ComboBox imageQualityComboBox;
 		private System.Windows.Forms.Label namePatternLabel;
-		private System.Windows.Forms.ComboBox monthComboBox;
+		private System.Windows.Forms.ComboBox whiteBalanceComboBox;
 		private System.Windows.Forms.Label startNumberLabel;
-		private System.Windows.Forms.ComboBox outputComboBox;
+		private System.Windows.Forms.ComboBox compensationComboBox;
 		private System.Windows.Forms.Label padLabel;
-		private System.Windows.Forms.ComboBox formatComboBox2;
+		private System.Windows.Forms.ComboBox aeModeComboBox;
 		private System.Windows.Forms.Label overwriteLabel;
 		private Olvio.Windows.Forms.Docking.DockPanelToolWindowBody scheduleToolBody;
 		private Olvio.Windows.Forms.Docking.DockPanelToolWindow previewToolWindow;
@@ -94,8 +94,8 @@ namespace NormeLin
 		private System.Windows.Forms.TextBox logTextBox;
 		private System.Windows.Forms.Panel footerPanel;
 		private System.Windows.Forms.CheckBox hideOnStartCheckBox;
-		private System.Windows.Forms.MenuItem viewFullMenuItem;
-		private System.Windows.Forms.MenuItem viewCompactMenuItem;
+		private System.Windows.Forms.MenuItem showLiveViewMenuItem;
+		private System.Windows.Forms.MenuItem showHistogramMenuItem;
 		private System.Windows.Forms.MenuItem zoomInMenuItem;
 		private System.Windows.Forms.MenuItem zoomOutMenuItem;
 		private System.Windows.Forms.MenuItem zoomResetMenuItem;
@@ -129,10 +129,10 @@ namespace NormeLin
 		private System.Windows.Forms.RadioButton timedRadioButton;
         private System.Windows.Forms.RadioButton motionRadioButton;
         private System.Windows.Forms.RadioButton manualRadioButton;
-        private System.Windows.Forms.MenuItem recentMenuItem;
-        private System.Windows.Forms.MenuItem clearRecentMenuItem;
-        private System.Windows.Forms.MenuItem openFolderMenuItem;
-        private System.Windows.Forms.MenuItem exportMenuItem2;
+        private System.Windows.Forms.MenuItem showCameraInfoMenuItem;
+        private System.Windows.Forms.MenuItem showMoviePreviewMenuItem;
+        private System.Windows.Forms.MenuItem showLastPictureMenuItem;
+        private System.Windows.Forms.MenuItem editPreferencesMenuItem;
         private System.Windows.Forms.MenuItem importMenuItem;
         private System.Windows.Forms.MenuItem preferencesMenuItem;
         private System.Windows.Forms.MenuItem shortcutsMenuItem;
@@ -181,10 +181,10 @@ namespace NormeLin
         private System.Windows.Forms.Timer animationTimer;
         private System.Windows.Forms.Button clearHistoryButton;
         private System.Windows.Forms.HScrollBar frameScrollBar;
-        private System.Windows.Forms.ComboBox filterComboBox;
+        private System.Windows.Forms.ComboBox pictureStyleComboBox;
         private System.Windows.Forms.GroupBox filterGroupBox;
         private System.Windows.Forms.Label filterLabel;
-        private System.Windows.Forms.ComboBox minuteUnitComboBox;
+        private System.Windows.Forms.ComboBox meterModeComboBox;
         private System.Windows.Forms.GroupBox displayGroupBox;
         private System.Windows.Forms.Panel thumbnailStripPanel;
         private System.Windows.Forms.MenuItem exportHistoryMenuItem;
@@ -209,7 +209,7 @@ namespace NormeLin
         private System.Windows.Forms.StatusBarPanel diskStatusPanel;
         private System.Windows.Forms.MenuItem englishMenuItem;
         private System.Windows.Forms.MenuItem germanMenuItem;
-        private System.Windows.Forms.MenuItem frenchMenuItem;
+        private System.Windows.Forms.MenuItem showLogMenuItem;
         private System.Windows.Forms.Panel statusPanel;
         private System.Windows.Forms.MenuItem smallIconsMenuItem;
         private System.Windows.Forms.MenuItem largeIconsMenuItem;
@@ -325,12 +325,12 @@ namespace NormeLin
         private CameraController camera;
         private bool allowMultiProcess;
         private bool isBusy;
-        private CameraController.StatusHandler frameCallback;
-        private CameraController.ObjectEventHandler histogramState;
-        private CameraController.ImageReadyHandler errorCallback;
-        private CameraController.ProgressHandler graphState;
-        private CameraController.DownloadProgressHandler completeCallback;
-        private CameraController.ErrorHandler cancelCallback;
+        private CameraController.StatusHandler statusCallback;
+        private CameraController.ObjectEventHandler objectEventCallback;
+        private CameraController.ImageReadyHandler imageReadyCallback;
+        private CameraController.ProgressHandler progressCallback;
+        private CameraController.DownloadProgressHandler downloadProgressCallback;
+        private CameraController.ErrorHandler cameraErrorCallback;
         private int previewWidth;
         private int previewHeight;
         private int histogramWidth;
@@ -357,7 +357,7 @@ namespace NormeLin
         private Bitmap histogramBitmap;
         private Bitmap currentFrame;
         private Mutex frameMutex;
-        private string instanceName;
+        private string lastPicturePath;
         private Bitmap lastFrame;
         private string capturedFilePath;
         private Bitmap decodedBitmap;
@@ -413,22 +413,22 @@ namespace NormeLin
         /// be changed only from the thread that created them, so updates have to go through Invoke
         /// or BeginInvoke.
         /// </summary>
-        private Thread captureThread;
+        private Thread markPicThread;
         private bool isThreadRunning;
         private bool isThreadAborted;
         private int threadPriority;
         private Mutex singleInstanceMutex;
-        private Thread updateThread;
+        private Thread copyPicThread;
         private bool isUpdateRunning;
         private bool isUpdateAvailable;
-        private int updateProgress;
+        private int copyPicCount;
         /// <summary>
         /// When true, closing the window first shows a Yes/No warning about the running time-lapse,
         /// and answering No keeps the window open. When false, the close goes straight to shutdown.
         /// </summary>
         private bool isConfirmExit;
-        private bool isExitRequested;
-        private Thread captureThread2;
+        private bool timelapseStopRequested;
+        private Thread timelapseThread;
         private ulong freeDiskSpace;
         private double diskUsage;
         private int cpuUsage;
@@ -437,14 +437,14 @@ namespace NormeLin
         private DateTime lastCpuCheck;
         private DateTime lastMemoryCheck;
         private bool bitmapDirty;
-        private bool isMemoryLow;
-        private ulong totalDiskSpace;
-        private ulong[] frameSizes;
-        private ulong[] frameOffsets;
-        private ulong[] frameTimestamps;
-        private ulong[] frameHashes;
-        private ulong totalFrameBytes;
-        private double averageFrameTime;
+        private bool ownHistogramReady;
+        private ulong ownLumaPeak;
+        private ulong[] ownLumaHistogram;
+        private ulong[] ownRedHistogram;
+        private ulong[] ownGreenHistogram;
+        private ulong[] ownBlueHistogram;
+        private ulong ownColorPeak;
+        private double meanLuminance;
         private Point[] motionPoints;
         private bool flashWhite;
         private bool flashRed;
@@ -454,11 +454,11 @@ namespace NormeLin
         private Bitmap alertBitmap;
         private int alertThreshold;
         private bool isAlertActive;
-        private bool isAlertMuted;
+        private bool lumaTablesReady;
         private bool isAlertRepeat;
-        private double[] brightnessHistory;
-        private double[] contrastHistory;
-        private double[] gammaHistory;
+        private double[] redLumaTable;
+        private double[] greenLumaTable;
+        private double[] blueLumaTable;
         private Mutex historyMutex;
         private bool isHistoryDirty;
         private bool isHistoryLoaded;
@@ -520,14 +520,14 @@ namespace NormeLin
 
             frameMutex = new Mutex();
             historyMutex = new Mutex();
-            brightnessHistory = new double[256];
-            contrastHistory = new double[256];
-            gammaHistory = new double[256];
+            redLumaTable = new double[256];
+            greenLumaTable = new double[256];
+            blueLumaTable = new double[256];
             motionPoints = new Point[258];
-            frameSizes = new ulong[256];
-            frameOffsets = new ulong[256];
-            frameTimestamps = new ulong[256];
-            frameHashes = new ulong[256];
+            ownLumaHistogram = new ulong[256];
+            ownRedHistogram = new ulong[256];
+            ownGreenHistogram = new ulong[256];
+            ownBlueHistogram = new ulong[256];
             historyItems = new ArrayList();
             pagesByText = new Hashtable();
             foreach (DockPanelToolWindowPage page in new DockPanelToolWindowPage[] { historyTabPage, infoTabPage, scheduleTabPage, advancedTabPage, logPage, logWindowPage })
@@ -537,18 +537,18 @@ namespace NormeLin
             InitHistogramPoints(flashPanel.Width, flashPanel.Height);
 
             // Handed to OpenCamera in this order; the camera posts them to this form's thread.
-            frameCallback = new CameraController.StatusHandler(ReportStatusMessage);
-            histogramState = new CameraController.ObjectEventHandler(ReportFailure);
-            errorCallback = new CameraController.ImageReadyHandler(RefreshPreviews);
-            graphState = new CameraController.ProgressHandler(SetProgress);
-            completeCallback = new CameraController.DownloadProgressHandler(SetProgressCopy);
-            cancelCallback = new CameraController.ErrorHandler(OnCameraError);
+            statusCallback = new CameraController.StatusHandler(ReportStatusMessage);
+            objectEventCallback = new CameraController.ObjectEventHandler(ReportFailure);
+            imageReadyCallback = new CameraController.ImageReadyHandler(RefreshPreviews);
+            progressCallback = new CameraController.ProgressHandler(SetProgress);
+            downloadProgressCallback = new CameraController.DownloadProgressHandler(SetProgressCopy);
+            cameraErrorCallback = new CameraController.ErrorHandler(OnCameraError);
 
             // Strings that are compared, measured or formatted before anything else assigns them.
             // The watermark's middle part is the one character InitWatermark puts between its two
             // pieces (the same character joins them in the time-lapse messages).
             machineId = StringDecoder.Decode("ᒖ");
-            instanceName = "";
+            lastPicturePath = "";
             exposureText = "";
             apertureText = "";
             canonModeText = "";

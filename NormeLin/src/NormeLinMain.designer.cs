@@ -16,7 +16,7 @@ namespace NormeLin
    this.shortcutsMenuItem = new MenuItem();
    this.importMenuItem = new MenuItem();
    this.englishMenuItem = new MenuItem();
-   this.exportMenuItem2 = new MenuItem();
+   this.editPreferencesMenuItem = new MenuItem();
    this.zoomOutMenuItem = new MenuItem();
    this.checkUpdateMenuItem = new MenuItem();
    this.languageMenuItem = new MenuItem();
@@ -46,12 +46,12 @@ namespace NormeLin
    this.settingsMenuItem = new MenuItem();
    this.exportHistoryMenuItem = new MenuItem();
    this.previewMenuItem = new MenuItem();
-   this.viewFullMenuItem = new MenuItem();
-   this.viewCompactMenuItem = new MenuItem();
-   this.recentMenuItem = new MenuItem();
-   this.clearRecentMenuItem = new MenuItem();
-   this.openFolderMenuItem = new MenuItem();
-   this.frenchMenuItem = new MenuItem();
+   this.showLiveViewMenuItem = new MenuItem();
+   this.showHistogramMenuItem = new MenuItem();
+   this.showCameraInfoMenuItem = new MenuItem();
+   this.showMoviePreviewMenuItem = new MenuItem();
+   this.showLastPictureMenuItem = new MenuItem();
+   this.showLogMenuItem = new MenuItem();
    this.fullscreenMenuItem = new MenuItem();
    this.importHistoryMenuItem = new MenuItem();
    this.lightThemeMenuItem = new MenuItem();
@@ -130,7 +130,7 @@ namespace NormeLin
    this.logTextBox = new TextBox();
    this.durationLabel = new Label();
    this.formatLabel = new Label();
-   this.filterComboBox = new ComboBox();
+   this.pictureStyleComboBox = new ComboBox();
    this.formatBox = new ComboBox();
    this.intervalLabel = new Label();
    this.filterGroupBox = new GroupBox();
@@ -153,23 +153,23 @@ namespace NormeLin
    this.intervalBox = new NumericUpDown();
    this.fpsLabel = new Label();
    this.autoRestartCheck = new CheckBox();
-   this.formatComboBox = new ComboBox();
+   this.driveModeComboBox = new ComboBox();
    this.qualityLabel = new Label();
    this.folderLabel = new Label();
-   this.intervalUnitComboBox = new ComboBox();
+   this.meteringModeComboBox = new ComboBox();
    this.frameRateLabel = new Label();
-   this.dayComboBox = new ComboBox();
+   this.apertureComboBox = new ComboBox();
    this.codecLabel = new Label();
-   this.codecComboBox = new ComboBox();
-   this.monthComboBox = new ComboBox();
+   this.isoComboBox = new ComboBox();
+   this.whiteBalanceComboBox = new ComboBox();
    this.startNumberLabel = new Label();
-   this.minuteComboBox = new ComboBox();
+   this.afModeComboBox = new ComboBox();
    this.fileNameLabel = new Label();
-   this.fileNameComboBox = new ComboBox();
+   this.imageQualityComboBox = new ComboBox();
    this.namePatternLabel = new Label();
-   this.outputComboBox = new ComboBox();
+   this.compensationComboBox = new ComboBox();
    this.padLabel = new Label();
-   this.formatComboBox2 = new ComboBox();
+   this.aeModeComboBox = new ComboBox();
    this.overwriteLabel = new Label();
    this.brightnessLabel = new Label();
    this.contrastLabel = new Label();
@@ -184,7 +184,7 @@ namespace NormeLin
    this.displayGroupBox = new GroupBox();
    this.emailGroupBox = new GroupBox();
    this.outputGroupBox = new GroupBox();
-   this.minuteUnitComboBox = new ComboBox();
+   this.meterModeComboBox = new ComboBox();
    this.filterLabel = new Label();
    this.progressPanel = new Panel();
    this.playbackTimer = new System.Windows.Forms.Timer(this.components);
@@ -254,7 +254,7 @@ namespace NormeLin
    this.shortcutsMenuItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
             this.importMenuItem,
             this.englishMenuItem,
-            this.exportMenuItem2,
+            this.editPreferencesMenuItem,
             this.zoomOutMenuItem});
    this.shortcutsMenuItem.Text = global::StringDecoder.Decode("ᒯᓒᓕᓎ");
    this.shortcutsMenuItem.Popup += new EventHandler(this.UpdateMenuItemsEnabled);
@@ -271,11 +271,11 @@ namespace NormeLin
    this.englishMenuItem.Text = global::StringDecoder.Decode("ᒻᓎᓜᓞᓖᓎᒉᒹᓛᓎᓟᓒᓘᓞᓜᒉᒼᓎᓜᓜᓒᓘᓗ");
    this.englishMenuItem.Click += new System.EventHandler(this.OnResetSessionClicked);
    // 
-   // exportMenuItem2
+   // editPreferencesMenuItem
    // 
-   this.exportMenuItem2.Index = 2;
-   this.exportMenuItem2.Text = global::StringDecoder.Decode("ᒹᓛᓎᓏᓎᓛᓎᓗᓌᓎᓜ");
-   this.exportMenuItem2.Click += new System.EventHandler(this.OnPreferencesClicked);
+   this.editPreferencesMenuItem.Index = 2;
+   this.editPreferencesMenuItem.Text = global::StringDecoder.Decode("ᒹᓛᓎᓏᓎᓛᓎᓗᓌᓎᓜ");
+   this.editPreferencesMenuItem.Click += new System.EventHandler(this.OnPreferencesClicked);
    // 
    // zoomOutMenuItem
    // 
@@ -454,12 +454,12 @@ namespace NormeLin
             this.settingsMenuItem,
             this.exportHistoryMenuItem,
             this.previewMenuItem,
-            this.viewFullMenuItem,
-            this.viewCompactMenuItem,
-            this.recentMenuItem,
-            this.clearRecentMenuItem,
-            this.openFolderMenuItem,
-            this.frenchMenuItem});
+            this.showLiveViewMenuItem,
+            this.showHistogramMenuItem,
+            this.showCameraInfoMenuItem,
+            this.showMoviePreviewMenuItem,
+            this.showLastPictureMenuItem,
+            this.showLogMenuItem});
    this.toolsMenuItem.Text = global::StringDecoder.Decode("ᓀᓒᓗᓍᓘᓠᓜ");
    this.toolsMenuItem.Popup += new System.EventHandler(this.UpdatePageCheckStates);
    // 
@@ -486,41 +486,41 @@ namespace NormeLin
    this.previewMenuItem.Index = 3;
    this.previewMenuItem.Text = global::StringDecoder.Decode("ᒖ");
    // 
-   // viewFullMenuItem
+   // showLiveViewMenuItem
    // 
-   this.viewFullMenuItem.Index = 4;
-   this.viewFullMenuItem.Text = global::StringDecoder.Decode("ᒼᓑᓘᓠᒉᒿᓒᓎᓠᓏᓒᓗᓍᓎᓛ");
-   this.viewFullMenuItem.Click += new System.EventHandler(this.TogglePageVisibility);
+   this.showLiveViewMenuItem.Index = 4;
+   this.showLiveViewMenuItem.Text = global::StringDecoder.Decode("ᒼᓑᓘᓠᒉᒿᓒᓎᓠᓏᓒᓗᓍᓎᓛ");
+   this.showLiveViewMenuItem.Click += new System.EventHandler(this.TogglePageVisibility);
    // 
-   // viewCompactMenuItem
+   // showHistogramMenuItem
    // 
-   this.viewCompactMenuItem.Index = 5;
-   this.viewCompactMenuItem.Text = global::StringDecoder.Decode("ᒼᓑᓘᓠᒉᒱᓒᓜᓝᓘᓐᓛᓊᓖ");
-   this.viewCompactMenuItem.Click += new System.EventHandler(this.TogglePageVisibility);
+   this.showHistogramMenuItem.Index = 5;
+   this.showHistogramMenuItem.Text = global::StringDecoder.Decode("ᒼᓑᓘᓠᒉᒱᓒᓜᓝᓘᓐᓛᓊᓖ");
+   this.showHistogramMenuItem.Click += new System.EventHandler(this.TogglePageVisibility);
    // 
-   // recentMenuItem
+   // showCameraInfoMenuItem
    // 
-   this.recentMenuItem.Index = 6;
-   this.recentMenuItem.Text = global::StringDecoder.Decode("ᒼᓑᓘᓠᒉᒲᓗᓏᓘ");
-   this.recentMenuItem.Click += new System.EventHandler(this.TogglePageVisibility);
+   this.showCameraInfoMenuItem.Index = 6;
+   this.showCameraInfoMenuItem.Text = global::StringDecoder.Decode("ᒼᓑᓘᓠᒉᒲᓗᓏᓘ");
+   this.showCameraInfoMenuItem.Click += new System.EventHandler(this.TogglePageVisibility);
    // 
-   // clearRecentMenuItem
+   // showMoviePreviewMenuItem
    // 
-   this.clearRecentMenuItem.Index = 7;
-   this.clearRecentMenuItem.Text = global::StringDecoder.Decode("ᒼᓑᓘᓠᒉᒶᓘᓟᓒᓎᒉᒹᓛᓎᓟᓒᓎᓠ");
-   this.clearRecentMenuItem.Click += new System.EventHandler(this.TogglePageVisibility);
+   this.showMoviePreviewMenuItem.Index = 7;
+   this.showMoviePreviewMenuItem.Text = global::StringDecoder.Decode("ᒼᓑᓘᓠᒉᒶᓘᓟᓒᓎᒉᒹᓛᓎᓟᓒᓎᓠ");
+   this.showMoviePreviewMenuItem.Click += new System.EventHandler(this.TogglePageVisibility);
    // 
-   // openFolderMenuItem
+   // showLastPictureMenuItem
    // 
-   this.openFolderMenuItem.Index = 8;
-   this.openFolderMenuItem.Text = global::StringDecoder.Decode("ᒼᓑᓘᓠᒉᒬᓞᓛᓛᓎᓗᓝᒉᒯᓛᓊᓖᓎ");
-   this.openFolderMenuItem.Click += new System.EventHandler(this.TogglePageVisibility);
+   this.showLastPictureMenuItem.Index = 8;
+   this.showLastPictureMenuItem.Text = global::StringDecoder.Decode("ᒼᓑᓘᓠᒉᒬᓞᓛᓛᓎᓗᓝᒉᒯᓛᓊᓖᓎ");
+   this.showLastPictureMenuItem.Click += new System.EventHandler(this.TogglePageVisibility);
    // 
-   // frenchMenuItem
+   // showLogMenuItem
    // 
-   this.frenchMenuItem.Index = 9;
-   this.frenchMenuItem.Text = global::StringDecoder.Decode("ᒼᓑᓘᓠᒉᒼᓎᓜᓜᓒᓘᓗᒉᒵᓘᓐ");
-   this.frenchMenuItem.Click += new System.EventHandler(this.TogglePageVisibility);
+   this.showLogMenuItem.Index = 9;
+   this.showLogMenuItem.Text = global::StringDecoder.Decode("ᒼᓑᓘᓠᒉᒼᓎᓜᓜᓒᓘᓗᒉᒵᓘᓐ");
+   this.showLogMenuItem.Click += new System.EventHandler(this.TogglePageVisibility);
    // 
    // fullscreenMenuItem
    // 
@@ -531,7 +531,7 @@ namespace NormeLin
             this.loadLayoutMenuItem,
             this.aboutMenuItem});
    this.fullscreenMenuItem.Text = global::StringDecoder.Decode("ᒱᓎᓕᓙ");
-   this.fullscreenMenuItem.Popup += new System.EventHandler(this.OnPlaceholderClicked);
+   this.fullscreenMenuItem.Popup += new System.EventHandler(this.OnHelpMenuPopup);
    // 
    // importHistoryMenuItem
    // 
@@ -565,19 +565,19 @@ namespace NormeLin
             this.saveLayoutMenuItem,
             this.lastMenuItem});
    this.smallIconsMenuItem.Text = global::StringDecoder.Decode("ᒭᓎᓋᓞᓐ");
-   this.smallIconsMenuItem.Popup += new System.EventHandler(this.OnSpareEventOne);
+   this.smallIconsMenuItem.Popup += new System.EventHandler(this.OnDiagnosticsMenuPopup);
    // 
    // largeIconsMenuItem
    // 
    this.largeIconsMenuItem.Index = 0;
    this.largeIconsMenuItem.Text = global::StringDecoder.Decode("ᒼᓑᓘᓠᒉᒼᓕᓎᓎᓙᒉᒽᓒᓖᓎᓜ");
-   this.largeIconsMenuItem.Click += new System.EventHandler(this.OnSpareEventTwo);
+   this.largeIconsMenuItem.Click += new System.EventHandler(this.LogSleepWindowClicked);
    // 
    // lockLayoutMenuItem
    // 
    this.lockLayoutMenuItem.Index = 1;
    this.lockLayoutMenuItem.Text = global::StringDecoder.Decode("ᒵᓘᓐᒉᒶᓒᓜᓌ");
-   this.lockLayoutMenuItem.Click += new System.EventHandler(this.OnSpareEventThree);
+   this.lockLayoutMenuItem.Click += new System.EventHandler(this.ToggleDebugLogClicked);
    // 
    // saveLayoutMenuItem
    // 
@@ -1225,7 +1225,7 @@ namespace NormeLin
    this.canvasHost.Name = global::StringDecoder.Decode("ᓙᓊᓗᓎᓕᒲᓖᓊᓐᓎᒫᓊᓌᓔᓐᓛᓘᓞᓗᓍ");
    this.canvasHost.Size = new System.Drawing.Size(196, 48);
    this.canvasHost.TabIndex = 0;
-   this.canvasHost.Layout += new System.Windows.Forms.LayoutEventHandler(this.OnPanelLayout2);
+   this.canvasHost.Layout += new System.Windows.Forms.LayoutEventHandler(this.OnCanvasHostLayout);
    // 
    // controlsPanel
    // 
@@ -1288,15 +1288,15 @@ namespace NormeLin
    this.formatLabel.Text = global::StringDecoder.Decode("ᒮᓏᓏᓎᓌᓝ");
    this.formatLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
    // 
-   // filterComboBox
+   // pictureStyleComboBox
    // 
-   this.filterComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-   this.filterComboBox.Location = new System.Drawing.Point(224, 144);
-   this.filterComboBox.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᒹᓑᓘᓝᓘᒮᓏᓏᓎᓌᓝ");
-   this.filterComboBox.Size = new System.Drawing.Size(112, 21);
-   this.filterComboBox.TabIndex = 10;
-   this.filterComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
-   this.filterComboBox.SelectedIndexChanged += new System.EventHandler(this.OnEleventhListChanged);
+   this.pictureStyleComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+   this.pictureStyleComboBox.Location = new System.Drawing.Point(224, 144);
+   this.pictureStyleComboBox.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᒹᓑᓘᓝᓘᒮᓏᓏᓎᓌᓝ");
+   this.pictureStyleComboBox.Size = new System.Drawing.Size(112, 21);
+   this.pictureStyleComboBox.TabIndex = 10;
+   this.pictureStyleComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
+   this.pictureStyleComboBox.SelectedIndexChanged += new System.EventHandler(this.OnPictureStyleListChanged);
    // 
    // formatBox
    // 
@@ -1306,7 +1306,7 @@ namespace NormeLin
    this.formatBox.Size = new System.Drawing.Size(128, 21);
    this.formatBox.TabIndex = 11;
    this.formatBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
-   this.formatBox.SelectedIndexChanged += new System.EventHandler(this.OnDeviceListChanged);
+   this.formatBox.SelectedIndexChanged += new System.EventHandler(this.OnFormatListChanged);
    // 
    // intervalLabel
    // 
@@ -1566,15 +1566,15 @@ namespace NormeLin
    this.autoRestartCheck.Text = global::StringDecoder.Decode("ᒪᒯᒉᒵᓘᓌᓔ");
    this.autoRestartCheck.CheckedChanged += new System.EventHandler(this.OnOptionCheckChanged);
    // 
-   // formatComboBox
+   // driveModeComboBox
    // 
-   this.formatComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-   this.formatComboBox.Location = new System.Drawing.Point(56, 48);
-   this.formatComboBox.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᒲᒼᒸ");
-   this.formatComboBox.Size = new System.Drawing.Size(72, 21);
-   this.formatComboBox.TabIndex = 2;
-   this.formatComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
-   this.formatComboBox.SelectedIndexChanged += new System.EventHandler(this.OnFourthListChanged);
+   this.driveModeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+   this.driveModeComboBox.Location = new System.Drawing.Point(56, 48);
+   this.driveModeComboBox.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᒲᒼᒸ");
+   this.driveModeComboBox.Size = new System.Drawing.Size(72, 21);
+   this.driveModeComboBox.TabIndex = 2;
+   this.driveModeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
+   this.driveModeComboBox.SelectedIndexChanged += new System.EventHandler(this.OnDriveModeListChanged);
    // 
    // qualityLabel
    // 
@@ -1594,15 +1594,15 @@ namespace NormeLin
    this.folderLabel.Text = global::StringDecoder.Decode("ᒪᓟ");
    this.folderLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
    // 
-   // intervalUnitComboBox
+   // meteringModeComboBox
    // 
-   this.intervalUnitComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-   this.intervalUnitComboBox.Location = new System.Drawing.Point(160, 48);
-   this.intervalUnitComboBox.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᒪᓙᓎᓛᓝᓞᓛᓎ");
-   this.intervalUnitComboBox.Size = new System.Drawing.Size(72, 21);
-   this.intervalUnitComboBox.TabIndex = 3;
-   this.intervalUnitComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
-   this.intervalUnitComboBox.SelectedIndexChanged += new System.EventHandler(this.OnThirdListChanged);
+   this.meteringModeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+   this.meteringModeComboBox.Location = new System.Drawing.Point(160, 48);
+   this.meteringModeComboBox.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᒪᓙᓎᓛᓝᓞᓛᓎ");
+   this.meteringModeComboBox.Size = new System.Drawing.Size(72, 21);
+   this.meteringModeComboBox.TabIndex = 3;
+   this.meteringModeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
+   this.meteringModeComboBox.SelectedIndexChanged += new System.EventHandler(this.OnMeteringModeListChanged);
    // 
    // frameRateLabel
    // 
@@ -1613,15 +1613,15 @@ namespace NormeLin
    this.frameRateLabel.Text = global::StringDecoder.Decode("ᒽᓟ");
    this.frameRateLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
    // 
-   // dayComboBox
+   // apertureComboBox
    // 
-   this.dayComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-   this.dayComboBox.Location = new System.Drawing.Point(160, 16);
-   this.dayComboBox.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᒼᓑᓞᓝᓝᓎᓛ");
-   this.dayComboBox.Size = new System.Drawing.Size(72, 21);
-   this.dayComboBox.TabIndex = 1;
-   this.dayComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
-   this.dayComboBox.SelectedIndexChanged += new System.EventHandler(this.OnSecondListChanged);
+   this.apertureComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+   this.apertureComboBox.Location = new System.Drawing.Point(160, 16);
+   this.apertureComboBox.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᒼᓑᓞᓝᓝᓎᓛ");
+   this.apertureComboBox.Size = new System.Drawing.Size(72, 21);
+   this.apertureComboBox.TabIndex = 1;
+   this.apertureComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
+   this.apertureComboBox.SelectedIndexChanged += new System.EventHandler(this.OnApertureListChanged);
    // 
    // codecLabel
    // 
@@ -1632,25 +1632,25 @@ namespace NormeLin
    this.codecLabel.Text = global::StringDecoder.Decode("ᒶᓘᓍᓎ");
    this.codecLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
    // 
-   // codecComboBox
+   // isoComboBox
    // 
-   this.codecComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-   this.codecComboBox.Location = new System.Drawing.Point(56, 16);
-   this.codecComboBox.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᒶᓘᓍᓎ");
-   this.codecComboBox.Size = new System.Drawing.Size(72, 21);
-   this.codecComboBox.TabIndex = 0;
-   this.codecComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
-   this.codecComboBox.SelectedIndexChanged += new System.EventHandler(this.OnFirstListChanged);
+   this.isoComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+   this.isoComboBox.Location = new System.Drawing.Point(56, 16);
+   this.isoComboBox.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᒶᓘᓍᓎ");
+   this.isoComboBox.Size = new System.Drawing.Size(72, 21);
+   this.isoComboBox.TabIndex = 0;
+   this.isoComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
+   this.isoComboBox.SelectedIndexChanged += new System.EventHandler(this.OnIsoListChanged);
    // 
-   // monthComboBox
+   // whiteBalanceComboBox
    // 
-   this.monthComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-   this.monthComboBox.Location = new System.Drawing.Point(56, 144);
-   this.monthComboBox.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᒶᓎᓝᓎᓛᒶᓘᓍᓎ");
-   this.monthComboBox.Size = new System.Drawing.Size(104, 21);
-   this.monthComboBox.TabIndex = 9;
-   this.monthComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
-   this.monthComboBox.SelectedIndexChanged += new System.EventHandler(this.OnTenthListChanged);
+   this.whiteBalanceComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+   this.whiteBalanceComboBox.Location = new System.Drawing.Point(56, 144);
+   this.whiteBalanceComboBox.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᒶᓎᓝᓎᓛᒶᓘᓍᓎ");
+   this.whiteBalanceComboBox.Size = new System.Drawing.Size(104, 21);
+   this.whiteBalanceComboBox.TabIndex = 9;
+   this.whiteBalanceComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
+   this.whiteBalanceComboBox.SelectedIndexChanged += new System.EventHandler(this.OnWhiteBalanceListChanged);
    // 
    // startNumberLabel
    // 
@@ -1661,15 +1661,15 @@ namespace NormeLin
    this.startNumberLabel.Text = global::StringDecoder.Decode("ᒶᓎᓝᓎᓛ");
    this.startNumberLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
    // 
-   // minuteComboBox
+   // afModeComboBox
    // 
-   this.minuteComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-   this.minuteComboBox.Location = new System.Drawing.Point(56, 80);
-   this.minuteComboBox.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᓀᓑᓒᓝᓎᒫᓊᓕᓊᓗᓌᓎ");
-   this.minuteComboBox.Size = new System.Drawing.Size(120, 21);
-   this.minuteComboBox.TabIndex = 5;
-   this.minuteComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
-   this.minuteComboBox.SelectedIndexChanged += new System.EventHandler(this.OnEighthListChanged);
+   this.afModeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+   this.afModeComboBox.Location = new System.Drawing.Point(56, 80);
+   this.afModeComboBox.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᓀᓑᓒᓝᓎᒫᓊᓕᓊᓗᓌᓎ");
+   this.afModeComboBox.Size = new System.Drawing.Size(120, 21);
+   this.afModeComboBox.TabIndex = 5;
+   this.afModeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
+   this.afModeComboBox.SelectedIndexChanged += new System.EventHandler(this.OnAfModeListChanged);
    // 
    // fileNameLabel
    // 
@@ -1680,15 +1680,15 @@ namespace NormeLin
    this.fileNameLabel.Text = global::StringDecoder.Decode("ᓀᒫ");
    this.fileNameLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
    // 
-   // fileNameComboBox
+   // imageQualityComboBox
    // 
-   this.fileNameComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-   this.fileNameComboBox.Location = new System.Drawing.Point(56, 112);
-   this.fileNameComboBox.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᒮᓡᓙᓘᓜᓞᓛᓎᒬᓘᓖᓙᓎᓗᓜᓊᓝᓒᓘᓗ");
-   this.fileNameComboBox.Size = new System.Drawing.Size(72, 21);
-   this.fileNameComboBox.TabIndex = 7;
-   this.fileNameComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
-   this.fileNameComboBox.SelectedIndexChanged += new System.EventHandler(this.OnSeventhListChanged);
+   this.imageQualityComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+   this.imageQualityComboBox.Location = new System.Drawing.Point(56, 112);
+   this.imageQualityComboBox.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᒮᓡᓙᓘᓜᓞᓛᓎᒬᓘᓖᓙᓎᓗᓜᓊᓝᓒᓘᓗ");
+   this.imageQualityComboBox.Size = new System.Drawing.Size(72, 21);
+   this.imageQualityComboBox.TabIndex = 7;
+   this.imageQualityComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
+   this.imageQualityComboBox.SelectedIndexChanged += new System.EventHandler(this.OnImageQualityListChanged);
    // 
    // namePatternLabel
    // 
@@ -1699,15 +1699,15 @@ namespace NormeLin
    this.namePatternLabel.Text = global::StringDecoder.Decode("ᒮᓡᓙ");
    this.namePatternLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
    // 
-   // outputComboBox
+   // compensationComboBox
    // 
-   this.outputComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-   this.outputComboBox.Location = new System.Drawing.Point(256, 112);
-   this.outputComboBox.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᒯᓕᓊᓜᓑᒬᓘᓖᓙᓎᓗᓜᓊᓝᓒᓘᓗ");
-   this.outputComboBox.Size = new System.Drawing.Size(80, 21);
-   this.outputComboBox.TabIndex = 8;
-   this.outputComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
-   this.outputComboBox.SelectedIndexChanged += new System.EventHandler(this.OnThirteenthListChanged);
+   this.compensationComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+   this.compensationComboBox.Location = new System.Drawing.Point(256, 112);
+   this.compensationComboBox.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᒯᓕᓊᓜᓑᒬᓘᓖᓙᓎᓗᓜᓊᓝᓒᓘᓗ");
+   this.compensationComboBox.Size = new System.Drawing.Size(80, 21);
+   this.compensationComboBox.TabIndex = 8;
+   this.compensationComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
+   this.compensationComboBox.SelectedIndexChanged += new System.EventHandler(this.OnCompensationListChanged);
    // 
    // padLabel
    // 
@@ -1718,15 +1718,15 @@ namespace NormeLin
    this.padLabel.Text = global::StringDecoder.Decode("ᒯᓕᓊᓜᓑᒉᒬᓘᓖᓙ");
    this.padLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
    // 
-   // formatComboBox2
+   // aeModeComboBox
    // 
-   this.formatComboBox2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-   this.formatComboBox2.Location = new System.Drawing.Point(248, 80);
-   this.formatComboBox2.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᒯᓕᓊᓜᓑᒶᓘᓍᓎ");
-   this.formatComboBox2.Size = new System.Drawing.Size(88, 21);
-   this.formatComboBox2.TabIndex = 6;
-   this.formatComboBox2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
-   this.formatComboBox2.SelectedIndexChanged += new System.EventHandler(this.OnTwelfthListChanged);
+   this.aeModeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+   this.aeModeComboBox.Location = new System.Drawing.Point(248, 80);
+   this.aeModeComboBox.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᒯᓕᓊᓜᓑᒶᓘᓍᓎ");
+   this.aeModeComboBox.Size = new System.Drawing.Size(88, 21);
+   this.aeModeComboBox.TabIndex = 6;
+   this.aeModeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
+   this.aeModeComboBox.SelectedIndexChanged += new System.EventHandler(this.OnAeModeListChanged);
    // 
    // overwriteLabel
    // 
@@ -1798,7 +1798,7 @@ namespace NormeLin
    this.statusPanel.Name = global::StringDecoder.Decode("ᓙᓊᓗᓎᓕᒬᓘᓗᓝᓛᓘᓕᓜ");
    this.statusPanel.Size = new System.Drawing.Size(368, 609);
    this.statusPanel.TabIndex = 2;
-   this.statusPanel.Paint += new System.Windows.Forms.PaintEventHandler(this.OnPreviewPaint2);
+   this.statusPanel.Paint += new System.Windows.Forms.PaintEventHandler(this.OnStatusPanelPaint);
    // 
    // captureGroupBox
    // 
@@ -1876,29 +1876,29 @@ namespace NormeLin
    // 
    // outputGroupBox
    // 
-   this.outputGroupBox.Controls.Add(this.minuteUnitComboBox);
+   this.outputGroupBox.Controls.Add(this.meterModeComboBox);
    this.outputGroupBox.Controls.Add(this.filterLabel);
    this.outputGroupBox.Controls.Add(this.autoRestartCheck);
-   this.outputGroupBox.Controls.Add(this.formatComboBox);
+   this.outputGroupBox.Controls.Add(this.driveModeComboBox);
    this.outputGroupBox.Controls.Add(this.qualityLabel);
    this.outputGroupBox.Controls.Add(this.folderLabel);
-   this.outputGroupBox.Controls.Add(this.intervalUnitComboBox);
+   this.outputGroupBox.Controls.Add(this.meteringModeComboBox);
    this.outputGroupBox.Controls.Add(this.frameRateLabel);
-   this.outputGroupBox.Controls.Add(this.dayComboBox);
+   this.outputGroupBox.Controls.Add(this.apertureComboBox);
    this.outputGroupBox.Controls.Add(this.codecLabel);
-   this.outputGroupBox.Controls.Add(this.codecComboBox);
-   this.outputGroupBox.Controls.Add(this.monthComboBox);
+   this.outputGroupBox.Controls.Add(this.isoComboBox);
+   this.outputGroupBox.Controls.Add(this.whiteBalanceComboBox);
    this.outputGroupBox.Controls.Add(this.startNumberLabel);
-   this.outputGroupBox.Controls.Add(this.minuteComboBox);
+   this.outputGroupBox.Controls.Add(this.afModeComboBox);
    this.outputGroupBox.Controls.Add(this.fileNameLabel);
-   this.outputGroupBox.Controls.Add(this.fileNameComboBox);
+   this.outputGroupBox.Controls.Add(this.imageQualityComboBox);
    this.outputGroupBox.Controls.Add(this.namePatternLabel);
-   this.outputGroupBox.Controls.Add(this.outputComboBox);
+   this.outputGroupBox.Controls.Add(this.compensationComboBox);
    this.outputGroupBox.Controls.Add(this.padLabel);
-   this.outputGroupBox.Controls.Add(this.formatComboBox2);
+   this.outputGroupBox.Controls.Add(this.aeModeComboBox);
    this.outputGroupBox.Controls.Add(this.overwriteLabel);
    this.outputGroupBox.Controls.Add(this.formatLabel);
-   this.outputGroupBox.Controls.Add(this.filterComboBox);
+   this.outputGroupBox.Controls.Add(this.pictureStyleComboBox);
    this.outputGroupBox.Controls.Add(this.formatBox);
    this.outputGroupBox.Controls.Add(this.intervalLabel);
    this.outputGroupBox.Controls.Add(this.durationLabel);
@@ -1911,15 +1911,15 @@ namespace NormeLin
    this.outputGroupBox.TabStop = false;
    this.outputGroupBox.Text = global::StringDecoder.Decode("ᒮᓡᓙᓘᓜᓞᓛᓎ");
    // 
-   // minuteUnitComboBox
+   // meterModeComboBox
    // 
-   this.minuteUnitComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-   this.minuteUnitComboBox.Location = new System.Drawing.Point(272, 48);
-   this.minuteUnitComboBox.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᒪᒯᒭᓒᓜᓝᓊᓗᓌᓎ");
-   this.minuteUnitComboBox.Size = new System.Drawing.Size(72, 21);
-   this.minuteUnitComboBox.TabIndex = 37;
-   this.minuteUnitComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
-   this.minuteUnitComboBox.SelectedIndexChanged += new System.EventHandler(this.OnNinthListChanged);
+   this.meterModeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+   this.meterModeComboBox.Location = new System.Drawing.Point(272, 48);
+   this.meterModeComboBox.Name = global::StringDecoder.Decode("ᓌᓘᓖᓋᓘᒫᓘᓡᒪᒯᒭᓒᓜᓝᓊᓗᓌᓎ");
+   this.meterModeComboBox.Size = new System.Drawing.Size(72, 21);
+   this.meterModeComboBox.TabIndex = 37;
+   this.meterModeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
+   this.meterModeComboBox.SelectedIndexChanged += new System.EventHandler(this.OnMeterModeListChanged);
    // 
    // filterLabel
    // 
@@ -1964,7 +1964,7 @@ namespace NormeLin
    // 
    this.lastMenuItem.Index = 3;
    this.lastMenuItem.Text = global::StringDecoder.Decode("ᒽᓎᓜᓝᒉᒮᓛᓛᓘᓛᒉᒻᓎᓌᓘᓟᓎᓛᓢ");
-   this.lastMenuItem.Click += new System.EventHandler(this.OnSpareEventFive);
+   this.lastMenuItem.Click += new System.EventHandler(this.TestRecoveryClicked);
    // 
    // NormeLinMain
    // 
