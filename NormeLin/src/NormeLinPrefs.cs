@@ -143,7 +143,7 @@ namespace NormeLin {
         private System.Windows.Forms.CheckBox checkSendEmail;
         private System.Windows.Forms.Label label29;
         private System.Windows.Forms.Label label33;
-        private System.Windows.Forms.CheckBox checkEmailCameraStartup;
+        private System.Windows.Forms.CheckBox checkEmailProgramStartup;
         private System.Windows.Forms.CheckBox checkEmailCameraShutdown;
         private System.Windows.Forms.CheckBox checkEmailAtIntervals;
         private System.Windows.Forms.NumericUpDown numEmailIntervalCount;
@@ -355,7 +355,7 @@ namespace NormeLin {
             this.numEmailIntervalCount = new System.Windows.Forms.NumericUpDown();
             this.checkEmailAtIntervals = new System.Windows.Forms.CheckBox();
             this.checkEmailCameraShutdown = new System.Windows.Forms.CheckBox();
-            this.checkEmailCameraStartup = new System.Windows.Forms.CheckBox();
+            this.checkEmailProgramStartup = new System.Windows.Forms.CheckBox();
             this.panOK = new System.Windows.Forms.Panel();
             this.okButton = new System.Windows.Forms.Button();
             this.cd = new System.Windows.Forms.ColorDialog();
@@ -1885,7 +1885,7 @@ namespace NormeLin {
             this.groupEmailOptions.Controls.Add(this.numEmailIntervalCount);
             this.groupEmailOptions.Controls.Add(this.checkEmailAtIntervals);
             this.groupEmailOptions.Controls.Add(this.checkEmailCameraShutdown);
-            this.groupEmailOptions.Controls.Add(this.checkEmailCameraStartup);
+            this.groupEmailOptions.Controls.Add(this.checkEmailProgramStartup);
             this.groupEmailOptions.FlatStyle = System.Windows.Forms.FlatStyle.System;
             this.groupEmailOptions.Location = new System.Drawing.Point(16, 40);
             this.groupEmailOptions.Name = StringDecoder.Decode("ᓐᓛᓘᓞᓙᒫᓘᓡᒷᓘᓝᓒᓏᓢᒸᓙᓝᓒᓘᓗᓜ");
@@ -1967,14 +1967,14 @@ namespace NormeLin {
             this.checkEmailCameraShutdown.TabIndex = 0;
             this.checkEmailCameraShutdown.Text = StringDecoder.Decode("ᒸᓗᒉᓌᓊᓖᓎᓛᓊᒉᓜᓑᓞᓝᓍᓘᓠᓗ");
             // 
-            // checkEmailCameraStartup
+            // checkEmailProgramStartup
             // 
-            this.checkEmailCameraStartup.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.checkEmailCameraStartup.Location = new System.Drawing.Point(16, 72);
-            this.checkEmailCameraStartup.Name = StringDecoder.Decode("ᓌᓑᓎᓌᓔᒫᓘᓡᒸᓗᒹᓛᓘᓐᓛᓊᓖᒼᓝᓊᓛᓝᓞᓙ");
-            this.checkEmailCameraStartup.Size = new System.Drawing.Size(360, 16);
-            this.checkEmailCameraStartup.TabIndex = 3;
-            this.checkEmailCameraStartup.Text = StringDecoder.Decode("ᒸᓗᒉᓙᓛᓘᓐᓛᓊᓖᒉᓛᓎᓜᓝᓊᓛᓝᒉᒑᓊᓏᓝᓎᓛᒉᓊᓋᓗᓘᓛᓖᓊᓕᒉᓝᓎᓛᓖᓒᓗᓊᓝᓒᓘᓗᒒ");
+            this.checkEmailProgramStartup.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.checkEmailProgramStartup.Location = new System.Drawing.Point(16, 72);
+            this.checkEmailProgramStartup.Name = StringDecoder.Decode("ᓌᓑᓎᓌᓔᒫᓘᓡᒸᓗᒹᓛᓘᓐᓛᓊᓖᒼᓝᓊᓛᓝᓞᓙ");
+            this.checkEmailProgramStartup.Size = new System.Drawing.Size(360, 16);
+            this.checkEmailProgramStartup.TabIndex = 3;
+            this.checkEmailProgramStartup.Text = StringDecoder.Decode("ᒸᓗᒉᓙᓛᓘᓐᓛᓊᓖᒉᓛᓎᓜᓝᓊᓛᓝᒉᒑᓊᓏᓝᓎᓛᒉᓊᓋᓗᓘᓛᓖᓊᓕᒉᓝᓎᓛᓖᓒᓗᓊᓝᓒᓘᓗᒒ");
             // 
             // panOK
             // 
@@ -2933,15 +2933,15 @@ namespace NormeLin {
             }
         }
         /// <summary>
-        /// Backed by checkEmailCameraStartup. Like the other e-mail flags, it can be edited only
+        /// Backed by checkEmailProgramStartup. Like the other e-mail flags, it can be edited only
         /// while EmailNotifyEnabled is on, but it keeps its value either way.
         /// </summary>
         public bool EmailOnProgramStartup {
             get {
-                return this.checkEmailCameraStartup.Checked;
+                return this.checkEmailProgramStartup.Checked;
             }
             set {
-                this.checkEmailCameraStartup.Checked = value;
+                this.checkEmailProgramStartup.Checked = value;
             }
         }
         public bool EmailOnCameraShutdown {
