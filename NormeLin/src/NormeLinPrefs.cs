@@ -157,7 +157,7 @@ namespace NormeLin {
         private System.Windows.Forms.TextBox textEmailServer;
         private System.Windows.Forms.Label label30;
         private System.Windows.Forms.CheckBox checkEmailEndTimelapse;
-        private System.Windows.Forms.CheckBox checkEmailEndSleep;
+        private System.Windows.Forms.CheckBox checkEmailSleepStartsStops;
         private System.ComponentModel.Container components = null;
         private string sunriseSunsetFormat;
         /// <summary>
@@ -350,7 +350,7 @@ namespace NormeLin {
             this.buttonEmailTest = new System.Windows.Forms.Button();
             this.groupEmailOptions = new System.Windows.Forms.GroupBox();
             this.checkEmailEndTimelapse = new System.Windows.Forms.CheckBox();
-            this.checkEmailEndSleep = new System.Windows.Forms.CheckBox();
+            this.checkEmailSleepStartsStops = new System.Windows.Forms.CheckBox();
             this.label29 = new System.Windows.Forms.Label();
             this.numEmailIntervalCount = new System.Windows.Forms.NumericUpDown();
             this.checkEmailAtIntervals = new System.Windows.Forms.CheckBox();
@@ -1880,7 +1880,7 @@ namespace NormeLin {
             // groupEmailOptions
             // 
             this.groupEmailOptions.Controls.Add(this.checkEmailEndTimelapse);
-            this.groupEmailOptions.Controls.Add(this.checkEmailEndSleep);
+            this.groupEmailOptions.Controls.Add(this.checkEmailSleepStartsStops);
             this.groupEmailOptions.Controls.Add(this.label29);
             this.groupEmailOptions.Controls.Add(this.numEmailIntervalCount);
             this.groupEmailOptions.Controls.Add(this.checkEmailAtIntervals);
@@ -1903,14 +1903,14 @@ namespace NormeLin {
             this.checkEmailEndTimelapse.TabIndex = 5;
             this.checkEmailEndTimelapse.Text = StringDecoder.Decode("ᓀᓑᓎᓗᒉᓝᓒᓖᓎᓕᓊᓙᓜᓎᒉᓜᓝᓘᓙᓜ");
             // 
-            // checkEmailEndSleep
+            // checkEmailSleepStartsStops
             // 
-            this.checkEmailEndSleep.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.checkEmailEndSleep.Location = new System.Drawing.Point(16, 96);
-            this.checkEmailEndSleep.Name = StringDecoder.Decode("ᓌᓑᓎᓌᓔᒫᓘᓡᒮᓖᓊᓒᓕᓀᓑᓎᓗᒼᓕᓎᓎᓙᒼᓝᓊᓛᓝᓜᒼᓝᓘᓙᓜ");
-            this.checkEmailEndSleep.Size = new System.Drawing.Size(360, 16);
-            this.checkEmailEndSleep.TabIndex = 4;
-            this.checkEmailEndSleep.Text = StringDecoder.Decode("ᓀᓑᓎᓗᒉᓜᓕᓎᓎᓙᒉᓌᓢᓌᓕᓎᒉᓜᓝᓊᓛᓝᓜᒉᓘᓛᒉᓜᓝᓘᓙᓜ");
+            this.checkEmailSleepStartsStops.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.checkEmailSleepStartsStops.Location = new System.Drawing.Point(16, 96);
+            this.checkEmailSleepStartsStops.Name = StringDecoder.Decode("ᓌᓑᓎᓌᓔᒫᓘᓡᒮᓖᓊᓒᓕᓀᓑᓎᓗᒼᓕᓎᓎᓙᒼᓝᓊᓛᓝᓜᒼᓝᓘᓙᓜ");
+            this.checkEmailSleepStartsStops.Size = new System.Drawing.Size(360, 16);
+            this.checkEmailSleepStartsStops.TabIndex = 4;
+            this.checkEmailSleepStartsStops.Text = StringDecoder.Decode("ᓀᓑᓎᓗᒉᓜᓕᓎᓎᓙᒉᓌᓢᓌᓕᓎᒉᓜᓝᓊᓛᓝᓜᒉᓘᓛᒉᓜᓝᓘᓙᓜ");
             // 
             // label29
             // 
@@ -3012,10 +3012,10 @@ namespace NormeLin {
         }
         public bool EmailWhenSleepStartsStops {
             get {
-                return this.checkEmailEndSleep.Checked;
+                return this.checkEmailSleepStartsStops.Checked;
             }
             set {
-                this.checkEmailEndSleep.Checked = value;
+                this.checkEmailSleepStartsStops.Checked = value;
             }
         }
         public bool EmailWhenTimelapseStops {
