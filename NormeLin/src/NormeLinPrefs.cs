@@ -194,7 +194,7 @@ namespace NormeLin {
             // Standard crop sizes, one combo entry each; the last slot stays free for a custom size.
             this.sizes = new Size[] { new Size(640, 480), new Size(720, 480), new Size(720, 576), new Size(1280, 720), new Size(1920, 1080), Size.Empty };
             for(int ndx = 0; ndx < this.sizes.Length - 1; ndx++)
-                this.comboCrop.Items.Add(this.GetSize(this.sizes[ndx]));
+                this.comboCrop.Items.Add(this.FormatSize(this.sizes[ndx]));
             // Hot key entry i stands for key code 112 + i, the function keys F1 to F12.
             for(int key = 112; key <= 123; key++) {
                 this.comboReleaseKey.Items.Add(((Keys)key).ToString());
@@ -2196,7 +2196,7 @@ namespace NormeLin {
         /// Formats a size as width then height. SizeCrop uses it for the comboCrop entry of a
         /// custom size.
         /// </summary>
-        private string GetSize(Size s) {
+        private string FormatSize(Size s) {
             return String.Format(StringDecoder.Decode("ᓤᒙᓦᒉᓡᒉᓤᒚᓦ"), s.Width, s.Height);
         }
 
@@ -2301,9 +2301,9 @@ namespace NormeLin {
                 if(!found) {
                     sizes[sizes.Length - 1] = value;
                     if(this.comboCrop.Items.Count > ndx)
-                        this.comboCrop.Items[ndx] = this.GetSize(value);
+                        this.comboCrop.Items[ndx] = this.FormatSize(value);
                     else
-                        this.comboCrop.Items.Add(this.GetSize(value));
+                        this.comboCrop.Items.Add(this.FormatSize(value));
                 }
                 // A matched size selects its existing entry; an unmatched one selects the entry
                 // just added.
