@@ -2515,9 +2515,9 @@ namespace NormeLin {
                 // Clamps the code to 112..123 before converting it to an index: 115 selects index
                 // 3, 200 selects index 11 and 50 selects index 0. The combo needs at least twelve
                 // entries, or the assignment throws.
-                int ndx = Math.Max(112, value);
-                ndx = Math.Min(123, ndx);
-                this.comboReleaseKey.SelectedIndex = ndx - 112;
+                int key = Math.Max(112, value);
+                key = Math.Min(123, key);
+                this.comboReleaseKey.SelectedIndex = key - 112;
             }
         }
         public int HotKeyPreview {
@@ -2526,9 +2526,9 @@ namespace NormeLin {
                 return this.comboPreviewKey.SelectedIndex + 112;
             }
             set {
-                int ndx = Math.Max(112, value);
-                ndx = Math.Min(123, ndx);
-                this.comboPreviewKey.SelectedIndex = ndx - 112;
+                int key = Math.Max(112, value);
+                key = Math.Min(123, key);
+                this.comboPreviewKey.SelectedIndex = key - 112;
             }
         }
         public bool AllowMultiProcess {
