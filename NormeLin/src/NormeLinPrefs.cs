@@ -196,7 +196,7 @@ namespace NormeLin {
             for(int ndx = 0; ndx < this.sizes.Length - 1; ndx++)
                 this.comboCrop.Items.Add(this.FormatSize(this.sizes[ndx]));
             // Hot key entry i stands for key code 112 + i, the function keys F1 to F12.
-            for(int key = 112; key <= 123; key++) {
+            for(int key = (int)Keys.F1; key <= (int)Keys.F12; key++) {
                 this.comboReleaseKey.Items.Add(((Keys)key).ToString());
                 this.comboPreviewKey.Items.Add(((Keys)key).ToString());
             }
@@ -2509,26 +2509,26 @@ namespace NormeLin {
             get {
                 // Combo entries map to codes starting at 112: index 0 gives 112 and index 11 gives
                 // 123. With no selection, SelectedIndex is -1 and this returns 111.
-                return this.comboReleaseKey.SelectedIndex + 112;
+                return this.comboReleaseKey.SelectedIndex + (int)Keys.F1;
             }
             set {
                 // Clamps the code to 112..123 before converting it to an index: 115 selects index
                 // 3, 200 selects index 11 and 50 selects index 0. The combo needs at least twelve
                 // entries, or the assignment throws.
-                int key = Math.Max(112, value);
-                key = Math.Min(123, key);
-                this.comboReleaseKey.SelectedIndex = key - 112;
+                int key = Math.Max((int)Keys.F1, value);
+                key = Math.Min((int)Keys.F12, key);
+                this.comboReleaseKey.SelectedIndex = key - (int)Keys.F1;
             }
         }
         public int HotKeyPreview {
             get {
                 // Uses the same offset of 112 as HotKeyRelease.
-                return this.comboPreviewKey.SelectedIndex + 112;
+                return this.comboPreviewKey.SelectedIndex + (int)Keys.F1;
             }
             set {
-                int key = Math.Max(112, value);
-                key = Math.Min(123, key);
-                this.comboPreviewKey.SelectedIndex = key - 112;
+                int key = Math.Max((int)Keys.F1, value);
+                key = Math.Min((int)Keys.F12, key);
+                this.comboPreviewKey.SelectedIndex = key - (int)Keys.F1;
             }
         }
         public bool AllowMultiProcess {
