@@ -2180,7 +2180,7 @@ namespace NormeLin {
                 // NumericUpDown throws ArgumentOutOfRangeException for a value outside
                 // Minimum..Maximum, which is 3 to 6 from the designer. A smaller value needs
                 // SetMinimumNumberDigits first.
-                this.numDigits.Value = (decimal)value;
+                this.numDigits.Value = value;
             }
         }
         
@@ -2252,7 +2252,7 @@ namespace NormeLin {
             set {
                 // The designer limits both grid counts to 2 through 32, and values outside that
                 // range throw.
-                this.numGridX.Value = (decimal)value;
+                this.numGridX.Value = value;
             }
         }
         public int GridY {
@@ -2260,7 +2260,7 @@ namespace NormeLin {
                 return (int)this.numGridY.Value;
             }
             set {
-                this.numGridY.Value = (decimal)value;
+                this.numGridY.Value = value;
             }
         }
         public bool ShowCrop {
@@ -2452,7 +2452,7 @@ namespace NormeLin {
             set {
                 // The value must lie between the designer minimum of 30 and the current maximum,
                 // or the control throws.
-                this.numFrameLimit.Value = (decimal)value;
+                this.numFrameLimit.Value = value;
             }
         }
         public int FramesPerSecond {
@@ -2461,7 +2461,7 @@ namespace NormeLin {
             }
             set {
                 // Range 1 to 30; values outside throw.
-                this.numberFPS.Value = (decimal)value;
+                this.numberFPS.Value = value;
             }
         }
         public bool MoviePreviewOnByDefault {
@@ -2486,7 +2486,7 @@ namespace NormeLin {
             }
             set {
                 // Range 1 to 60; values outside throw.
-                this.numBeepSeconds.Value = (decimal)value;
+                this.numBeepSeconds.Value = value;
             }
         }
         public bool InitialSettingsSaveOnDisconnect {
@@ -2607,7 +2607,7 @@ namespace NormeLin {
             set {
                 // Range -180 to 180 in steps of 10: the designer minimum is 180 with the sign bit
                 // set. Values outside throw.
-                this.numSleepStartOffset.Value = (decimal)value;
+                this.numSleepStartOffset.Value = value;
             }
         }
         public int sleepEndOffset {
@@ -2616,7 +2616,7 @@ namespace NormeLin {
             }
             set {
                 // Same range and step rule as sleepStartOffset.
-                this.numSleepEndOffset.Value = (decimal)value;
+                this.numSleepEndOffset.Value = value;
             }
         }
         private void UpdateSleepSummary() {
@@ -2965,7 +2965,7 @@ namespace NormeLin {
                 return (int)this.numEmailIntervalCount.Value;
             }
             set {
-                this.numEmailIntervalCount.Value = (decimal)value;
+                this.numEmailIntervalCount.Value = value;
             }
         }
         public string EmailServer {
