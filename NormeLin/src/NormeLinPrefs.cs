@@ -2058,15 +2058,15 @@ namespace NormeLin {
         private void UpdateSample() {
             // The selected combo item is used as a custom DateTime format applied to the current
             // time. The box is a drop-down list, so one of its patterns is always selected.
-            string fName = System.DateTime.Now.ToString(comboPrefix.SelectedItem.ToString()) + textName.Text;
-            string fSample = labelOutputFolder.Text + StringDecoder.Decode("ᓅ") + fName + StringDecoder.Decode("ᓅ");
+            string sessionFolderName = System.DateTime.Now.ToString(comboPrefix.SelectedItem.ToString()) + textName.Text;
+            string sessionPath = labelOutputFolder.Text + StringDecoder.Decode("ᓅ") + sessionFolderName + StringDecoder.Decode("ᓅ");
             // The digit count is placed inside the format text itself, so how the counter is
             // rendered follows numDigits: changing it from 4 to 6 changes the pattern that the
             // next line applies.
-            string oSample = textPrefix.Text + StringDecoder.Decode("ᓤᒙᒣᓍ") + numDigits.Value.ToString() + StringDecoder.Decode("ᓦᒗᓓᓙᓐ");
+            string fileName = textPrefix.Text + StringDecoder.Decode("ᓤᒙᒣᓍ") + numDigits.Value.ToString() + StringDecoder.Decode("ᓦᒗᓓᓙᓐ");
             // The counter is cast to int before formatting. Its designer range is 0 to 9999.
-            oSample = String.Format(oSample, (int)numCounter.Value);
-            this.labelSample.Text = fSample + oSample;
+            fileName = String.Format(fileName, (int)numCounter.Value);
+            this.labelSample.Text = sessionPath + fileName;
         }
 
         private void comboPrefix_SelectedIndexChanged(object sender, System.EventArgs e) {
