@@ -43,7 +43,7 @@ namespace NormeLin {
         private System.Windows.Forms.GroupBox groupSession;
         private System.Windows.Forms.GroupBox groupFilename;
         private System.Windows.Forms.TabPage tabPageDisplay;
-        private System.Windows.Forms.ColorDialog cd;
+        private System.Windows.Forms.ColorDialog colorDialog;
         private System.Windows.Forms.Panel panColorGrid;
         private System.Windows.Forms.CheckBox chkShowGrid;
         private System.Windows.Forms.Label label9;
@@ -358,7 +358,7 @@ namespace NormeLin {
             this.checkEmailProgramStartup = new System.Windows.Forms.CheckBox();
             this.panOK = new System.Windows.Forms.Panel();
             this.okButton = new System.Windows.Forms.Button();
-            this.cd = new System.Windows.Forms.ColorDialog();
+            this.colorDialog = new System.Windows.Forms.ColorDialog();
             this.tabCtrlPrefs.SuspendLayout();
             this.tabPageCapture.SuspendLayout();
             this.groupOutputFolder.SuspendLayout();
@@ -2207,9 +2207,9 @@ namespace NormeLin {
         /// </summary>
         private void pickColor_Click(object sender, System.EventArgs e) {
             Panel pan = (Panel)sender;
-            cd.Color = pan.BackColor;
-            if(cd.ShowDialog() == DialogResult.OK)
-                pan.BackColor = cd.Color;
+            colorDialog.Color = pan.BackColor;
+            if(colorDialog.ShowDialog() == DialogResult.OK)
+                pan.BackColor = colorDialog.Color;
         }
         public bool ShowMask {
             get {
