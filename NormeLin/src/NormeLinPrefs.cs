@@ -43,7 +43,7 @@ namespace NormeLin {
         private System.Windows.Forms.GroupBox groupSession;
         private System.Windows.Forms.GroupBox groupFilename;
         private System.Windows.Forms.TabPage tabPageDisplay;
-        private System.Windows.Forms.ColorDialog cd;
+        private System.Windows.Forms.ColorDialog colorDialog;
         private System.Windows.Forms.Panel panColorGrid;
         private System.Windows.Forms.CheckBox chkShowGrid;
         private System.Windows.Forms.Label label9;
@@ -143,7 +143,7 @@ namespace NormeLin {
         private System.Windows.Forms.CheckBox checkSendEmail;
         private System.Windows.Forms.Label label29;
         private System.Windows.Forms.Label label33;
-        private System.Windows.Forms.CheckBox checkEmailCameraStartup;
+        private System.Windows.Forms.CheckBox checkEmailProgramStartup;
         private System.Windows.Forms.CheckBox checkEmailCameraShutdown;
         private System.Windows.Forms.CheckBox checkEmailAtIntervals;
         private System.Windows.Forms.NumericUpDown numEmailIntervalCount;
@@ -157,7 +157,7 @@ namespace NormeLin {
         private System.Windows.Forms.TextBox textEmailServer;
         private System.Windows.Forms.Label label30;
         private System.Windows.Forms.CheckBox checkEmailEndTimelapse;
-        private System.Windows.Forms.CheckBox checkEmailEndSleep;
+        private System.Windows.Forms.CheckBox checkEmailSleepStartsStops;
         private System.ComponentModel.Container components = null;
         private string sunriseSunsetFormat;
         /// <summary>
@@ -194,9 +194,9 @@ namespace NormeLin {
             // Standard crop sizes, one combo entry each; the last slot stays free for a custom size.
             this.sizes = new Size[] { new Size(640, 480), new Size(720, 480), new Size(720, 576), new Size(1280, 720), new Size(1920, 1080), Size.Empty };
             for(int ndx = 0; ndx < this.sizes.Length - 1; ndx++)
-                this.comboCrop.Items.Add(this.GetSize(this.sizes[ndx]));
+                this.comboCrop.Items.Add(this.FormatSize(this.sizes[ndx]));
             // Hot key entry i stands for key code 112 + i, the function keys F1 to F12.
-            for(int key = 112; key <= 123; key++) {
+            for(int key = (int)Keys.F1; key <= (int)Keys.F12; key++) {
                 this.comboReleaseKey.Items.Add(((Keys)key).ToString());
                 this.comboPreviewKey.Items.Add(((Keys)key).ToString());
             }
@@ -350,15 +350,15 @@ namespace NormeLin {
             this.buttonEmailTest = new System.Windows.Forms.Button();
             this.groupEmailOptions = new System.Windows.Forms.GroupBox();
             this.checkEmailEndTimelapse = new System.Windows.Forms.CheckBox();
-            this.checkEmailEndSleep = new System.Windows.Forms.CheckBox();
+            this.checkEmailSleepStartsStops = new System.Windows.Forms.CheckBox();
             this.label29 = new System.Windows.Forms.Label();
             this.numEmailIntervalCount = new System.Windows.Forms.NumericUpDown();
             this.checkEmailAtIntervals = new System.Windows.Forms.CheckBox();
             this.checkEmailCameraShutdown = new System.Windows.Forms.CheckBox();
-            this.checkEmailCameraStartup = new System.Windows.Forms.CheckBox();
+            this.checkEmailProgramStartup = new System.Windows.Forms.CheckBox();
             this.panOK = new System.Windows.Forms.Panel();
             this.okButton = new System.Windows.Forms.Button();
-            this.cd = new System.Windows.Forms.ColorDialog();
+            this.colorDialog = new System.Windows.Forms.ColorDialog();
             this.tabCtrlPrefs.SuspendLayout();
             this.tabPageCapture.SuspendLayout();
             this.groupOutputFolder.SuspendLayout();
@@ -1880,12 +1880,12 @@ namespace NormeLin {
             // groupEmailOptions
             // 
             this.groupEmailOptions.Controls.Add(this.checkEmailEndTimelapse);
-            this.groupEmailOptions.Controls.Add(this.checkEmailEndSleep);
+            this.groupEmailOptions.Controls.Add(this.checkEmailSleepStartsStops);
             this.groupEmailOptions.Controls.Add(this.label29);
             this.groupEmailOptions.Controls.Add(this.numEmailIntervalCount);
             this.groupEmailOptions.Controls.Add(this.checkEmailAtIntervals);
             this.groupEmailOptions.Controls.Add(this.checkEmailCameraShutdown);
-            this.groupEmailOptions.Controls.Add(this.checkEmailCameraStartup);
+            this.groupEmailOptions.Controls.Add(this.checkEmailProgramStartup);
             this.groupEmailOptions.FlatStyle = System.Windows.Forms.FlatStyle.System;
             this.groupEmailOptions.Location = new System.Drawing.Point(16, 40);
             this.groupEmailOptions.Name = StringDecoder.Decode("ᓐᓛᓘᓞᓙᒫᓘᓡᒷᓘᓝᓒᓏᓢᒸᓙᓝᓒᓘᓗᓜ");
@@ -1903,14 +1903,14 @@ namespace NormeLin {
             this.checkEmailEndTimelapse.TabIndex = 5;
             this.checkEmailEndTimelapse.Text = StringDecoder.Decode("ᓀᓑᓎᓗᒉᓝᓒᓖᓎᓕᓊᓙᓜᓎᒉᓜᓝᓘᓙᓜ");
             // 
-            // checkEmailEndSleep
+            // checkEmailSleepStartsStops
             // 
-            this.checkEmailEndSleep.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.checkEmailEndSleep.Location = new System.Drawing.Point(16, 96);
-            this.checkEmailEndSleep.Name = StringDecoder.Decode("ᓌᓑᓎᓌᓔᒫᓘᓡᒮᓖᓊᓒᓕᓀᓑᓎᓗᒼᓕᓎᓎᓙᒼᓝᓊᓛᓝᓜᒼᓝᓘᓙᓜ");
-            this.checkEmailEndSleep.Size = new System.Drawing.Size(360, 16);
-            this.checkEmailEndSleep.TabIndex = 4;
-            this.checkEmailEndSleep.Text = StringDecoder.Decode("ᓀᓑᓎᓗᒉᓜᓕᓎᓎᓙᒉᓌᓢᓌᓕᓎᒉᓜᓝᓊᓛᓝᓜᒉᓘᓛᒉᓜᓝᓘᓙᓜ");
+            this.checkEmailSleepStartsStops.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.checkEmailSleepStartsStops.Location = new System.Drawing.Point(16, 96);
+            this.checkEmailSleepStartsStops.Name = StringDecoder.Decode("ᓌᓑᓎᓌᓔᒫᓘᓡᒮᓖᓊᓒᓕᓀᓑᓎᓗᒼᓕᓎᓎᓙᒼᓝᓊᓛᓝᓜᒼᓝᓘᓙᓜ");
+            this.checkEmailSleepStartsStops.Size = new System.Drawing.Size(360, 16);
+            this.checkEmailSleepStartsStops.TabIndex = 4;
+            this.checkEmailSleepStartsStops.Text = StringDecoder.Decode("ᓀᓑᓎᓗᒉᓜᓕᓎᓎᓙᒉᓌᓢᓌᓕᓎᒉᓜᓝᓊᓛᓝᓜᒉᓘᓛᒉᓜᓝᓘᓙᓜ");
             // 
             // label29
             // 
@@ -1967,14 +1967,14 @@ namespace NormeLin {
             this.checkEmailCameraShutdown.TabIndex = 0;
             this.checkEmailCameraShutdown.Text = StringDecoder.Decode("ᒸᓗᒉᓌᓊᓖᓎᓛᓊᒉᓜᓑᓞᓝᓍᓘᓠᓗ");
             // 
-            // checkEmailCameraStartup
+            // checkEmailProgramStartup
             // 
-            this.checkEmailCameraStartup.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.checkEmailCameraStartup.Location = new System.Drawing.Point(16, 72);
-            this.checkEmailCameraStartup.Name = StringDecoder.Decode("ᓌᓑᓎᓌᓔᒫᓘᓡᒸᓗᒹᓛᓘᓐᓛᓊᓖᒼᓝᓊᓛᓝᓞᓙ");
-            this.checkEmailCameraStartup.Size = new System.Drawing.Size(360, 16);
-            this.checkEmailCameraStartup.TabIndex = 3;
-            this.checkEmailCameraStartup.Text = StringDecoder.Decode("ᒸᓗᒉᓙᓛᓘᓐᓛᓊᓖᒉᓛᓎᓜᓝᓊᓛᓝᒉᒑᓊᓏᓝᓎᓛᒉᓊᓋᓗᓘᓛᓖᓊᓕᒉᓝᓎᓛᓖᓒᓗᓊᓝᓒᓘᓗᒒ");
+            this.checkEmailProgramStartup.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.checkEmailProgramStartup.Location = new System.Drawing.Point(16, 72);
+            this.checkEmailProgramStartup.Name = StringDecoder.Decode("ᓌᓑᓎᓌᓔᒫᓘᓡᒸᓗᒹᓛᓘᓐᓛᓊᓖᒼᓝᓊᓛᓝᓞᓙ");
+            this.checkEmailProgramStartup.Size = new System.Drawing.Size(360, 16);
+            this.checkEmailProgramStartup.TabIndex = 3;
+            this.checkEmailProgramStartup.Text = StringDecoder.Decode("ᒸᓗᒉᓙᓛᓘᓐᓛᓊᓖᒉᓛᓎᓜᓝᓊᓛᓝᒉᒑᓊᓏᓝᓎᓛᒉᓊᓋᓗᓘᓛᓖᓊᓕᒉᓝᓎᓛᓖᓒᓗᓊᓝᓒᓘᓗᒒ");
             // 
             // panOK
             // 
@@ -2058,15 +2058,15 @@ namespace NormeLin {
         private void UpdateSample() {
             // The selected combo item is used as a custom DateTime format applied to the current
             // time. The box is a drop-down list, so one of its patterns is always selected.
-            string fName = System.DateTime.Now.ToString(comboPrefix.SelectedItem.ToString()) + textName.Text;
-            string fSample = labelOutputFolder.Text + StringDecoder.Decode("ᓅ") + fName + StringDecoder.Decode("ᓅ");
+            string sessionFolderName = System.DateTime.Now.ToString(comboPrefix.SelectedItem.ToString()) + textName.Text;
+            string sessionPath = labelOutputFolder.Text + StringDecoder.Decode("ᓅ") + sessionFolderName + StringDecoder.Decode("ᓅ");
             // The digit count is placed inside the format text itself, so how the counter is
             // rendered follows numDigits: changing it from 4 to 6 changes the pattern that the
             // next line applies.
-            string oSample = textPrefix.Text + StringDecoder.Decode("ᓤᒙᒣᓍ") + numDigits.Value.ToString() + StringDecoder.Decode("ᓦᒗᓓᓙᓐ");
+            string fileName = textPrefix.Text + StringDecoder.Decode("ᓤᒙᒣᓍ") + numDigits.Value.ToString() + StringDecoder.Decode("ᓦᒗᓓᓙᓐ");
             // The counter is cast to int before formatting. Its designer range is 0 to 9999.
-            oSample = String.Format(oSample, (int)numCounter.Value);
-            this.labelSample.Text = fSample + oSample;
+            fileName = String.Format(fileName, (int)numCounter.Value);
+            this.labelSample.Text = sessionPath + fileName;
         }
 
         private void comboPrefix_SelectedIndexChanged(object sender, System.EventArgs e) {
@@ -2180,7 +2180,7 @@ namespace NormeLin {
                 // NumericUpDown throws ArgumentOutOfRangeException for a value outside
                 // Minimum..Maximum, which is 3 to 6 from the designer. A smaller value needs
                 // SetMinimumNumberDigits first.
-                this.numDigits.Value = (decimal)value;
+                this.numDigits.Value = value;
             }
         }
         
@@ -2196,7 +2196,7 @@ namespace NormeLin {
         /// Formats a size as width then height. SizeCrop uses it for the comboCrop entry of a
         /// custom size.
         /// </summary>
-        private string GetSize(Size s) {
+        private string FormatSize(Size s) {
             return String.Format(StringDecoder.Decode("ᓤᒙᓦᒉᓡᒉᓤᒚᓦ"), s.Width, s.Height);
         }
 
@@ -2207,9 +2207,9 @@ namespace NormeLin {
         /// </summary>
         private void pickColor_Click(object sender, System.EventArgs e) {
             Panel pan = (Panel)sender;
-            cd.Color = pan.BackColor;
-            if(cd.ShowDialog() == DialogResult.OK)
-                pan.BackColor = cd.Color;
+            colorDialog.Color = pan.BackColor;
+            if(colorDialog.ShowDialog() == DialogResult.OK)
+                pan.BackColor = colorDialog.Color;
         }
         public bool ShowMask {
             get {
@@ -2252,7 +2252,7 @@ namespace NormeLin {
             set {
                 // The designer limits both grid counts to 2 through 32, and values outside that
                 // range throw.
-                this.numGridX.Value = (decimal)value;
+                this.numGridX.Value = value;
             }
         }
         public int GridY {
@@ -2260,7 +2260,7 @@ namespace NormeLin {
                 return (int)this.numGridY.Value;
             }
             set {
-                this.numGridY.Value = (decimal)value;
+                this.numGridY.Value = value;
             }
         }
         public bool ShowCrop {
@@ -2301,9 +2301,9 @@ namespace NormeLin {
                 if(!found) {
                     sizes[sizes.Length - 1] = value;
                     if(this.comboCrop.Items.Count > ndx)
-                        this.comboCrop.Items[ndx] = this.GetSize(value);
+                        this.comboCrop.Items[ndx] = this.FormatSize(value);
                     else
-                        this.comboCrop.Items.Add(this.GetSize(value));
+                        this.comboCrop.Items.Add(this.FormatSize(value));
                 }
                 // A matched size selects its existing entry; an unmatched one selects the entry
                 // just added.
@@ -2452,7 +2452,7 @@ namespace NormeLin {
             set {
                 // The value must lie between the designer minimum of 30 and the current maximum,
                 // or the control throws.
-                this.numFrameLimit.Value = (decimal)value;
+                this.numFrameLimit.Value = value;
             }
         }
         public int FramesPerSecond {
@@ -2461,7 +2461,7 @@ namespace NormeLin {
             }
             set {
                 // Range 1 to 30; values outside throw.
-                this.numberFPS.Value = (decimal)value;
+                this.numberFPS.Value = value;
             }
         }
         public bool MoviePreviewOnByDefault {
@@ -2486,7 +2486,7 @@ namespace NormeLin {
             }
             set {
                 // Range 1 to 60; values outside throw.
-                this.numBeepSeconds.Value = (decimal)value;
+                this.numBeepSeconds.Value = value;
             }
         }
         public bool InitialSettingsSaveOnDisconnect {
@@ -2509,26 +2509,26 @@ namespace NormeLin {
             get {
                 // Combo entries map to codes starting at 112: index 0 gives 112 and index 11 gives
                 // 123. With no selection, SelectedIndex is -1 and this returns 111.
-                return this.comboReleaseKey.SelectedIndex + 112;
+                return this.comboReleaseKey.SelectedIndex + (int)Keys.F1;
             }
             set {
                 // Clamps the code to 112..123 before converting it to an index: 115 selects index
                 // 3, 200 selects index 11 and 50 selects index 0. The combo needs at least twelve
                 // entries, or the assignment throws.
-                int ndx = Math.Max(112, value);
-                ndx = Math.Min(123, ndx);
-                this.comboReleaseKey.SelectedIndex = ndx - 112;
+                int key = Math.Max((int)Keys.F1, value);
+                key = Math.Min((int)Keys.F12, key);
+                this.comboReleaseKey.SelectedIndex = key - (int)Keys.F1;
             }
         }
         public int HotKeyPreview {
             get {
                 // Uses the same offset of 112 as HotKeyRelease.
-                return this.comboPreviewKey.SelectedIndex + 112;
+                return this.comboPreviewKey.SelectedIndex + (int)Keys.F1;
             }
             set {
-                int ndx = Math.Max(112, value);
-                ndx = Math.Min(123, ndx);
-                this.comboPreviewKey.SelectedIndex = ndx - 112;
+                int key = Math.Max((int)Keys.F1, value);
+                key = Math.Min((int)Keys.F12, key);
+                this.comboPreviewKey.SelectedIndex = key - (int)Keys.F1;
             }
         }
         public bool AllowMultiProcess {
@@ -2607,7 +2607,7 @@ namespace NormeLin {
             set {
                 // Range -180 to 180 in steps of 10: the designer minimum is 180 with the sign bit
                 // set. Values outside throw.
-                this.numSleepStartOffset.Value = (decimal)value;
+                this.numSleepStartOffset.Value = value;
             }
         }
         public int sleepEndOffset {
@@ -2616,7 +2616,7 @@ namespace NormeLin {
             }
             set {
                 // Same range and step rule as sleepStartOffset.
-                this.numSleepEndOffset.Value = (decimal)value;
+                this.numSleepEndOffset.Value = value;
             }
         }
         private void UpdateSleepSummary() {
@@ -2933,15 +2933,15 @@ namespace NormeLin {
             }
         }
         /// <summary>
-        /// Backed by checkEmailCameraStartup. Like the other e-mail flags, it can be edited only
+        /// Backed by checkEmailProgramStartup. Like the other e-mail flags, it can be edited only
         /// while EmailNotifyEnabled is on, but it keeps its value either way.
         /// </summary>
         public bool EmailOnProgramStartup {
             get {
-                return this.checkEmailCameraStartup.Checked;
+                return this.checkEmailProgramStartup.Checked;
             }
             set {
-                this.checkEmailCameraStartup.Checked = value;
+                this.checkEmailProgramStartup.Checked = value;
             }
         }
         public bool EmailOnCameraShutdown {
@@ -2965,7 +2965,7 @@ namespace NormeLin {
                 return (int)this.numEmailIntervalCount.Value;
             }
             set {
-                this.numEmailIntervalCount.Value = (decimal)value;
+                this.numEmailIntervalCount.Value = value;
             }
         }
         public string EmailServer {
@@ -3012,10 +3012,10 @@ namespace NormeLin {
         }
         public bool EmailWhenSleepStartsStops {
             get {
-                return this.checkEmailEndSleep.Checked;
+                return this.checkEmailSleepStartsStops.Checked;
             }
             set {
-                this.checkEmailEndSleep.Checked = value;
+                this.checkEmailSleepStartsStops.Checked = value;
             }
         }
         public bool EmailWhenTimelapseStops {
