@@ -45,13 +45,13 @@ namespace NormeLin
 			// A new session object is created on every call and replaces any earlier one; every
 			// read below and every write in SaveSettings goes through it.
 			this.scheduler = new CaptureSession(fileName);
-			this.brightnessValue = ((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓏᓘᓌᓊᓕᒵᓎᓗᓐᓝᓑᒶᓞᓕᓝᓒᓙᓕᓒᓎᓛ"), 1.0);
-			this.contrastValue = ((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓕᓎᓗᓜᒚᒶᓞᓕᓝᓒᓙᓕᓒᓎᓛ"), 1.0);
-			this.altZoomFactor = ((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓕᓎᓗᓜᒛᒶᓞᓕᓝᓒᓙᓕᓒᓎᓛ"), 1.0);
-			this.isFullscreen = ((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓞᓜᓎᒵᓎᓗᓜᒚᒪᓍᓊᓙᓝᓎᓛ"), false);
-			this.isLayoutLocked = ((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓞᓜᓎᒵᓎᓗᓜᒛᒪᓍᓊᓙᓝᓎᓛ"), false);
+			this.focalLengthMultiplier = ((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓏᓘᓌᓊᓕᒵᓎᓗᓐᓝᓑᒶᓞᓕᓝᓒᓙᓕᓒᓎᓛ"), 1.0);
+			this.lens1Multiplier = ((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓕᓎᓗᓜᒚᒶᓞᓕᓝᓒᓙᓕᓒᓎᓛ"), 1.0);
+			this.lens2Multiplier = ((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓕᓎᓗᓜᒛᒶᓞᓕᓝᓒᓙᓕᓒᓎᓛ"), 1.0);
+			this.useLens1 = ((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓞᓜᓎᒵᓎᓗᓜᒚᒪᓍᓊᓙᓝᓎᓛ"), false);
+			this.useLens2 = ((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓞᓜᓎᒵᓎᓗᓜᒛᒪᓍᓊᓙᓝᓎᓛ"), false);
 			this.isClosing = ((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓒᓐᓗᓘᓛᓎᒯᓕᓊᓜᓑᒶᓘᓍᓎᒮᓛᓛᓘᓛ"), false);
-			this.autoStart = ((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓜᓑᓘᓠᒮᓚᓞᓒᓟᓊᓕᓎᓗᓝᓜ"), false);
+			this.showEquivalents = ((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓜᓑᓘᓠᒮᓚᓞᓒᓟᓊᓕᓎᓗᓝᓜ"), false);
 			// A stored count of zero or less, or a missing key, leaves cameraCropSizes,
 			// cameraNames and cameraSizesLoaded as they were, so SaveSettings then writes no size
 			// keys.
@@ -116,12 +116,12 @@ namespace NormeLin
 		private void SaveSettings()
 		{
 			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᒷᓊᓖᓎ"), this.camera.GetCamera(this.camera.GetPendingIndex()));
-			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓏᓘᓌᓊᓕᒵᓎᓗᓐᓝᓑᒶᓞᓕᓝᓒᓙᓕᓒᓎᓛ"), this.brightnessValue);
-			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓕᓎᓗᓜᒚᒶᓞᓕᓝᓒᓙᓕᓒᓎᓛ"), this.contrastValue);
-			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓕᓎᓗᓜᒛᒶᓞᓕᓝᓒᓙᓕᓒᓎᓛ"), this.altZoomFactor);
-			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓞᓜᓎᒵᓎᓗᓜᒚᒪᓍᓊᓙᓝᓎᓛ"), this.isFullscreen);
-			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓞᓜᓎᒵᓎᓗᓜᒛᒪᓍᓊᓙᓝᓎᓛ"), this.isLayoutLocked);
-			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓜᓑᓘᓠᒮᓚᓞᓒᓟᓊᓕᓎᓗᓝᓜ"), this.autoStart);
+			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓏᓘᓌᓊᓕᒵᓎᓗᓐᓝᓑᒶᓞᓕᓝᓒᓙᓕᓒᓎᓛ"), this.focalLengthMultiplier);
+			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓕᓎᓗᓜᒚᒶᓞᓕᓝᓒᓙᓕᓒᓎᓛ"), this.lens1Multiplier);
+			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓕᓎᓗᓜᒛᒶᓞᓕᓝᓒᓙᓕᓒᓎᓛ"), this.lens2Multiplier);
+			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓞᓜᓎᒵᓎᓗᓜᒚᒪᓍᓊᓙᓝᓎᓛ"), this.useLens1);
+			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓞᓜᓎᒵᓎᓗᓜᒛᒪᓍᓊᓙᓝᓎᓛ"), this.useLens2);
+			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓜᓑᓘᓠᒮᓚᓞᓒᓟᓊᓕᓎᓗᓝᓜ"), this.showEquivalents);
 			// Sizes are written only when LoadSettings found a positive count, because only then
 			// do the arrays exist; a profile that had no sizes gets no size keys.
 			if (this.cameraSizesLoaded)

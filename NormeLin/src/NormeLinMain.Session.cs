@@ -1233,17 +1233,17 @@ namespace NormeLin
 		private string FormatZoomValue(int position)
 		{
 			double value = position;
-			if (this.isFullscreen)
+			if (this.useLens1)
 			{
-				value *= this.contrastValue;
+				value *= this.lens1Multiplier;
 			}
-			if (this.isLayoutLocked)
+			if (this.useLens2)
 			{
-				value *= this.altZoomFactor;
+				value *= this.lens2Multiplier;
 			}
-			if (this.autoStart)
+			if (this.showEquivalents)
 			{
-				value *= this.brightnessValue;
+				value *= this.focalLengthMultiplier;
 			}
 			return value.ToString("0.#");
 		}

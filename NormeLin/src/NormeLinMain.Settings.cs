@@ -356,12 +356,12 @@ namespace NormeLin
 					ut.EnableCameraPreferences(false);
 				}
 
-				ut.FocalLengthMultiplier = brightnessValue;
-				ut.UseLens1        = isFullscreen;
-				ut.UseLens2        = isLayoutLocked;
-				ut.Lens1Multiplier = contrastValue;
-				ut.Lens2Multiplier = altZoomFactor;
-				ut.ShowEquivalents = autoStart;
+				ut.FocalLengthMultiplier = focalLengthMultiplier;
+				ut.UseLens1        = useLens1;
+				ut.UseLens2        = useLens2;
+				ut.Lens1Multiplier = lens1Multiplier;
+				ut.Lens2Multiplier = lens2Multiplier;
+				ut.ShowEquivalents = showEquivalents;
 
 				ut.MoviePreviewOnByDefault = isHistoryExported;
 				ut.FrameLimit      = frameLimit;
@@ -462,12 +462,12 @@ namespace NormeLin
 					flashBlue  = ut.FlashBlue;
 					alertColor = ut.FlashColor;
 
-					brightnessValue  = ut.FocalLengthMultiplier;
-					isFullscreen     = ut.UseLens1;
-					isLayoutLocked   = ut.UseLens2;
-					contrastValue    = ut.Lens1Multiplier;
-					altZoomFactor    = ut.Lens2Multiplier;
-					autoStart        = ut.ShowEquivalents;
+					focalLengthMultiplier = ut.FocalLengthMultiplier;
+					useLens1              = ut.UseLens1;
+					useLens2              = ut.UseLens2;
+					lens1Multiplier       = ut.Lens1Multiplier;
+					lens2Multiplier       = ut.Lens2Multiplier;
+					showEquivalents       = ut.ShowEquivalents;
 					// Labels are refreshed after the five preview values above are assigned, so
 					// they show the new values.
 					UpdateValueLabels();

@@ -264,12 +264,12 @@ namespace NormeLin
         private bool isCompactView;
         private bool isToolbarShown;
         private bool isStatusBarShown;
-        private double brightnessValue;
-        private double contrastValue;
-        private double altZoomFactor;
-        private bool isFullscreen;
-        private bool isLayoutLocked;
-        private bool autoStart;
+        private double focalLengthMultiplier;
+        private double lens1Multiplier;
+        private double lens2Multiplier;
+        private bool useLens1;
+        private bool useLens2;
+        private bool showEquivalents;
         private bool cameraSizesLoaded;
         private Size[] cameraCropSizes;
         private string[] cameraNames;
@@ -566,9 +566,9 @@ namespace NormeLin
             hotKeyLabelsVisible = true;
             isDaytime = true;
             // Lens factors until a camera's profile gives its own (its loader's defaults).
-            brightnessValue = 1.0;
-            contrastValue = 1.0;
-            altZoomFactor = 1.0;
+            focalLengthMultiplier = 1.0;
+            lens1Multiplier = 1.0;
+            lens2Multiplier = 1.0;
 
             captureEngine = new CaptureSession(defaultSettingsPath);
             LoadGlobalSettings();
