@@ -482,13 +482,13 @@ namespace NormeLin
 			// The rectangle replaces left, top and the frame size, so the grid below follows it
 			// and not the bars. Example: previewSize 1920x1080, aspectSize 1280x720 and a 640x360
 			// view give 426x240 at (107, 60).
-			if (this.isGraphSmooth && !this.previewSize.IsEmpty && this.previewSize.Width > this.aspectSize.Width && this.previewSize.Height > this.aspectSize.Height)
+			if (this.showCrop && !this.previewSize.IsEmpty && this.previewSize.Width > this.aspectSize.Width && this.previewSize.Height > this.aspectSize.Height)
 			{
 				frameWidth = this.aspectSize.Width * width / this.previewSize.Width;
 				frameHeight = this.aspectSize.Height * height / this.previewSize.Height;
 				left = (width - frameWidth) / 2;
 				top = (height - frameHeight) / 2;
-				Pen accentPen = new Pen(this.accentColor);
+				Pen accentPen = new Pen(this.cropColor);
 				graphics.DrawRectangle(accentPen, left, top, frameWidth, frameHeight);
 				accentPen.Dispose();
 			}

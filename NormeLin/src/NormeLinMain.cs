@@ -346,8 +346,8 @@ namespace NormeLin
         private Color graphColor;
         private int graphLineWidth;
         private int graphPointSize;
-        private bool isGraphSmooth;
-        private Color accentColor;
+        private bool showCrop;
+        private Color cropColor;
         private Color selectionColor;
         private Size aspectSize;
         private bool enableGhosting;
