@@ -495,15 +495,15 @@ namespace NormeLin
 			if (this.showGrid)
 			{
 				Pen pen = new Pen(this.gridColor);
-				// graphLineWidth columns and graphPointSize rows, with lines at i/N of the frame.
+				// gridColumns columns and gridRows rows, with lines at i/N of the frame.
 				// A value of 3 gives thirds, and 1 or less draws no lines in that direction.
-				for (int i = 1; i < this.graphLineWidth; i++)
+				for (int i = 1; i < this.gridColumns; i++)
 				{
-					graphics.DrawLine(pen, left + i * frameWidth / this.graphLineWidth, top, left + i * frameWidth / this.graphLineWidth, top + frameHeight);
+					graphics.DrawLine(pen, left + i * frameWidth / this.gridColumns, top, left + i * frameWidth / this.gridColumns, top + frameHeight);
 				}
-				for (int j = 1; j < this.graphPointSize; j++)
+				for (int j = 1; j < this.gridRows; j++)
 				{
-					graphics.DrawLine(pen, left, top + j * frameHeight / this.graphPointSize, left + frameWidth, top + j * frameHeight / this.graphPointSize);
+					graphics.DrawLine(pen, left, top + j * frameHeight / this.gridRows, left + frameWidth, top + j * frameHeight / this.gridRows);
 				}
 				pen.Dispose();
 			}

@@ -65,8 +65,8 @@ namespace NormeLin
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓜᓑᓘᓠᒰᓛᓒᓍ"), showGrid);
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓌᓘᓕᓘᓛᒰᓛᓒᓍ"), gridColor.ToArgb());
 
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓐᓛᓒᓍᓁ"), graphLineWidth);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓐᓛᓒᓍᓂ"), graphPointSize);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓐᓛᓒᓍᓁ"), gridColumns);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓐᓛᓒᓍᓂ"), gridRows);
 
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓜᓑᓘᓠᒬᓛᓘᓙ"), showCrop);
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓌᓘᓕᓘᓛᒬᓛᓘᓙ"), cropColor.ToArgb());
@@ -187,8 +187,8 @@ namespace NormeLin
 			backColor        = ReadColor(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓌᓘᓕᓘᓛᒶᓊᓜᓔ"), Color.Black);
 			showGrid         = settings.GetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓜᓑᓘᓠᒰᓛᓒᓍ"), false);
 			gridColor        = ReadColor(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓌᓘᓕᓘᓛᒰᓛᓒᓍ"), Color.White);
-			graphLineWidth   = settings.GetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓐᓛᓒᓍᓁ"), 3);
-			graphPointSize   = settings.GetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓐᓛᓒᓍᓂ"), 3);
+			gridColumns      = settings.GetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓐᓛᓒᓍᓁ"), 3);
+			gridRows         = settings.GetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓐᓛᓒᓍᓂ"), 3);
 			showCrop         = settings.GetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓜᓑᓘᓠᒬᓛᓘᓙ"), false);
 			cropColor        = ReadColor(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓌᓘᓕᓘᓛᒬᓛᓘᓙ"), Color.Red);
 			aspectSize       = new Size(settings.GetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓌᓛᓘᓙᓀᓒᓍᓝᓑ"), 1920),
@@ -316,10 +316,10 @@ namespace NormeLin
 
 				ut.OverlayPreviousFrame = enableGhosting;
 
-				ut.GridX         = graphLineWidth;
+				ut.GridX         = gridColumns;
 				ut.ShowGrid      = showGrid;
 				ut.ColorGrid     = gridColor;
-				ut.GridY         = graphPointSize;
+				ut.GridY         = gridRows;
 
 				ut.ShowCrop      = showCrop;
 				ut.ColorCrop     = cropColor;
@@ -431,8 +431,8 @@ namespace NormeLin
 					backColor      = ut.ColorMask;
 					showGrid       = ut.ShowGrid;
 					gridColor      = ut.ColorGrid;
-					graphLineWidth = ut.GridX;
-					graphPointSize = ut.GridY;
+					gridColumns    = ut.GridX;
+					gridRows       = ut.GridY;
 					showCrop       = ut.ShowCrop;
 					cropColor      = ut.ColorCrop;
 					aspectSize     = ut.SizeCrop;

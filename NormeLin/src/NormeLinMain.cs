@@ -344,8 +344,8 @@ namespace NormeLin
         private bool showGrid;
         private Color gridColor;
         private Color graphColor;
-        private int graphLineWidth;
-        private int graphPointSize;
+        private int gridColumns;
+        private int gridRows;
         private bool showCrop;
         private Color cropColor;
         private Color selectionColor;
