@@ -50,7 +50,7 @@ public class MainWindowTests
             Assert.Equal(7, p.Get<int>("beepSeconds"));
             p.Restart();
             Assert.Equal(7, p.Get<int>("beepSeconds"));
-            foreach (string colour in new[] { "backColor", "gridColor", "cropColor", "alertColor" })
+            foreach (string colour in new[] { "maskColor", "gridColor", "cropColor", "alertColor" })
                 Assert.Equal(Color.Teal.ToArgb(), p.Get<Color>(colour).ToArgb());
         }
     }

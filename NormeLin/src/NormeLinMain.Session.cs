@@ -445,7 +445,7 @@ namespace NormeLin
 		/// <summary>
 		/// Draws the framing guides over a view of the given size. First it draws translucent bars
 		/// that mask the view down to the aspectSize ratio, then an optional rectangle for the
-		/// aspectSize region within previewSize, then a grid. The bar brush uses borderWidth as its
+		/// aspectSize region within previewSize, then a grid. The bar brush uses maskAlpha as its
 		/// alpha, so that value must lie in 0–255 for Color.FromArgb.
 		/// </summary>
 		private void DrawOverlay(Graphics graphics, Rectangle bounds)
@@ -456,8 +456,8 @@ namespace NormeLin
 			int top = bounds.Y;
 			int frameWidth = width;
 			int frameHeight = height;
-			SolidBrush brush = new SolidBrush(Color.FromArgb(this.borderWidth, this.backColor));
-			if (this.isOverlayVisible)
+			SolidBrush brush = new SolidBrush(Color.FromArgb(this.maskAlpha, this.maskColor));
+			if (this.showMask)
 			{
 				double aspect = (double)this.aspectSize.Width / (double)this.aspectSize.Height;
 				double viewAspect = (double)width / (double)height;

@@ -59,8 +59,8 @@ namespace NormeLin
 				}
 				
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓜᓑᓘᓠᒰᓞᓒᓍᓎᓜ"), isGraphVisible);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓜᓑᓘᓠᒶᓊᓜᓔ"), isOverlayVisible);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓌᓘᓕᓘᓛᒶᓊᓜᓔ"), backColor.ToArgb());
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓜᓑᓘᓠᒶᓊᓜᓔ"), showMask);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓌᓘᓕᓘᓛᒶᓊᓜᓔ"), maskColor.ToArgb());
 
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓜᓑᓘᓠᒰᓛᓒᓍ"), showGrid);
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓌᓘᓕᓘᓛᒰᓛᓒᓍ"), gridColor.ToArgb());
@@ -183,8 +183,8 @@ namespace NormeLin
 			isFontBold = pendingTotal > 1;
 
 			isGraphVisible   = settings.GetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓜᓑᓘᓠᒰᓞᓒᓍᓎᓜ"), true);
-			isOverlayVisible = settings.GetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓜᓑᓘᓠᒶᓊᓜᓔ"), false);
-			backColor        = ReadColor(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓌᓘᓕᓘᓛᒶᓊᓜᓔ"), Color.Black);
+			showMask         = settings.GetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓜᓑᓘᓠᒶᓊᓜᓔ"), false);
+			maskColor        = ReadColor(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓌᓘᓕᓘᓛᒶᓊᓜᓔ"), Color.Black);
 			showGrid         = settings.GetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓜᓑᓘᓠᒰᓛᓒᓍ"), false);
 			gridColor        = ReadColor(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓌᓘᓕᓘᓛᒰᓛᓒᓍ"), Color.White);
 			gridColumns      = settings.GetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓐᓛᓒᓍᓁ"), 3);
@@ -311,8 +311,8 @@ namespace NormeLin
 				}
                 ut.NumberDigits  = numberDigits;
 
-				ut.ShowMask      = isOverlayVisible;
-				ut.ColorMask     = backColor;
+				ut.ShowMask      = showMask;
+				ut.ColorMask     = maskColor;
 
 				ut.OverlayPreviousFrame = enableGhosting;
 
@@ -427,8 +427,8 @@ namespace NormeLin
 					currentTitle = ut.FilePrefix;
 					numberDigits = ut.NumberDigits;
 
-					isOverlayVisible = ut.ShowMask;
-					backColor      = ut.ColorMask;
+					showMask       = ut.ShowMask;
+					maskColor      = ut.ColorMask;
 					showGrid       = ut.ShowGrid;
 					gridColor      = ut.ColorGrid;
 					gridColumns    = ut.GridX;

@@ -337,10 +337,10 @@ namespace NormeLin
         private int histogramHeight;
         private int skippedCount;
         private bool isGraphVisible;
-        private bool isOverlayVisible;
-        private Color backColor;
+        private bool showMask;
+        private Color maskColor;
         private Color foreColor;
-        private int borderWidth;
+        private int maskAlpha;
         private bool showGrid;
         private Color gridColor;
         private Color graphColor;
@@ -560,7 +560,7 @@ namespace NormeLin
 
             // Values no global setting holds: the mask alpha, the highlight blink period, the
             // slow-down of the day-mode trace, and the hot keys that are on with their captions.
-            borderWidth = 128;
+            maskAlpha = 128;
             alertThreshold = 500;
             slowdownFactor = 3;
             hotKeyLabelsVisible = true;
