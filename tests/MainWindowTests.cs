@@ -119,7 +119,7 @@ public class MainWindowTests
         {
             p.Click("captureMenuItem");
             p.Get<Button>("browseButton").PerformClick();
-            Assert.True(p.Get<bool>("isConfirmExit"));
+            Assert.True(p.Get<bool>("isTimelapseRunning"));
             p.Answer(DialogResult.No);
             Assert.False(p.Close());
             Assert.Single(p.Dialogs);

@@ -57,7 +57,7 @@ public class TimeLapseTests
 
     static bool Idle(ProgramFixture f)
     {
-        return !f.Get<bool>("isConfirmExit") && f.Get<Button>("clearButton").Enabled;
+        return !f.Get<bool>("isTimelapseRunning") && f.Get<Button>("clearButton").Enabled;
     }
 
     [Fact]
@@ -67,7 +67,7 @@ public class TimeLapseTests
         {
             Button button = f.Get<Button>("browseButton");
             button.PerformClick();
-            Assert.True(f.Get<bool>("isConfirmExit"));
+            Assert.True(f.Get<bool>("isTimelapseRunning"));
             Assert.False(f.Get<Button>("clearButton").Enabled);
             Pump(() => File.Exists(Picture(f, 3)));
             f.Call("ShowTickMessage", "");
@@ -187,10 +187,10 @@ public class TimeLapseTests
         {
             f.Click("lastMenuItem");
             Assert.True(f.Get<CameraController>("camera").IsConnected());
-            Assert.False(f.Get<bool>("isConfirmExit"));
+            Assert.False(f.Get<bool>("isTimelapseRunning"));
             f.Get<Button>("browseButton").PerformClick();
             f.Click("lastMenuItem");
-            Assert.True(f.Get<bool>("isConfirmExit"));
+            Assert.True(f.Get<bool>("isTimelapseRunning"));
             f.Get<Button>("browseButton").PerformClick();
             Pump(() => Idle(f));
         }
@@ -228,7 +228,7 @@ public class TimeLapseTests
                 f.Get<Button>("clearButton").PerformClick();
                 Pump(() => f.Get<TextBox>("logTextBox").Text.Contains(" 128" + Environment.NewLine) && Idle(f));
                 Assert.True(camera.IsConnected());
-                Assert.False(f.Get<bool>("isConfirmExit"));
+                Assert.False(f.Get<bool>("isTimelapseRunning"));
             }
             finally
             {
@@ -270,7 +270,7 @@ public class TimeLapseTests
             Thread.Sleep(1500);
             Application.DoEvents();
             Assert.True(f.Get<CameraController>("camera").IsConnected());
-            Assert.False(f.Get<bool>("isConfirmExit"));
+            Assert.False(f.Get<bool>("isTimelapseRunning"));
             Assert.Equal(1, Lines(f, StringDecoder.Decode("ᒽᓒᓖᓎᒖᓕᓊᓙᓜᓎᒉᓜᓝᓊᓛᓝᓎᓍ")));
             Assert.Equal(1, Lines(f, StringDecoder.Decode("ᒽᓒᓖᓎᒖᓕᓊᓙᓜᓎᒉᓜᓝᓘᓙᓙᓎᓍ")));
             Assert.Single(f.Dialogs, StringDecoder.Decode("ᒽᓒᓖᓎᒖᒵᓊᓙᓜᓎᒉᒼᓝᓘᓙᓙᓎᓍ") + "|MessageBoxForm");
@@ -288,7 +288,7 @@ public class TimeLapseTests
                 // pictures back to back, so the camera turns off during one
                 f.Get<NumericUpDown>("intervalBox").Value = 0;
                 f.Get<Button>("browseButton").PerformClick();
-                Pump(() => f.Get<CameraController>("camera") == null && !f.Get<bool>("isConfirmExit"));
+                Pump(() => f.Get<CameraController>("camera") == null && !f.Get<bool>("isTimelapseRunning"));
                 Thread.Sleep(1500);
                 Application.DoEvents();
                 Assert.Null(f.Get<CameraController>("camera"));

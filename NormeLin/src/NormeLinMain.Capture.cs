@@ -140,7 +140,7 @@ namespace NormeLin
                 LogDebug(exception.Message);
             }
             ReportElapsed();
-            if (!isConfirmExit)
+            if (!isTimelapseRunning)
                 BeginInvoke(new MethodInvoker(delegate { this.SetRunningState(true, false); }));
         }
 
@@ -347,7 +347,7 @@ namespace NormeLin
         // once a second: the progress of a running time-lapse
         private void ShowTickMessage(string msg)
         {
-            if (isConfirmExit)
+            if (isTimelapseRunning)
             {
                 TimeSpan elapsed = DateTime.Now - timelapseStartTime;
                 double next = Math.Max(0, Math.Ceiling((nextPictureTime - DateTime.Now).TotalSeconds));

@@ -369,7 +369,7 @@ namespace NormeLin
         {
             // A time-lapse whose thread has ended at its stop condition is left to the stop it
             // queued, and is not resumed.
-            this.resumeTimelapse = this.isConfirmExit && this.timelapseThread.IsAlive;
+            this.resumeTimelapse = this.isTimelapseRunning && this.timelapseThread.IsAlive;
             if (this.camera != null && this.camera.IsConnected())
             {
                 if (this.resumeTimelapse)
@@ -890,9 +890,9 @@ namespace NormeLin
 					base.BeginInvoke(showText, args);
 				}
 			}
-			// When isConfirmExit is set, timelapseThread is interrupted. Any exception from that is
+			// When isTimelapseRunning is set, timelapseThread is interrupted. Any exception from that is
 			// caught and, with isCompactView set, logged.
-			if (this.isConfirmExit)
+			if (this.isTimelapseRunning)
 			{
 				try
 				{

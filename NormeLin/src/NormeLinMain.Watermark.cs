@@ -346,7 +346,7 @@ namespace NormeLin
         // stop thread that captures pictures
         private bool StopCaptureThread(string status, MessageBoxIcon icon)
         {
-            if (isConfirmExit)
+            if (isTimelapseRunning)
             {
                 // let's kill the thread properly
                 string exceptionMessage = "";
@@ -368,7 +368,7 @@ namespace NormeLin
                     this.SendNotificationMail(false, true, StringDecoder.Decode("ᒽᓒᓖᓎᒖᓕᓊᓙᓜᓎᒉᓠᓊᓜᒉᓜᓝᓘᓙᓙᓎᓍᒉᓊᓝᒉ") + System.DateTime.Now.ToString(),
                          status, "");
                 }
-                isConfirmExit = false;
+                isTimelapseRunning = false;
                 browseButton.Text = StringDecoder.Decode("ᒼᓝᓊᓛᓝ");
                 this.SetRunningState(true, true);
                 ShowIntervalText("");
@@ -382,12 +382,12 @@ namespace NormeLin
         // start thread to capture pictures
         private bool StartCaptureThread()
         {
-            if (!isConfirmExit)
+            if (!isTimelapseRunning)
             {
                 if (!CheckCameraReady(true))
                     return false;
                 this.LogDebug(StringDecoder.Decode("ᒽᓒᓖᓎᒖᓕᓊᓙᓜᓎᒉᓜᓝᓊᓛᓝᓎᓍ"));
-                isConfirmExit = true;
+                isTimelapseRunning = true;
                 browseButton.Text = StringDecoder.Decode("ᒼᓝᓘᓙ");
                 this.SetRunningState(false, true);
                 timelapseThread = new Thread(new ThreadStart(this.RunTimelapseThread));

@@ -1,7 +1,7 @@
 /*
  * Main window of the time-lapse tool. Its fields hold the controls, the docking layout, the
  * license handle, the camera controller, and the capture, e-mail, display and history state. Main
- * runs the form and ends quietly if a LicenseException escapes. On closing, when isConfirmExit is
+ * runs the form and ends quietly if a LicenseException escapes. On closing, when isTimelapseRunning is
  * set, the user must answer Yes or the close is cancelled. An allowed close ends the capture,
  * aborts any debayering, closes the camera and saves the settings, in that order. Dispose then
  * frees the component container and the license handle.
@@ -237,7 +237,7 @@ namespace NormeLin
         private Rectangle dirtyRegion;
         /// <summary>
         /// Its Product string is the caption of the exit-confirmation box, so it must be assigned
-        /// before a close can happen while isConfirmExit is true.
+        /// before a close can happen while isTimelapseRunning is true.
         /// </summary>
         private AssemblyProductAttribute productAttribute;
         private string productName;
@@ -426,7 +426,7 @@ namespace NormeLin
         /// When true, closing the window first shows a Yes/No warning about the running time-lapse,
         /// and answering No keeps the window open. When false, the close goes straight to shutdown.
         /// </summary>
-        private bool isConfirmExit;
+        private bool isTimelapseRunning;
         private bool timelapseStopRequested;
         private Thread timelapseThread;
         private ulong freeDiskSpace;
@@ -683,9 +683,9 @@ namespace NormeLin
             // straight to shutdown without any prompt.
             bool bolSaveChanges = true;
             string strMessage;
-            // The warning is shown only when isConfirmExit is set; otherwise the flag above stays
+            // The warning is shown only when isTimelapseRunning is set; otherwise the flag above stays
             // true and the prompt is skipped.
-            if (isConfirmExit)
+            if (isTimelapseRunning)
             {
                 // The message is built line by line with Environment.NewLine. The empty line added
                 // below separates the warning from the question in the box.
