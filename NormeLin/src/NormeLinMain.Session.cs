@@ -289,7 +289,7 @@ namespace NormeLin
                                 this.autoRadio.Checked = true;
                                 this.OnModeChanged(this, null);
                                 this.ResetFrames();
-								this.autoScaleCheckBox.Checked = this.isHistoryExported;
+								this.autoScaleCheckBox.Checked = this.moviePreviewOnByDefault;
                                 if (this.isClosing)
                                 {
                                     this.camera.SetSoundEnabled(true);

@@ -80,7 +80,7 @@ namespace NormeLin
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒱᓒᓜᓝᓘᓐᓛᓊᓖ"), StringDecoder.Decode("ᓏᓕᓊᓜᓑᒫᓕᓞᓎ"), flashBlue);
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓏᓕᓊᓜᓑᒬᓘᓕᓘᓛ"), alertColor.ToArgb());
 
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒹᓛᓎᓟᓒᓎᓠ"), StringDecoder.Decode("ᓖᓘᓟᓒᓎᒹᓛᓎᓟᓒᓎᓠᒸᓗᒫᓢᒭᓎᓏᓊᓞᓕᓝ"), isHistoryExported);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒹᓛᓎᓟᓒᓎᓠ"), StringDecoder.Decode("ᓖᓘᓟᓒᓎᒹᓛᓎᓟᓒᓎᓠᒸᓗᒫᓢᒭᓎᓏᓊᓞᓕᓝ"), moviePreviewOnByDefault);
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒹᓛᓎᓟᓒᓎᓠ"), StringDecoder.Decode("ᓙᓛᓎᓟᓒᓎᓠᒯᓛᓊᓖᓎᒵᓒᓖᓒᓝᒶᓊᓡᓒᓖᓞᓖ"), frameLimitMaximum);
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒹᓛᓎᓟᓒᓎᓠ"), StringDecoder.Decode("ᓙᓛᓎᓟᓒᓎᓠᒯᓛᓊᓖᓎᒵᓒᓖᓒᓝ"), frameLimit);
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒹᓛᓎᓟᓒᓎᓠ"), StringDecoder.Decode("ᓙᓛᓎᓟᓒᓎᓠᒯᓛᓊᓖᓎᓜᒹᓎᓛᒼᓎᓌᓘᓗᓍ"), framesPerSecond);
@@ -201,7 +201,7 @@ namespace NormeLin
 			flashBlue  = settings.GetValue(StringDecoder.Decode("ᒱᓒᓜᓝᓘᓐᓛᓊᓖ"), StringDecoder.Decode("ᓏᓕᓊᓜᓑᒫᓕᓞᓎ"), false);
 			alertColor = ReadColor(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓏᓕᓊᓜᓑᒬᓘᓕᓘᓛ"), Color.Red);
 
-			isHistoryExported = settings.GetValue(StringDecoder.Decode("ᒹᓛᓎᓟᓒᓎᓠ"), StringDecoder.Decode("ᓖᓘᓟᓒᓎᒹᓛᓎᓟᓒᓎᓠᒸᓗᒫᓢᒭᓎᓏᓊᓞᓕᓝ"), false);
+			moviePreviewOnByDefault = settings.GetValue(StringDecoder.Decode("ᒹᓛᓎᓟᓒᓎᓠ"), StringDecoder.Decode("ᓖᓘᓟᓒᓎᒹᓛᓎᓟᓒᓎᓠᒸᓗᒫᓢᒭᓎᓏᓊᓞᓕᓝ"), false);
 			frameLimitMaximum = settings.GetValue(StringDecoder.Decode("ᒹᓛᓎᓟᓒᓎᓠ"), StringDecoder.Decode("ᓙᓛᓎᓟᓒᓎᓠᒯᓛᓊᓖᓎᒵᓒᓖᓒᓝᒶᓊᓡᓒᓖᓞᓖ"), 900);
 			frameLimit        = settings.GetValue(StringDecoder.Decode("ᒹᓛᓎᓟᓒᓎᓠ"), StringDecoder.Decode("ᓙᓛᓎᓟᓒᓎᓠᒯᓛᓊᓖᓎᒵᓒᓖᓒᓝ"), 100);
 			framesPerSecond   = settings.GetValue(StringDecoder.Decode("ᒹᓛᓎᓟᓒᓎᓠ"), StringDecoder.Decode("ᓙᓛᓎᓟᓒᓎᓠᒯᓛᓊᓖᓎᓜᒹᓎᓛᒼᓎᓌᓘᓗᓍ"), 10);
@@ -363,7 +363,7 @@ namespace NormeLin
 				ut.Lens2Multiplier = lens2Multiplier;
 				ut.ShowEquivalents = showEquivalents;
 
-				ut.MoviePreviewOnByDefault = isHistoryExported;
+				ut.MoviePreviewOnByDefault = moviePreviewOnByDefault;
 				ut.FrameLimit      = frameLimit;
 				ut.FramesPerSecond = framesPerSecond;
 				// The maximum is passed through its own setter after FrameLimit is assigned, so
@@ -516,7 +516,7 @@ namespace NormeLin
 					// The frame rate is passed through SetFrameRate every time OK is chosen,
 					// whether or not it changed.
 					this.SetFrameRate(ut.FramesPerSecond);
-					isHistoryExported = ut.MoviePreviewOnByDefault;
+					moviePreviewOnByDefault = ut.MoviePreviewOnByDefault;
 					beepBefore = ut.BeepBefore;
 					beepSeconds = ut.BeepSeconds;
 					hasSavedSettings = ut.InitialSettingsRestoreOnConnect;

@@ -474,7 +474,7 @@ namespace NormeLin
         private ArrayList historyItems;
         private int historyMaxItems;
         private bool isDaytime;
-        private bool isHistoryExported;
+        private bool moviePreviewOnByDefault;
         private bool autoStartPending;
         private int frameLimitMaximum;
         private int frameCount;
