@@ -763,7 +763,7 @@ namespace NormeLin
 			this.captureProgressBar.Value = progress;
 		}
 
-		private void SetProgressCopy(ref int value)
+		private void SetDownloadProgress(ref int value)
 		{
 			int progress = value;
 			if (progress >= 100)

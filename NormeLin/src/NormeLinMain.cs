@@ -541,7 +541,7 @@ namespace NormeLin
             objectEventCallback = new CameraController.ObjectEventHandler(ReportFailure);
             imageReadyCallback = new CameraController.ImageReadyHandler(RefreshPreviews);
             progressCallback = new CameraController.ProgressHandler(SetProgress);
-            downloadProgressCallback = new CameraController.DownloadProgressHandler(SetProgressCopy);
+            downloadProgressCallback = new CameraController.DownloadProgressHandler(SetDownloadProgress);
             cameraErrorCallback = new CameraController.ErrorHandler(OnCameraError);
 
             // Strings that are compared, measured or formatted before anything else assigns them.
