@@ -137,7 +137,7 @@ namespace NormeLin
             Thread thisThread = Thread.CurrentThread;
             thisThread.Name = StringDecoder.Decode("ᒰᒫᓀᓊᓝᓎᓛᓖᓊᓛᓔ");
             thisThread.Priority = ThreadPriority.AboveNormal;
-            while (!isThreadAborted)
+            while (!markPicStopRequested)
             {
                 string dstPic;
 
@@ -214,7 +214,7 @@ namespace NormeLin
                             BeginInvoke(del, p);
                         }
                     }
-                    threadPriority++;
+                    markPicCount++;
                 }
                 catch (ThreadAbortException exception2)
                 {
@@ -231,15 +231,15 @@ namespace NormeLin
         // start thread to watermark pictures
         private void StartMarkPicThread()
         {
-            if (!isThreadRunning)
+            if (!markPicRunning)
             {
                 if (isStatusBarShown)
                     LogMessage(StringDecoder.Decode("ᓀᓊᓝᓎᓛᓖᓊᓛᓔᒉᓝᓑᓛᓎᓊᓍᒉᓜᓝᓊᓛᓝᓎᓍ"));
                 InitWatermark();
                 markPicThread = new Thread(new ThreadStart(this.RunMarkPicThread));
-                isThreadAborted = false;
-                isThreadRunning = true;
-                threadPriority = 0;
+                markPicStopRequested = false;
+                markPicRunning = true;
+                markPicCount = 0;
                 markPicThread.Start();
             }
         }
@@ -247,9 +247,9 @@ namespace NormeLin
         // kill thread to watermark pictures
         private void KillMarkPicThread()
         {
-            if (isThreadRunning)
+            if (markPicRunning)
             {
-                isThreadAborted = true;
+                markPicStopRequested = true;
                 try
                 {
                     markPicThread.Abort();
@@ -261,7 +261,7 @@ namespace NormeLin
                 }
                 if (isStatusBarShown)
                     LogMessage(StringDecoder.Decode("ᓀᓊᓝᓎᓛᓖᓊᓛᓔᒉᓝᓑᓛᓎᓊᓍᒉᓜᓝᓘᓙᓙᓎᓍ"));
-                isThreadRunning = false;
+                markPicRunning = false;
             }
         }
 
@@ -271,7 +271,7 @@ namespace NormeLin
             Thread thisThread = Thread.CurrentThread;
             thisThread.Name = StringDecoder.Decode("ᒰᒫᒭᓒᓜᓙᓕᓊᓢ");
             thisThread.Priority = ThreadPriority.AboveNormal;
-            while (!isUpdateAvailable)
+            while (!copyPicStopRequested)
             {
                 System.Object[] p;
                 try
@@ -313,12 +313,12 @@ namespace NormeLin
         // start thread to copy pictures
         private void StartCopyPicThread()
         {
-            if (!isUpdateRunning)
+            if (!copyPicRunning)
             {
                 singleInstanceMutex = new System.Threading.Mutex();
                 copyPicThread = new Thread(new ThreadStart(this.RunCopyPicThread));
-                isUpdateAvailable = false;
-                isUpdateRunning = true;
+                copyPicStopRequested = false;
+                copyPicRunning = true;
                 copyPicCount = 0;
                 copyPicThread.Start();
             }
@@ -327,9 +327,9 @@ namespace NormeLin
         // kill thread to copy pictures
         private void KillCopyPicThread()
         {
-            if (isUpdateRunning)
+            if (copyPicRunning)
             {
-                isUpdateAvailable = true;
+                copyPicStopRequested = true;
                 try
                 {
                     copyPicThread.Abort();
@@ -339,7 +339,7 @@ namespace NormeLin
                     if (isIntervalMode)
                         SetMemoryStatusText(exception.Message);
                 }
-                isUpdateRunning = false;
+                copyPicRunning = false;
             }
         }
 

@@ -414,13 +414,13 @@ namespace NormeLin
         /// or BeginInvoke.
         /// </summary>
         private Thread markPicThread;
-        private bool isThreadRunning;
-        private bool isThreadAborted;
-        private int threadPriority;
+        private bool markPicRunning;
+        private bool markPicStopRequested;
+        private int markPicCount;
         private Mutex singleInstanceMutex;
         private Thread copyPicThread;
-        private bool isUpdateRunning;
-        private bool isUpdateAvailable;
+        private bool copyPicRunning;
+        private bool copyPicStopRequested;
         private int copyPicCount;
         /// <summary>
         /// When true, closing the window first shows a Yes/No warning about the running time-lapse,
