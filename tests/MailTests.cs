@@ -169,10 +169,10 @@ public class MailTests
             fx.Set("emailWhenSleepStarts", true);
             // sleep from a minute ago to ten minutes ahead, at fixed times of day
             fx.Set("isHistoryLoaded", true);
-            fx.Set("isHistoryRefresh", true);
-            fx.Set("isHistoryPaused", true);
-            fx.Set("historyStart", DateTime.Now.AddMinutes(-1).TimeOfDay);
-            fx.Set("historyEnd", DateTime.Now.AddMinutes(10).TimeOfDay);
+            fx.Set("sleepStartAbsolute", true);
+            fx.Set("sleepEndAbsolute", true);
+            fx.Set("sleepStartTimeOfDay", DateTime.Now.AddMinutes(-1).TimeOfDay);
+            fx.Set("sleepEndTimeOfDay", DateTime.Now.AddMinutes(10).TimeOfDay);
             ClickStartStop(fx);
             SmtpListener.Mail mail = Wait(smtp, 1)[0];
             ClickStartStop(fx);

@@ -47,10 +47,10 @@ public class TimeLapseTests
     // switches on an absolute sleep window from a minute ago until wake
     static void SleepUntil(ProgramFixture f, DateTime wake)
     {
-        f.Set("isHistoryRefresh", true);
-        f.Set("isHistoryPaused", true);
-        f.Set("historyStart", DateTime.Now.AddMinutes(-1).TimeOfDay);
-        f.Set("historyEnd", wake.TimeOfDay);
+        f.Set("sleepStartAbsolute", true);
+        f.Set("sleepEndAbsolute", true);
+        f.Set("sleepStartTimeOfDay", DateTime.Now.AddMinutes(-1).TimeOfDay);
+        f.Set("sleepEndTimeOfDay", wake.TimeOfDay);
         f.Set("isHistoryLoaded", false);
         f.Call("OnToggleHistoryClicked", null, EventArgs.Empty);
     }

@@ -318,12 +318,12 @@ namespace NormeLin
                 Place place = null;
                 if (historyMaxItems >= 0 && historyMaxItems < historyItems.Count)
                     place = Place.Parse(historyItems[historyMaxItems].ToString());
-                sleepStartTime = SleepSchedule.Next(now, isHistoryRefresh, historyStart, historyCount, place, true);
-                sleepEndTime = SleepSchedule.Next(now, isHistoryPaused, historyEnd, historyIndex, place, false);
+                sleepStartTime = SleepSchedule.Next(now, sleepStartAbsolute, sleepStartTimeOfDay, sleepStartOffset, place, true);
+                sleepEndTime = SleepSchedule.Next(now, sleepEndAbsolute, sleepEndTimeOfDay, sleepEndOffset, place, false);
                 if (sleepEndTime < sleepStartTime)
                     sleepStartTime = now;
                 else
-                    sleepEndTime = SleepSchedule.Next(sleepStartTime, isHistoryPaused, historyEnd, historyIndex, place, false);
+                    sleepEndTime = SleepSchedule.Next(sleepStartTime, sleepEndAbsolute, sleepEndTimeOfDay, sleepEndOffset, place, false);
             }
             catch (Exception exception)
             {

@@ -112,12 +112,12 @@ namespace NormeLin
 
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᓒᓗᓐᒮᓗᓊᓋᓕᓎᓍ"), isHistoryLoaded);
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᓒᓗᓐᒲᓐᓗᓘᓛᓎᒭᒼᒽ"), isHistoryVisible);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒼᓝᓊᓛᓝᒪᓋᓜᓘᓕᓞᓝᓎ"), isHistoryRefresh);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒮᓗᓍᒪᓋᓜᓘᓕᓞᓝᓎ"), isHistoryPaused);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒼᓝᓊᓛᓝᒸᓏᓏᓜᓎᓝ"), historyCount);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒮᓗᓍᒸᓏᓏᓜᓎᓝ"), historyIndex);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒼᓝᓊᓛᓝᒽᓒᓖᓎᒸᓏᒭᓊᓢ"), historyStart.ToString());
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒮᓗᓍᒽᓒᓖᓎᒸᓏᒭᓊᓢ"), historyEnd.ToString());
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒼᓝᓊᓛᓝᒪᓋᓜᓘᓕᓞᓝᓎ"), sleepStartAbsolute);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒮᓗᓍᒪᓋᓜᓘᓕᓞᓝᓎ"), sleepEndAbsolute);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒼᓝᓊᓛᓝᒸᓏᓏᓜᓎᓝ"), sleepStartOffset);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒮᓗᓍᒸᓏᓏᓜᓎᓝ"), sleepEndOffset);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒼᓝᓊᓛᓝᒽᓒᓖᓎᒸᓏᒭᓊᓢ"), sleepStartTimeOfDay.ToString());
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒮᓗᓍᒽᓒᓖᓎᒸᓏᒭᓊᓢ"), sleepEndTimeOfDay.ToString());
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒮᓗᓍᒫᓎᓐᓒᓗᒷᓎᓠᒼᓎᓜᓜᓒᓘᓗ"), isHistoryDirty);
 
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), StringDecoder.Decode("ᓜᓎᓕᓎᓌᓝᓎᓍᒵᓘᓌᓊᓝᓒᓘᓗ"), historyMaxItems);
@@ -231,15 +231,15 @@ namespace NormeLin
 
 			isHistoryLoaded  = settings.GetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᓒᓗᓐᒮᓗᓊᓋᓕᓎᓍ"), false);
 			isHistoryVisible = settings.GetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᓒᓗᓐᒲᓐᓗᓘᓛᓎᒭᒼᒽ"), false);
-			isHistoryRefresh = settings.GetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒼᓝᓊᓛᓝᒪᓋᓜᓘᓕᓞᓝᓎ"), true);
-			isHistoryPaused  = settings.GetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒮᓗᓍᒪᓋᓜᓘᓕᓞᓝᓎ"), true);
-			historyCount     = settings.GetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒼᓝᓊᓛᓝᒸᓏᓏᓜᓎᓝ"), 0);
-			historyIndex     = settings.GetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒮᓗᓍᒸᓏᓏᓜᓎᓝ"), 0);
-			if (! TimeSpan.TryParse(settings.GetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒼᓝᓊᓛᓝᒽᓒᓖᓎᒸᓏᒭᓊᓢ"), ""), out historyStart)) {
-				historyStart = new TimeSpan(22, 0, 0);
+			sleepStartAbsolute = settings.GetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒼᓝᓊᓛᓝᒪᓋᓜᓘᓕᓞᓝᓎ"), true);
+			sleepEndAbsolute = settings.GetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒮᓗᓍᒪᓋᓜᓘᓕᓞᓝᓎ"), true);
+			sleepStartOffset = settings.GetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒼᓝᓊᓛᓝᒸᓏᓏᓜᓎᓝ"), 0);
+			sleepEndOffset   = settings.GetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒮᓗᓍᒸᓏᓏᓜᓎᓝ"), 0);
+			if (! TimeSpan.TryParse(settings.GetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒼᓝᓊᓛᓝᒽᓒᓖᓎᒸᓏᒭᓊᓢ"), ""), out sleepStartTimeOfDay)) {
+				sleepStartTimeOfDay = new TimeSpan(22, 0, 0);
 			}
-			if (! TimeSpan.TryParse(settings.GetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒮᓗᓍᒽᓒᓖᓎᒸᓏᒭᓊᓢ"), ""), out historyEnd)) {
-				historyEnd = new TimeSpan(6, 0, 0);
+			if (! TimeSpan.TryParse(settings.GetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒮᓗᓍᒽᓒᓖᓎᒸᓏᒭᓊᓢ"), ""), out sleepEndTimeOfDay)) {
+				sleepEndTimeOfDay = new TimeSpan(6, 0, 0);
 			}
 			isHistoryDirty   = settings.GetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒮᓗᓍᒫᓎᓐᓒᓗᒷᓎᓠᒼᓎᓜᓜᓒᓘᓗ"), false);
 
@@ -381,14 +381,14 @@ namespace NormeLin
 
 				ut.AllowMultiProcess = allowMultiProcess;
 				
-				// The six sleep fields map to history-named fields in this form. The same pairing
+				// The six sleep fields map to fields of the same name in this form. The same pairing
 				// is reversed when the dialog's values are copied back.
-				ut.sleepStartAbsolute = isHistoryRefresh;
-				ut.sleepEndAbsolute = isHistoryPaused;
-				ut.sleepStartTimeOfDay = historyStart;
-				ut.sleepEndTimeOfDay = historyEnd;
-				ut.sleepStartOffset = historyCount;
-				ut.sleepEndOffset = historyIndex;
+				ut.sleepStartAbsolute = sleepStartAbsolute;
+				ut.sleepEndAbsolute = sleepEndAbsolute;
+				ut.sleepStartTimeOfDay = sleepStartTimeOfDay;
+				ut.sleepEndTimeOfDay = sleepEndTimeOfDay;
+				ut.sleepStartOffset = sleepStartOffset;
+				ut.sleepEndOffset = sleepEndOffset;
 
 				ut.InitList(historyItems);
 				ut.SelectedLocation = historyMaxItems;
@@ -538,12 +538,12 @@ namespace NormeLin
 					// it is released, so code holding the same mutex sees either the old set or
 					// the new set.
 					historyMutex.WaitOne();// wait for it to be free
-					isHistoryRefresh = ut.sleepStartAbsolute;
-					isHistoryPaused = ut.sleepEndAbsolute;
-					historyStart = ut.sleepStartTimeOfDay;
-					historyEnd = ut.sleepEndTimeOfDay;
-					historyCount = ut.sleepStartOffset;
-					historyIndex = ut.sleepEndOffset;
+					sleepStartAbsolute = ut.sleepStartAbsolute;
+					sleepEndAbsolute = ut.sleepEndAbsolute;
+					sleepStartTimeOfDay = ut.sleepStartTimeOfDay;
+					sleepEndTimeOfDay = ut.sleepEndTimeOfDay;
+					sleepStartOffset = ut.sleepStartOffset;
+					sleepEndOffset = ut.sleepEndOffset;
 					historyMaxItems = ut.SelectedLocation;
 					// historyItems is replaced with whatever GetList returns, and that list is the
 					// one SaveSettings later counts and writes.

@@ -465,12 +465,12 @@ namespace NormeLin
         private bool isHistoryVisible;
         private bool isHistoryLocked;
         private bool isHistorySaved;
-        private TimeSpan historyStart;
-        private TimeSpan historyEnd;
-        private int historyCount;
-        private int historyIndex;
-        private bool isHistoryRefresh;
-        private bool isHistoryPaused;
+        private TimeSpan sleepStartTimeOfDay;
+        private TimeSpan sleepEndTimeOfDay;
+        private int sleepStartOffset;
+        private int sleepEndOffset;
+        private bool sleepStartAbsolute;
+        private bool sleepEndAbsolute;
         private ArrayList historyItems;
         private int historyMaxItems;
         private bool isDaytime;
