@@ -111,7 +111,7 @@ public class CameraSessionTests
     {
         using (ProgramFixture p = new ProgramFixture(1))
         {
-            p.Set("hasSavedSettings", true);
+            p.Set("initialSettingsRestoreOnConnect", true);
             p.Set("initialSettingsSaveOnDisconnect", true);
             p.Click("captureMenuItem");
             ComboBox av = p.Get<ComboBox>("apertureComboBox");

@@ -2,7 +2,7 @@
  * Loads and stores a per-camera profile for the main form. LoadSettings turns the value camera.GetCamera
  * returns for camera.GetPendingIndex() into a profile file name and creates the CaptureSession held in scheduler
  * on that file. It then reads display options, custom sizes, interval, delay and, when
- * hasSavedSettings is set, initial shooting values into fields and controls. SaveSettings writes
+ * initialSettingsRestoreOnConnect is set, initial shooting values into fields and controls. SaveSettings writes
  * the same keys back through the ISettingsWriter view of that scheduler, then records the camera's
  * capability values and value lists. In this file the scheduler is only created in LoadSettings,
  * so LoadSettings has to run before SaveSettings, and the size arrays it fills are what
@@ -80,9 +80,9 @@ namespace NormeLin
 			// default of 3000 selects the integer overload, and that result is cast the same way.
 			this.intervalBox.Value = (decimal)((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓝᓒᓖᓎᓕᓊᓙᓜᓎᒲᓗᓝᓎᓛᓟᓊᓕ"), 6.0);
 			this.delayBox.Value = (decimal)((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓖᓊᓐᓎᒵᓒᓖᓒᓝ"), 3000);
-			// Initial shooting values are read only when hasSavedSettings is true; otherwise the
+			// Initial shooting values are read only when initialSettingsRestoreOnConnect is true; otherwise the
 			// colorIndex fields and isInitialized keep whatever they held before.
-			if (this.hasSavedSettings)
+			if (this.initialSettingsRestoreOnConnect)
 			{
 				// Each stored string has the same decoded default and goes to a different camera
 				// method, whose result is kept in a colorIndex field. colorIndexG and colorIndexK

@@ -296,7 +296,7 @@ namespace NormeLin
                                 }
                                 // The saved colorIndex values are pushed to the camera one setting
                                 // at a time, in this order.
-                                if (this.hasSavedSettings)
+                                if (this.initialSettingsRestoreOnConnect)
                                 {
                                     this.SetWindowTitle(StringDecoder.Decode("ᒻᓎᓜᓝᓘᓛᓒᓗᓐᒉᓌᓊᓖᓎᓛᓊᒉᓜᓎᓝᓝᓒᓗᓐᓜᒗᒗᒗ"));
                                     this.camera.TrySetIsoAt(this.colorIndexA);

@@ -89,7 +89,7 @@ namespace NormeLin
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓋᓎᓎᓙᒼᓎᓌᓘᓗᓍᓜ"), beepSeconds);
 
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒼᓎᓝᓝᓒᓗᓐᓜᒼᓊᓟᓎᒸᓗᒭᓒᓜᓌᓘᓗᓗᓎᓌᓝ"), initialSettingsSaveOnDisconnect);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒼᓎᓝᓝᓒᓗᓐᓜᒻᓎᓜᓝᓘᓛᓎᒸᓗᒬᓘᓗᓗᓎᓌᓝ"), hasSavedSettings);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒼᓎᓝᓝᓒᓗᓐᓜᒻᓎᓜᓝᓘᓛᓎᒸᓗᒬᓘᓗᓗᓎᓌᓝ"), initialSettingsRestoreOnConnect);
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓔᓎᓢᒻᓎᓕᓎᓊᓜᓎ"), (int)prevKey);
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓔᓎᓢᒹᓛᓎᓟᓒᓎᓠ"), (int)nextKey);
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓊᓕᓕᓘᓠᒶᓞᓕᓝᓒᒹᓛᓘᓌᓎᓜᓜ"), allowMultiProcess);
@@ -209,7 +209,7 @@ namespace NormeLin
 			beepBefore  = settings.GetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓋᓎᓎᓙᒫᓎᓏᓘᓛᓎ"), false);
 			beepSeconds = settings.GetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓋᓎᓎᓙᒼᓎᓌᓘᓗᓍᓜ"), 2);
 			initialSettingsSaveOnDisconnect = settings.GetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒼᓎᓝᓝᓒᓗᓐᓜᒼᓊᓟᓎᒸᓗᒭᓒᓜᓌᓘᓗᓗᓎᓌᓝ"), true);
-			hasSavedSettings = settings.GetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒼᓎᓝᓝᓒᓗᓐᓜᒻᓎᓜᓝᓘᓛᓎᒸᓗᒬᓘᓗᓗᓎᓌᓝ"), true);
+			initialSettingsRestoreOnConnect = settings.GetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒼᓎᓝᓝᓒᓗᓐᓜᒻᓎᓜᓝᓘᓛᓎᒸᓗᒬᓘᓗᓗᓎᓌᓝ"), true);
 			prevKey = (Keys)settings.GetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓔᓎᓢᒻᓎᓕᓎᓊᓜᓎ"), (int)Keys.F2);
 			nextKey = (Keys)settings.GetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓔᓎᓢᒹᓛᓎᓟᓒᓎᓠ"), (int)Keys.F3);
 			allowMultiProcess = settings.GetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓊᓕᓕᓘᓠᒶᓞᓕᓝᓒᒹᓛᓘᓌᓎᓜᓜ"), false);
@@ -374,7 +374,7 @@ namespace NormeLin
 				ut.BeepSeconds     = beepSeconds;
 
 				ut.InitialSettingsSaveOnDisconnect = initialSettingsSaveOnDisconnect;
-				ut.InitialSettingsRestoreOnConnect = hasSavedSettings;
+				ut.InitialSettingsRestoreOnConnect = initialSettingsRestoreOnConnect;
 
 				ut.HotKeyRelease   = (int)prevKey;
 				ut.HotKeyPreview   = (int)nextKey;
@@ -519,7 +519,7 @@ namespace NormeLin
 					moviePreviewOnByDefault = ut.MoviePreviewOnByDefault;
 					beepBefore = ut.BeepBefore;
 					beepSeconds = ut.BeepSeconds;
-					hasSavedSettings = ut.InitialSettingsRestoreOnConnect;
+					initialSettingsRestoreOnConnect = ut.InitialSettingsRestoreOnConnect;
 					initialSettingsSaveOnDisconnect = ut.InitialSettingsSaveOnDisconnect;
 					// The hot keys are stored as ints in the dialog and cast back to Keys, as they
 					// are in SaveSettings.

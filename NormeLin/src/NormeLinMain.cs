@@ -274,7 +274,7 @@ namespace NormeLin
         private Size[] cameraCropSizes;
         private string[] cameraNames;
         private bool initialSettingsSaveOnDisconnect;
-        private bool hasSavedSettings;
+        private bool initialSettingsRestoreOnConnect;
         private int colorIndexA;
         private int colorIndexB;
         private int colorIndexC;
