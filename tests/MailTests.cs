@@ -168,7 +168,7 @@ public class MailTests
             ConnectAndMailOn(fx);
             fx.Set("emailWhenSleepStarts", true);
             // sleep from a minute ago to ten minutes ahead, at fixed times of day
-            fx.Set("isHistoryLoaded", true);
+            fx.Set("sleepEnabled", true);
             fx.Set("sleepStartAbsolute", true);
             fx.Set("sleepEndAbsolute", true);
             fx.Set("sleepStartTimeOfDay", DateTime.Now.AddMinutes(-1).TimeOfDay);

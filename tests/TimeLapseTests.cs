@@ -51,7 +51,7 @@ public class TimeLapseTests
         f.Set("sleepEndAbsolute", true);
         f.Set("sleepStartTimeOfDay", DateTime.Now.AddMinutes(-1).TimeOfDay);
         f.Set("sleepEndTimeOfDay", wake.TimeOfDay);
-        f.Set("isHistoryLoaded", false);
+        f.Set("sleepEnabled", false);
         f.Call("OnToggleHistoryClicked", null, EventArgs.Empty);
     }
 

@@ -188,9 +188,9 @@ namespace NormeLin
                     historyMutex.WaitOne();
                     try
                     {
-                        if (isHistoryLoaded && now >= sleepEndTime)
+                        if (sleepEnabled && now >= sleepEndTime)
                             SetSettingsInternally();
-                        asleep = isHistoryLoaded && now >= sleepStartTime && now < sleepEndTime;
+                        asleep = sleepEnabled && now >= sleepStartTime && now < sleepEndTime;
                         wakeTime = sleepEndTime;
                     }
                     finally
@@ -329,7 +329,7 @@ namespace NormeLin
             {
                 sleepStartTime = DateTime.MaxValue;
                 sleepEndTime = DateTime.MaxValue;
-                if (isHistoryLoaded)
+                if (sleepEnabled)
                     LogDebug(exception.Message);
             }
             finally

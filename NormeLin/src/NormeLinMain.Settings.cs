@@ -110,7 +110,7 @@ namespace NormeLin
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᓀᓑᓎᓗᒽᓒᓖᓎᓕᓊᓙᓜᓎᒼᓝᓘᓙᓜ"), emailWhenTimelapseStops);
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᓀᓑᓎᓗᒼᓕᓎᓎᓙᒼᓝᓊᓛᓝᓜᒼᓝᓘᓙᓜ"), emailWhenSleepStarts);
 
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᓒᓗᓐᒮᓗᓊᓋᓕᓎᓍ"), isHistoryLoaded);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᓒᓗᓐᒮᓗᓊᓋᓕᓎᓍ"), sleepEnabled);
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᓒᓗᓐᒲᓐᓗᓘᓛᓎᒭᒼᒽ"), isHistoryVisible);
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒼᓝᓊᓛᓝᒪᓋᓜᓘᓕᓞᓝᓎ"), sleepStartAbsolute);
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒮᓗᓍᒪᓋᓜᓘᓕᓞᓝᓎ"), sleepEndAbsolute);
@@ -229,7 +229,7 @@ namespace NormeLin
 			emailWhenTimelapseStops = settings.GetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᓀᓑᓎᓗᒽᓒᓖᓎᓕᓊᓙᓜᓎᒼᓝᓘᓙᓜ"), false);
 			emailWhenSleepStarts  = settings.GetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᓀᓑᓎᓗᒼᓕᓎᓎᓙᒼᓝᓊᓛᓝᓜᒼᓝᓘᓙᓜ"), false);
 
-			isHistoryLoaded  = settings.GetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᓒᓗᓐᒮᓗᓊᓋᓕᓎᓍ"), false);
+			sleepEnabled     = settings.GetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᓒᓗᓐᒮᓗᓊᓋᓕᓎᓍ"), false);
 			isHistoryVisible = settings.GetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᓒᓗᓐᒲᓐᓗᓘᓛᓎᒭᒼᒽ"), false);
 			sleepStartAbsolute = settings.GetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒼᓝᓊᓛᓝᒪᓋᓜᓘᓕᓞᓝᓎ"), true);
 			sleepEndAbsolute = settings.GetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒮᓗᓍᒪᓋᓜᓘᓕᓞᓝᓎ"), true);

@@ -638,7 +638,7 @@ namespace NormeLin
             historyMenuItem.Enabled = camFound;
             historyMenuItem.Checked = historyMenuItem.Enabled && autoStartPending;
             websiteMenuItem.Checked = isGraphVisible;
-            showToolbarMenuItem.Checked = isHistoryLoaded;
+            showToolbarMenuItem.Checked = sleepEnabled;
             resetLayoutMenuItem.Enabled = emailNotifyEnabled;
             resetLayoutMenuItem.Checked = emailEnabled;
         }
@@ -737,7 +737,7 @@ namespace NormeLin
         // handle toggling of history
         private void OnToggleHistoryClicked(object sender, EventArgs e)
         {
-            isHistoryLoaded = !isHistoryLoaded;
+            sleepEnabled = !sleepEnabled;
             SetSettingsInternally();
         }
 

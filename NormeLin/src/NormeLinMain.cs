@@ -461,7 +461,7 @@ namespace NormeLin
         private double[] blueLumaTable;
         private Mutex historyMutex;
         private bool isHistoryDirty;
-        private bool isHistoryLoaded;
+        private bool sleepEnabled;
         private bool isHistoryVisible;
         private bool isHistoryLocked;
         private bool isHistorySaved;
