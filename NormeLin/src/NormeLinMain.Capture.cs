@@ -316,8 +316,8 @@ namespace NormeLin
             {
                 DateTime now = DateTime.Now;
                 Place place = null;
-                if (historyMaxItems >= 0 && historyMaxItems < historyItems.Count)
-                    place = Place.Parse(historyItems[historyMaxItems].ToString());
+                if (selectedLocation >= 0 && selectedLocation < historyItems.Count)
+                    place = Place.Parse(historyItems[selectedLocation].ToString());
                 sleepStartTime = SleepSchedule.Next(now, sleepStartAbsolute, sleepStartTimeOfDay, sleepStartOffset, place, true);
                 sleepEndTime = SleepSchedule.Next(now, sleepEndAbsolute, sleepEndTimeOfDay, sleepEndOffset, place, false);
                 if (sleepEndTime < sleepStartTime)

@@ -120,7 +120,7 @@ namespace NormeLin
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒮᓗᓍᒽᓒᓖᓎᒸᓏᒭᓊᓢ"), sleepEndTimeOfDay.ToString());
 				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒮᓗᓍᒫᓎᓐᓒᓗᒷᓎᓠᒼᓎᓜᓜᓒᓘᓗ"), isHistoryDirty);
 
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), StringDecoder.Decode("ᓜᓎᓕᓎᓌᓝᓎᓍᒵᓘᓌᓊᓝᓒᓘᓗ"), historyMaxItems);
+				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), StringDecoder.Decode("ᓜᓎᓕᓎᓌᓝᓎᓍᒵᓘᓌᓊᓝᓒᓘᓗ"), selectedLocation);
 				// The count is written before the entries so a reader knows how many indexed keys
 				// exist. Keys at indexes at or beyond this count are not touched here.
 				int count = historyItems.Count;
@@ -243,7 +243,7 @@ namespace NormeLin
 			}
 			isHistoryDirty   = settings.GetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒮᓗᓍᒫᓎᓐᓒᓗᒷᓎᓠᒼᓎᓜᓜᓒᓘᓗ"), false);
 
-			historyMaxItems = settings.GetValue(StringDecoder.Decode("ᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), StringDecoder.Decode("ᓜᓎᓕᓎᓌᓝᓎᓍᒵᓘᓌᓊᓝᓒᓘᓗ"), -1);
+			selectedLocation = settings.GetValue(StringDecoder.Decode("ᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), StringDecoder.Decode("ᓜᓎᓕᓎᓌᓝᓎᓍᒵᓘᓌᓊᓝᓒᓘᓗ"), -1);
 			int count = settings.GetValue(StringDecoder.Decode("ᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), StringDecoder.Decode("ᓗᓞᓖᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), 0);
 			historyItems = new ArrayList();
 			for (int ctr = 0; ctr < count; ctr++) {
@@ -252,8 +252,8 @@ namespace NormeLin
 				} catch (FormatException) {
 				}
 			}
-			if (historyMaxItems >= historyItems.Count) {
-				historyMaxItems = -1;
+			if (selectedLocation >= historyItems.Count) {
+				selectedLocation = -1;
 			}
 		}
 
@@ -391,7 +391,7 @@ namespace NormeLin
 				ut.sleepEndOffset = sleepEndOffset;
 
 				ut.InitList(historyItems);
-				ut.SelectedLocation = historyMaxItems;
+				ut.SelectedLocation = selectedLocation;
 				
 				ut.EmailNotifyEnabled = emailNotifyEnabled;
 				ut.EmailOnProgramStartup = emailOnProgramStartup;
@@ -544,7 +544,7 @@ namespace NormeLin
 					sleepEndTimeOfDay = ut.sleepEndTimeOfDay;
 					sleepStartOffset = ut.sleepStartOffset;
 					sleepEndOffset = ut.sleepEndOffset;
-					historyMaxItems = ut.SelectedLocation;
+					selectedLocation = ut.SelectedLocation;
 					// historyItems is replaced with whatever GetList returns, and that list is the
 					// one SaveSettings later counts and writes.
 					historyItems = ut.GetList();

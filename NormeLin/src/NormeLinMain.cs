@@ -472,7 +472,7 @@ namespace NormeLin
         private bool sleepStartAbsolute;
         private bool sleepEndAbsolute;
         private ArrayList historyItems;
-        private int historyMaxItems;
+        private int selectedLocation;
         private bool isDaytime;
         private bool moviePreviewOnByDefault;
         private bool autoStartPending;
