@@ -3,7 +3,7 @@
  * returns for camera.GetPendingIndex() into a profile file name and creates the CaptureSession held in scheduler
  * on that file. It then reads display options, custom sizes, interval, delay and, when
  * initialSettingsRestoreOnConnect is set, initial shooting values into fields and controls. SaveSettings writes
- * the same keys back through the ISettingsWriter view of that scheduler, then records the camera's
+ * the same keys back through that scheduler, then records the camera's
  * capability values and value lists. In this file the scheduler is only created in LoadSettings,
  * so LoadSettings has to run before SaveSettings, and the size arrays it fills are what
  * SaveSettings writes out.
@@ -45,17 +45,17 @@ namespace NormeLin
 			// A new session object is created on every call and replaces any earlier one; every
 			// read below and every write in SaveSettings goes through it.
 			this.scheduler = new CaptureSession(fileName);
-			this.focalLengthMultiplier = ((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓏᓘᓌᓊᓕᒵᓎᓗᓐᓝᓑᒶᓞᓕᓝᓒᓙᓕᓒᓎᓛ"), 1.0);
-			this.lens1Multiplier = ((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓕᓎᓗᓜᒚᒶᓞᓕᓝᓒᓙᓕᓒᓎᓛ"), 1.0);
-			this.lens2Multiplier = ((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓕᓎᓗᓜᒛᒶᓞᓕᓝᓒᓙᓕᓒᓎᓛ"), 1.0);
-			this.useLens1 = ((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓞᓜᓎᒵᓎᓗᓜᒚᒪᓍᓊᓙᓝᓎᓛ"), false);
-			this.useLens2 = ((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓞᓜᓎᒵᓎᓗᓜᒛᒪᓍᓊᓙᓝᓎᓛ"), false);
-			this.isClosing = ((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓒᓐᓗᓘᓛᓎᒯᓕᓊᓜᓑᒶᓘᓍᓎᒮᓛᓛᓘᓛ"), false);
-			this.showEquivalents = ((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓜᓑᓘᓠᒮᓚᓞᓒᓟᓊᓕᓎᓗᓝᓜ"), false);
+			this.focalLengthMultiplier = this.scheduler.GetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓏᓘᓌᓊᓕᒵᓎᓗᓐᓝᓑᒶᓞᓕᓝᓒᓙᓕᓒᓎᓛ"), 1.0);
+			this.lens1Multiplier = this.scheduler.GetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓕᓎᓗᓜᒚᒶᓞᓕᓝᓒᓙᓕᓒᓎᓛ"), 1.0);
+			this.lens2Multiplier = this.scheduler.GetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓕᓎᓗᓜᒛᒶᓞᓕᓝᓒᓙᓕᓒᓎᓛ"), 1.0);
+			this.useLens1 = this.scheduler.GetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓞᓜᓎᒵᓎᓗᓜᒚᒪᓍᓊᓙᓝᓎᓛ"), false);
+			this.useLens2 = this.scheduler.GetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓞᓜᓎᒵᓎᓗᓜᒛᒪᓍᓊᓙᓝᓎᓛ"), false);
+			this.isClosing = this.scheduler.GetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓒᓐᓗᓘᓛᓎᒯᓕᓊᓜᓑᒶᓘᓍᓎᒮᓛᓛᓘᓛ"), false);
+			this.showEquivalents = this.scheduler.GetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓜᓑᓘᓠᒮᓚᓞᓒᓟᓊᓕᓎᓗᓝᓜ"), false);
 			// A stored count of zero or less, or a missing key, leaves cameraCropSizes,
 			// cameraNames and cameraSizesLoaded as they were, so SaveSettings then writes no size
 			// keys.
-			int count = ((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓒᓣᓎᓜ"), StringDecoder.Decode("ᓗᓞᓖᒼᓒᓣᓎᓜ"), 0);
+			int count = this.scheduler.GetValue(StringDecoder.Decode("ᒼᓒᓣᓎᓜ"), StringDecoder.Decode("ᓗᓞᓖᒼᓒᓣᓎᓜ"), 0);
 			if (count > 0)
 			{
 				// The two arrays are parallel: slot i of each comes from the keys with suffix i.
@@ -64,9 +64,9 @@ namespace NormeLin
 				this.cameraNames = new string[count];
 				for (int index = 0; index < count; index++)
 				{
-					this.cameraNames[index] = ((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓒᓣᓎᓜ"), StringDecoder.Decode("ᓗᓊᓖᓎ") + index.ToString(), StringDecoder.Decode("ᒾᓗᓔᓗᓘᓠᓗ"));
-					this.cameraCropSizes[index].Width = ((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓒᓣᓎᓜ"), StringDecoder.Decode("ᓠᓒᓍᓝᓑ") + index.ToString(), 0);
-					this.cameraCropSizes[index].Height = ((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓒᓣᓎᓜ"), StringDecoder.Decode("ᓑᓎᓒᓐᓑᓝ") + index.ToString(), 0);
+					this.cameraNames[index] = this.scheduler.GetValue(StringDecoder.Decode("ᒼᓒᓣᓎᓜ"), StringDecoder.Decode("ᓗᓊᓖᓎ") + index.ToString(), StringDecoder.Decode("ᒾᓗᓔᓗᓘᓠᓗ"));
+					this.cameraCropSizes[index].Width = this.scheduler.GetValue(StringDecoder.Decode("ᒼᓒᓣᓎᓜ"), StringDecoder.Decode("ᓠᓒᓍᓝᓑ") + index.ToString(), 0);
+					this.cameraCropSizes[index].Height = this.scheduler.GetValue(StringDecoder.Decode("ᒼᓒᓣᓎᓜ"), StringDecoder.Decode("ᓑᓎᓒᓐᓑᓝ") + index.ToString(), 0);
 					// Each loaded size is passed to camera.SetPreviewSize with camera.Devices[index], which
 					// pairs profile slot i with element i of camera.Devices, which needs at least
 					// count elements.
@@ -78,8 +78,8 @@ namespace NormeLin
 			}
 			// The stored double is cast to decimal before it reaches the control. The delay
 			// default of 3000 selects the integer overload, and that result is cast the same way.
-			this.intervalBox.Value = (decimal)((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓝᓒᓖᓎᓕᓊᓙᓜᓎᒲᓗᓝᓎᓛᓟᓊᓕ"), 6.0);
-			this.delayBox.Value = (decimal)((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓖᓊᓐᓎᒵᓒᓖᓒᓝ"), 3000);
+			this.intervalBox.Value = (decimal)this.scheduler.GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓝᓒᓖᓎᓕᓊᓙᓜᓎᒲᓗᓝᓎᓛᓟᓊᓕ"), 6.0);
+			this.delayBox.Value = (decimal)this.scheduler.GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓖᓊᓐᓎᒵᓒᓖᓒᓝ"), 3000);
 			// Initial shooting values are read only when initialSettingsRestoreOnConnect is true; otherwise the
 			// colorIndex fields and isInitialized keep whatever they held before.
 			if (this.initialSettingsRestoreOnConnect)
@@ -87,24 +87,24 @@ namespace NormeLin
 				// Each stored string has the same decoded default and goes to a different camera
 				// method, whose result is kept in a colorIndex field. colorIndexG and colorIndexK
 				// both go through camera.IndexOfImageQualityName.
-				this.colorIndexA = this.camera.IndexOfIsoName(((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒼᓑᓘᓘᓝᓒᓗᓐᒶᓘᓍᓎ"), StringDecoder.Decode("ᒖᓡᒖ")));
-				this.colorIndexB = this.camera.IndexOfAvName(((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒼᓑᓞᓝᓝᓎᓛᒿᓊᓕᓞᓎ"), StringDecoder.Decode("ᒖᓡᒖ")));
-				this.colorIndexC = this.camera.IndexOfMeteringName(((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒪᓙᓎᓛᓝᓞᓛᓎᒿᓊᓕᓞᓎ"), StringDecoder.Decode("ᒖᓡᒖ")));
-				this.colorIndexD = this.camera.IndexOfDriveName(((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒲᒼᒸᒿᓊᓕᓞᓎ"), StringDecoder.Decode("ᒖᓡᒖ")));
-				this.colorIndexE = this.camera.IndexOfAfModeName(((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᓀᓑᓒᓝᓎᒫᓊᓕᓊᓗᓌᓎ"), StringDecoder.Decode("ᒖᓡᒖ")));
-				this.colorIndexF = this.camera.IndexOfMeterModeName(((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒪᒯᒭᓒᓜᓝᓊᓗᓌᓎ"), StringDecoder.Decode("ᒖᓡᒖ")));
-				this.colorIndexG = this.camera.IndexOfImageQualityName(((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒮᓡᓙᓘᓜᓞᓛᓎᒬᓘᓖᓙᓎᓗᓜᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᒖᓡᒖ")));
-				this.colorIndexH = this.camera.IndexOfWbName(((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒶᓎᓝᓎᓛᒶᓘᓍᓎᒿᓊᓕᓞᓎ"), StringDecoder.Decode("ᒖᓡᒖ")));
-				this.colorIndexI = this.camera.IndexOfPictureStyleName(((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒹᓑᓘᓝᓘᒮᓏᓏᓎᓌᓝᒿᓊᓕᓞᓎ"), StringDecoder.Decode("ᒖᓡᒖ")));
-				this.colorIndexJ = this.camera.IndexOfAeModeName(((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒯᓕᓊᓜᓑᒶᓘᓍᓎ"), StringDecoder.Decode("ᒖᓡᒖ")));
-				this.colorIndexK = this.camera.IndexOfImageQualityName(((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒯᓕᓊᓜᓑᒬᓘᓖᓙᓎᓗᓜᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᒖᓡᒖ")));
-				this.colorIndexL = this.camera.IndexOfHistogramName(((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒯᓘᓛᓖᓊᓝ"), StringDecoder.Decode("ᒖᓡᒖ")));
+				this.colorIndexA = this.camera.IndexOfIsoName(this.scheduler.GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒼᓑᓘᓘᓝᓒᓗᓐᒶᓘᓍᓎ"), StringDecoder.Decode("ᒖᓡᒖ")));
+				this.colorIndexB = this.camera.IndexOfAvName(this.scheduler.GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒼᓑᓞᓝᓝᓎᓛᒿᓊᓕᓞᓎ"), StringDecoder.Decode("ᒖᓡᒖ")));
+				this.colorIndexC = this.camera.IndexOfMeteringName(this.scheduler.GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒪᓙᓎᓛᓝᓞᓛᓎᒿᓊᓕᓞᓎ"), StringDecoder.Decode("ᒖᓡᒖ")));
+				this.colorIndexD = this.camera.IndexOfDriveName(this.scheduler.GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒲᒼᒸᒿᓊᓕᓞᓎ"), StringDecoder.Decode("ᒖᓡᒖ")));
+				this.colorIndexE = this.camera.IndexOfAfModeName(this.scheduler.GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᓀᓑᓒᓝᓎᒫᓊᓕᓊᓗᓌᓎ"), StringDecoder.Decode("ᒖᓡᒖ")));
+				this.colorIndexF = this.camera.IndexOfMeterModeName(this.scheduler.GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒪᒯᒭᓒᓜᓝᓊᓗᓌᓎ"), StringDecoder.Decode("ᒖᓡᒖ")));
+				this.colorIndexG = this.camera.IndexOfImageQualityName(this.scheduler.GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒮᓡᓙᓘᓜᓞᓛᓎᒬᓘᓖᓙᓎᓗᓜᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᒖᓡᒖ")));
+				this.colorIndexH = this.camera.IndexOfWbName(this.scheduler.GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒶᓎᓝᓎᓛᒶᓘᓍᓎᒿᓊᓕᓞᓎ"), StringDecoder.Decode("ᒖᓡᒖ")));
+				this.colorIndexI = this.camera.IndexOfPictureStyleName(this.scheduler.GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒹᓑᓘᓝᓘᒮᓏᓏᓎᓌᓝᒿᓊᓕᓞᓎ"), StringDecoder.Decode("ᒖᓡᒖ")));
+				this.colorIndexJ = this.camera.IndexOfAeModeName(this.scheduler.GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒯᓕᓊᓜᓑᒶᓘᓍᓎ"), StringDecoder.Decode("ᒖᓡᒖ")));
+				this.colorIndexK = this.camera.IndexOfImageQualityName(this.scheduler.GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒯᓕᓊᓜᓑᒬᓘᓖᓙᓎᓗᓜᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᒖᓡᒖ")));
+				this.colorIndexL = this.camera.IndexOfHistogramName(this.scheduler.GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒯᓘᓛᓖᓊᓝ"), StringDecoder.Decode("ᒖᓡᒖ")));
 				// This key is read as an int with default -1 and stored directly, without passing
 				// through the camera.
-				this.colorIndexM = ((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᓃᓘᓘᓖᒹᓘᓜᓒᓝᓒᓘᓗ"), -1);
+				this.colorIndexM = this.scheduler.GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᓃᓘᓘᓖᒹᓘᓜᓒᓝᓒᓘᓗ"), -1);
 				// SaveSettings writes this key from autoRestartCheck.Checked, so the checkbox
 				// state comes back here as isInitialized.
-				this.isInitialized = ((ISettingsWriter)this.scheduler).GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒪᒯᒵᓘᓌᓔ"), false);
+				this.isInitialized = this.scheduler.GetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒪᒯᒵᓘᓌᓔ"), false);
 			}
 		}
 
@@ -115,13 +115,13 @@ namespace NormeLin
 		/// </summary>
 		private void SaveSettings()
 		{
-			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᒷᓊᓖᓎ"), this.camera.GetCamera(this.camera.GetPendingIndex()));
-			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓏᓘᓌᓊᓕᒵᓎᓗᓐᓝᓑᒶᓞᓕᓝᓒᓙᓕᓒᓎᓛ"), this.focalLengthMultiplier);
-			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓕᓎᓗᓜᒚᒶᓞᓕᓝᓒᓙᓕᓒᓎᓛ"), this.lens1Multiplier);
-			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓕᓎᓗᓜᒛᒶᓞᓕᓝᓒᓙᓕᓒᓎᓛ"), this.lens2Multiplier);
-			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓞᓜᓎᒵᓎᓗᓜᒚᒪᓍᓊᓙᓝᓎᓛ"), this.useLens1);
-			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓞᓜᓎᒵᓎᓗᓜᒛᒪᓍᓊᓙᓝᓎᓛ"), this.useLens2);
-			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓜᓑᓘᓠᒮᓚᓞᓒᓟᓊᓕᓎᓗᓝᓜ"), this.showEquivalents);
+			this.scheduler.SetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᒷᓊᓖᓎ"), this.camera.GetCamera(this.camera.GetPendingIndex()));
+			this.scheduler.SetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓏᓘᓌᓊᓕᒵᓎᓗᓐᓝᓑᒶᓞᓕᓝᓒᓙᓕᓒᓎᓛ"), this.focalLengthMultiplier);
+			this.scheduler.SetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓕᓎᓗᓜᒚᒶᓞᓕᓝᓒᓙᓕᓒᓎᓛ"), this.lens1Multiplier);
+			this.scheduler.SetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓕᓎᓗᓜᒛᒶᓞᓕᓝᓒᓙᓕᓒᓎᓛ"), this.lens2Multiplier);
+			this.scheduler.SetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓞᓜᓎᒵᓎᓗᓜᒚᒪᓍᓊᓙᓝᓎᓛ"), this.useLens1);
+			this.scheduler.SetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓞᓜᓎᒵᓎᓗᓜᒛᒪᓍᓊᓙᓝᓎᓛ"), this.useLens2);
+			this.scheduler.SetValue(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊ"), StringDecoder.Decode("ᓜᓑᓘᓠᒮᓚᓞᓒᓟᓊᓕᓎᓗᓝᓜ"), this.showEquivalents);
 			// Sizes are written only when LoadSettings found a positive count, because only then
 			// do the arrays exist; a profile that had no sizes gets no size keys.
 			if (this.cameraSizesLoaded)
@@ -129,7 +129,7 @@ namespace NormeLin
 				// The count comes from the array length, and one name, width and height triple is
 				// written per slot, with the slot number as the key suffix.
 				int sizeCount = this.cameraCropSizes.Length;
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓒᓣᓎᓜ"), StringDecoder.Decode("ᓗᓞᓖᒼᓒᓣᓎᓜ"), sizeCount);
+				this.scheduler.SetValue(StringDecoder.Decode("ᒼᓒᓣᓎᓜ"), StringDecoder.Decode("ᓗᓞᓖᒼᓒᓣᓎᓜ"), sizeCount);
 				for (int index = 0; index < sizeCount; index++)
 				{
 					// A Size is empty when Width and Height are both 0, as after a profile slot
@@ -140,43 +140,43 @@ namespace NormeLin
 					{
 						this.cameraCropSizes[index] = this.camera.getPreviewSize(this.camera.Devices[index]);
 					}
-					((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓒᓣᓎᓜ"), StringDecoder.Decode("ᓗᓊᓖᓎ") + index.ToString(), this.cameraNames[index]);
-					((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓒᓣᓎᓜ"), StringDecoder.Decode("ᓠᓒᓍᓝᓑ") + index.ToString(), this.cameraCropSizes[index].Width);
-					((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓒᓣᓎᓜ"), StringDecoder.Decode("ᓑᓎᓒᓐᓑᓝ") + index.ToString(), this.cameraCropSizes[index].Height);
+					this.scheduler.SetValue(StringDecoder.Decode("ᒼᓒᓣᓎᓜ"), StringDecoder.Decode("ᓗᓊᓖᓎ") + index.ToString(), this.cameraNames[index]);
+					this.scheduler.SetValue(StringDecoder.Decode("ᒼᓒᓣᓎᓜ"), StringDecoder.Decode("ᓠᓒᓍᓝᓑ") + index.ToString(), this.cameraCropSizes[index].Width);
+					this.scheduler.SetValue(StringDecoder.Decode("ᒼᓒᓣᓎᓜ"), StringDecoder.Decode("ᓑᓎᓒᓐᓑᓝ") + index.ToString(), this.cameraCropSizes[index].Height);
 				}
 			}
-			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓝᓒᓖᓎᓕᓊᓙᓜᓎᒲᓗᓝᓎᓛᓟᓊᓕ"), (double)this.intervalBox.Value);
-			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓖᓊᓐᓎᒵᓒᓖᓒᓝ"), (double)this.delayBox.Value);
+			this.scheduler.SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓝᓒᓖᓎᓕᓊᓙᓜᓎᒲᓗᓝᓎᓛᓟᓊᓕ"), (double)this.intervalBox.Value);
+			this.scheduler.SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓖᓊᓐᓎᒵᓒᓖᓒᓝ"), (double)this.delayBox.Value);
 			// These keys are written only when initialSettingsSaveOnDisconnect is set. Most take
 			// camera.GetName of the current value. The format key maps formatBox.SelectedIndex through
 			// GetHistogramName, the zoom key takes GetZoomPosition(), and the last key stores autoRestartCheck.Checked.
 			if (this.initialSettingsSaveOnDisconnect)
 			{
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒼᓑᓘᓘᓝᓒᓗᓐᒶᓘᓍᓎ"), this.camera.GetName(this.camera.GetIsoValue()));
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒼᓑᓞᓝᓝᓎᓛᒿᓊᓕᓞᓎ"), this.camera.GetName(this.camera.GetAvValue()));
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒪᓙᓎᓛᓝᓞᓛᓎᒿᓊᓕᓞᓎ"), this.camera.GetName(this.camera.GetMeteringMode()));
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒲᒼᒸᒿᓊᓕᓞᓎ"), this.camera.GetName(this.camera.GetDriveMode()));
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᓀᓑᓒᓝᓎᒫᓊᓕᓊᓗᓌᓎ"), this.camera.GetName(this.camera.GetAfMode()));
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒪᒯᒭᓒᓜᓝᓊᓗᓌᓎ"), this.camera.GetName(this.camera.GetMeterMode()));
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒮᓡᓙᓘᓜᓞᓛᓎᒬᓘᓖᓙᓎᓗᓜᓊᓝᓒᓘᓗ"), this.camera.GetName(this.camera.GetImageQuality()));
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒶᓎᓝᓎᓛᒶᓘᓍᓎᒿᓊᓕᓞᓎ"), this.camera.GetName(this.camera.GetWbValue()));
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒹᓑᓘᓝᓘᒮᓏᓏᓎᓌᓝᒿᓊᓕᓞᓎ"), this.camera.GetName(this.camera.GetPictureStyle()));
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒯᓘᓛᓖᓊᓝ"), this.camera.GetHistogramName(this.formatBox.SelectedIndex));
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒯᓕᓊᓜᓑᒶᓘᓍᓎ"), this.camera.GetName(this.camera.GetAeMode()));
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒯᓕᓊᓜᓑᒬᓘᓖᓙᓎᓗᓜᓊᓝᓒᓘᓗ"), this.camera.GetName(this.camera.GetExposureCompensation()));
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᓃᓘᓘᓖᒹᓘᓜᓒᓝᓒᓘᓗ"), this.camera.GetZoomPosition());
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒪᒯᒵᓘᓌᓔ"), this.autoRestartCheck.Checked);
+				this.scheduler.SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒼᓑᓘᓘᓝᓒᓗᓐᒶᓘᓍᓎ"), this.camera.GetName(this.camera.GetIsoValue()));
+				this.scheduler.SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒼᓑᓞᓝᓝᓎᓛᒿᓊᓕᓞᓎ"), this.camera.GetName(this.camera.GetAvValue()));
+				this.scheduler.SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒪᓙᓎᓛᓝᓞᓛᓎᒿᓊᓕᓞᓎ"), this.camera.GetName(this.camera.GetMeteringMode()));
+				this.scheduler.SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒲᒼᒸᒿᓊᓕᓞᓎ"), this.camera.GetName(this.camera.GetDriveMode()));
+				this.scheduler.SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᓀᓑᓒᓝᓎᒫᓊᓕᓊᓗᓌᓎ"), this.camera.GetName(this.camera.GetAfMode()));
+				this.scheduler.SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒪᒯᒭᓒᓜᓝᓊᓗᓌᓎ"), this.camera.GetName(this.camera.GetMeterMode()));
+				this.scheduler.SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒮᓡᓙᓘᓜᓞᓛᓎᒬᓘᓖᓙᓎᓗᓜᓊᓝᓒᓘᓗ"), this.camera.GetName(this.camera.GetImageQuality()));
+				this.scheduler.SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒶᓎᓝᓎᓛᒶᓘᓍᓎᒿᓊᓕᓞᓎ"), this.camera.GetName(this.camera.GetWbValue()));
+				this.scheduler.SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒹᓑᓘᓝᓘᒮᓏᓏᓎᓌᓝᒿᓊᓕᓞᓎ"), this.camera.GetName(this.camera.GetPictureStyle()));
+				this.scheduler.SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒯᓘᓛᓖᓊᓝ"), this.camera.GetHistogramName(this.formatBox.SelectedIndex));
+				this.scheduler.SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒯᓕᓊᓜᓑᒶᓘᓍᓎ"), this.camera.GetName(this.camera.GetAeMode()));
+				this.scheduler.SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒯᓕᓊᓜᓑᒬᓘᓖᓙᓎᓗᓜᓊᓝᓒᓘᓗ"), this.camera.GetName(this.camera.GetExposureCompensation()));
+				this.scheduler.SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᓃᓘᓘᓖᒹᓘᓜᓒᓝᓒᓘᓗ"), this.camera.GetZoomPosition());
+				this.scheduler.SetValue(StringDecoder.Decode("ᒼᓎᓝᓝᓒᓗᓐᓜ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒪᒯᒵᓘᓌᓔ"), this.autoRestartCheck.Checked);
 			}
-			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᓜᓞᓙᓙᓘᓛᓝᓜᓈᒻᓎᓖᓘᓝᓎᒻᓎᓕᓎᓊᓜᓎᒬᓘᓗᓝᓛᓘᓕ"), this.camera.IsDownloadInProgress());
-			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᓜᓞᓙᓙᓘᓛᓝᓜᓈᓃᓘᓘᓖᒬᓘᓗᓝᓛᓘᓕ"), this.camera.CanZoom());
-			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᓜᓞᓙᓙᓘᓛᓝᓜᓈᒼᓎᓝᓝᓒᓗᓐᒼᓑᓘᓘᓝᓒᓗᓐᒹᓊᓛᓊᓖᓎᓝᓎᓛᓜ"), this.camera.IsRecording());
-			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᓜᓞᓙᓙᓘᓛᓝᓜᓈᒿᓒᓎᓠᓏᓒᓗᓍᓎᓛᒯᓞᓗᓌᓝᓒᓘᓗᓜ"), this.camera.CanUseViewfinder());
-			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᓖᓞᓜᓝᓈᒽᓎᓛᓖᓒᓗᓊᓝᓎᒿᓒᓎᓠᓏᓒᓗᓍᓎᓛᒫᓎᓏᓘᓛᓎᒬᒭᒻᓎᓕᓎᓊᓜᓎ"), this.camera.IsSaving());
-			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᓜᓞᓙᓙᓘᓛᓝᓜᓈᒪᒯᒵᓘᓌᓔᒾᓗᓕᓘᓌᓔ"), this.camera.CanLockAf());
-			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒶᓒᓗᓃᓘᓘᓖᒹᓘᓜᓒᓝᓒᓘᓗ"), this.camera.GetMinZoom());
-			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒶᓊᓡᓃᓘᓘᓖᒹᓘᓜᓒᓝᓒᓘᓗ"), this.camera.GetMaxZoom());
-			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒯᓘᓌᓊᓕᒵᓎᓗᓐᓝᓑᒽᓎᓕᓎ"), this.camera.GetZoomThreshold());
-			((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒯᓘᓌᓊᓕᒵᓎᓗᓐᓝᓑᓀᓒᓍᓎ"), this.camera.GetAvailableShots());
+			this.scheduler.SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᓜᓞᓙᓙᓘᓛᓝᓜᓈᒻᓎᓖᓘᓝᓎᒻᓎᓕᓎᓊᓜᓎᒬᓘᓗᓝᓛᓘᓕ"), this.camera.IsDownloadInProgress());
+			this.scheduler.SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᓜᓞᓙᓙᓘᓛᓝᓜᓈᓃᓘᓘᓖᒬᓘᓗᓝᓛᓘᓕ"), this.camera.CanZoom());
+			this.scheduler.SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᓜᓞᓙᓙᓘᓛᓝᓜᓈᒼᓎᓝᓝᓒᓗᓐᒼᓑᓘᓘᓝᓒᓗᓐᒹᓊᓛᓊᓖᓎᓝᓎᓛᓜ"), this.camera.IsRecording());
+			this.scheduler.SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᓜᓞᓙᓙᓘᓛᓝᓜᓈᒿᓒᓎᓠᓏᓒᓗᓍᓎᓛᒯᓞᓗᓌᓝᓒᓘᓗᓜ"), this.camera.CanUseViewfinder());
+			this.scheduler.SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᓖᓞᓜᓝᓈᒽᓎᓛᓖᓒᓗᓊᓝᓎᒿᓒᓎᓠᓏᓒᓗᓍᓎᓛᒫᓎᓏᓘᓛᓎᒬᒭᒻᓎᓕᓎᓊᓜᓎ"), this.camera.IsSaving());
+			this.scheduler.SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᓜᓞᓙᓙᓘᓛᓝᓜᓈᒪᒯᒵᓘᓌᓔᒾᓗᓕᓘᓌᓔ"), this.camera.CanLockAf());
+			this.scheduler.SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒶᓒᓗᓃᓘᓘᓖᒹᓘᓜᓒᓝᓒᓘᓗ"), this.camera.GetMinZoom());
+			this.scheduler.SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒶᓊᓡᓃᓘᓘᓖᒹᓘᓜᓒᓝᓒᓘᓗ"), this.camera.GetMaxZoom());
+			this.scheduler.SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒯᓘᓌᓊᓕᒵᓎᓗᓐᓝᓑᒽᓎᓕᓎ"), this.camera.GetZoomThreshold());
+			this.scheduler.SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒯᓘᓌᓊᓕᒵᓎᓗᓐᓝᓑᓀᓒᓍᓎ"), this.camera.GetAvailableShots());
 			// Each block below saves one list of supported values. Its count comes from a camera
 			// method, and when that count is positive the items are joined with a decoded
 			// separator and stored under one key in the same section as the capability values. A
@@ -197,7 +197,7 @@ namespace NormeLin
 					}
 					values += this.camera.GetIsoName(index);
 				}
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒼᓑᓘᓘᓝᓒᓗᓐᒶᓘᓍᓎᓜ"), values);
+				this.scheduler.SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒼᓑᓘᓘᓝᓒᓗᓐᒶᓘᓍᓎᓜ"), values);
 			}
 			// Same pattern: the count comes from camera.GetTvCount() and each item from camera.GetTvName(index).
 			if ((count = this.camera.GetTvCount()) > 0)
@@ -211,7 +211,7 @@ namespace NormeLin
 					}
 					values += this.camera.GetTvName(index);
 				}
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒭᓛᓒᓟᓎᒶᓘᓍᓎᓜ"), values);
+				this.scheduler.SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒭᓛᓒᓟᓎᒶᓘᓍᓎᓜ"), values);
 			}
 			// The count comes from camera.GetAvCount() and each item from camera.GetAvName(index); the separator
 			// rule is unchanged.
@@ -226,7 +226,7 @@ namespace NormeLin
 					}
 					values += this.camera.GetAvName(index);
 				}
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒼᓑᓞᓝᓝᓎᓛᒿᓊᓕᓞᓎᓜ"), values);
+				this.scheduler.SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒼᓑᓞᓝᓝᓎᓛᒿᓊᓕᓞᓎᓜ"), values);
 			}
 			// The count comes from camera.GetMeteringCount() and each item from camera.GetMeteringName(index).
 			if ((count = this.camera.GetMeteringCount()) > 0)
@@ -240,7 +240,7 @@ namespace NormeLin
 					}
 					values += this.camera.GetMeteringName(index);
 				}
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒪᓙᓎᓛᓝᓞᓛᓎᒿᓊᓕᓞᓎᓜ"), values);
+				this.scheduler.SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒪᓙᓎᓛᓝᓞᓛᓎᒿᓊᓕᓞᓎᓜ"), values);
 			}
 			// The count comes from camera.GetDriveCount() and each item from camera.GetDriveName(index).
 			if ((count = this.camera.GetDriveCount()) > 0)
@@ -254,7 +254,7 @@ namespace NormeLin
 					}
 					values += this.camera.GetDriveName(index);
 				}
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒲᒼᒸᒿᓊᓕᓞᓎᓜ"), values);
+				this.scheduler.SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒲᒼᒸᒿᓊᓕᓞᓎᓜ"), values);
 			}
 			// The count comes from camera.GetWbCount() and each item from camera.GetWbName(index).
 			if ((count = this.camera.GetWbCount()) > 0)
@@ -268,7 +268,7 @@ namespace NormeLin
 					}
 					values += this.camera.GetWbName(index);
 				}
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒶᓎᓝᓎᓛᒶᓘᓍᓎᒿᓊᓕᓞᓎᓜ"), values);
+				this.scheduler.SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒶᓎᓝᓎᓛᒶᓘᓍᓎᒿᓊᓕᓞᓎᓜ"), values);
 			}
 			// The count comes from camera.GetPictureStyleCount() and each item from camera.GetPictureStyleName(index).
 			if ((count = this.camera.GetPictureStyleCount()) > 0)
@@ -282,7 +282,7 @@ namespace NormeLin
 					}
 					values += this.camera.GetPictureStyleName(index);
 				}
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒹᓑᓘᓝᓘᒮᓏᓏᓎᓌᓝᒿᓊᓕᓞᓎᓜ"), values);
+				this.scheduler.SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒹᓑᓘᓝᓘᒮᓏᓏᓎᓌᓝᒿᓊᓕᓞᓎᓜ"), values);
 			}
 			// The count comes from camera.GetImageQualityCount() and each item from camera.GetImageQualityName(index).
 			if ((count = this.camera.GetImageQualityCount()) > 0)
@@ -296,7 +296,7 @@ namespace NormeLin
 					}
 					values += this.camera.GetImageQualityName(index);
 				}
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒮᓡᓙᓘᓜᓞᓛᓎᒬᓘᓖᓙᓎᓗᓜᓊᓝᓒᓘᓗᓜ"), values);
+				this.scheduler.SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒮᓡᓙᓘᓜᓞᓛᓎᒬᓘᓖᓙᓎᓗᓜᓊᓝᓒᓘᓗᓜ"), values);
 			}
 			// The count comes from camera.GetAeModeCount() and each item from camera.GetAeModeName(index).
 			if ((count = this.camera.GetAeModeCount()) > 0)
@@ -310,7 +310,7 @@ namespace NormeLin
 					}
 					values += this.camera.GetAeModeName(index);
 				}
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒯᓕᓊᓜᓑᒶᓘᓍᓎᓜ"), values);
+				this.scheduler.SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒯᓕᓊᓜᓑᒶᓘᓍᓎᓜ"), values);
 			}
 			// The count comes from camera.GetCompensationCount() and each item from camera.GetImageQualityName(index).
 			if ((count = this.camera.GetCompensationCount()) > 0)
@@ -324,7 +324,7 @@ namespace NormeLin
 					}
 					values += this.camera.GetImageQualityName(index);
 				}
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒯᓕᓊᓜᓑᒬᓘᓖᓙᓎᓗᓜᓊᓝᓒᓘᓗᓜ"), values);
+				this.scheduler.SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒯᓕᓊᓜᓑᒬᓘᓖᓙᓎᓗᓜᓊᓝᓒᓘᓗᓜ"), values);
 			}
 			// The count comes from camera.GetAfModeCount() and each item from camera.GetAfModeName(index).
 			if ((count = this.camera.GetAfModeCount()) > 0)
@@ -338,7 +338,7 @@ namespace NormeLin
 					}
 					values += this.camera.GetAfModeName(index);
 				}
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᓀᓑᓒᓝᓎᒫᓊᓕᓊᓗᓌᓎᓜ"), values);
+				this.scheduler.SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᓀᓑᓒᓝᓎᒫᓊᓕᓊᓗᓌᓎᓜ"), values);
 			}
 			// The count comes from camera.GetMeterModeCount() and each item from camera.GetMeterModeName(index).
 			if ((count = this.camera.GetMeterModeCount()) > 0)
@@ -352,7 +352,7 @@ namespace NormeLin
 					}
 					values += this.camera.GetMeterModeName(index);
 				}
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒪᒯᒭᓒᓜᓝᓊᓗᓌᓎᓜ"), values);
+				this.scheduler.SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒪᒯᒭᓒᓜᓝᓊᓗᓌᓎᓜ"), values);
 			}
 			// The last list: the count comes from camera.GetHistogramCount() and each item from
 			// camera.GetHistogramName(index), the same call that maps the format index above, once per
@@ -368,7 +368,7 @@ namespace NormeLin
 					}
 					values += this.camera.GetHistogramName(index);
 				}
-				((ISettingsWriter)this.scheduler).SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒯᓘᓛᓖᓊᓝᒿᓊᓕᓞᓎᓜ"), values);
+				this.scheduler.SetValue(StringDecoder.Decode("ᒹᓛᓘᓙᓎᓛᓝᓒᓎᓜ"), StringDecoder.Decode("ᒯᓘᓛᓖᓊᓝᒿᓊᓕᓞᓎᓜ"), values);
 			}
 		}
 	}

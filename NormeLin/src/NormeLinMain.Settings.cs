@@ -28,108 +28,107 @@ namespace NormeLin
         /// </summary>
         private void SaveSettings(bool onExit)
         {
-			// One try covers every write. An exception from any SetValue, or an
-			// InvalidCastException if captureEngine does not implement ISettingsWriter, stops the
-			// remaining writes, and its message goes to the log.
+			// One try covers every write. An exception from any SetValue stops the remaining
+			// writes, and its message goes to the log.
 			try {
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒶᓊᓒᓗᓀᓒᓗᓍᓘᓠ"), StringDecoder.Decode("ᓕᓎᓏᓝ"), Bounds.Left);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒶᓊᓒᓗᓀᓒᓗᓍᓘᓠ"), StringDecoder.Decode("ᓝᓘᓙ"), Bounds.Top);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒶᓊᓒᓗᓀᓒᓗᓍᓘᓠ"), StringDecoder.Decode("ᓠᓒᓍᓝᓑ"), Bounds.Width);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒶᓊᓒᓗᓀᓒᓗᓍᓘᓠ"), StringDecoder.Decode("ᓑᓎᓒᓐᓑᓝ"), Bounds.Height);
+				captureEngine.SetValue(StringDecoder.Decode("ᒶᓊᓒᓗᓀᓒᓗᓍᓘᓠ"), StringDecoder.Decode("ᓕᓎᓏᓝ"), Bounds.Left);
+				captureEngine.SetValue(StringDecoder.Decode("ᒶᓊᓒᓗᓀᓒᓗᓍᓘᓠ"), StringDecoder.Decode("ᓝᓘᓙ"), Bounds.Top);
+				captureEngine.SetValue(StringDecoder.Decode("ᒶᓊᓒᓗᓀᓒᓗᓍᓘᓠ"), StringDecoder.Decode("ᓠᓒᓍᓝᓑ"), Bounds.Width);
+				captureEngine.SetValue(StringDecoder.Decode("ᒶᓊᓒᓗᓀᓒᓗᓍᓘᓠ"), StringDecoder.Decode("ᓑᓎᓒᓐᓑᓝ"), Bounds.Height);
 
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒷᓊᓖᓎ"), currentFormat);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒹᓛᓎᓏᓒᓡ"), currentSuffix);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓒᓕᓎᒹᓛᓎᓏᓒᓡ"), currentTitle);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓗᓞᓖᓋᓎᓛᒭᓒᓐᓒᓝᓜ"), numberDigits.ToString());
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓒᓖᓊᓐᓎᒶᓊᓒᓗᒯᓘᓕᓍᓎᓛᓗᓊᓖᓎ"), captureFolder);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓒᓖᓊᓐᓎᒽᓎᓖᓙᒯᓘᓕᓍᓎᓛᓗᓊᓖᓎ"), baseFolderName);
+				captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒷᓊᓖᓎ"), currentFormat);
+				captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒹᓛᓎᓏᓒᓡ"), currentSuffix);
+				captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓒᓕᓎᒹᓛᓎᓏᓒᓡ"), currentTitle);
+				captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓗᓞᓖᓋᓎᓛᒭᓒᓐᓒᓝᓜ"), numberDigits.ToString());
+				captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓒᓖᓊᓐᓎᒶᓊᓒᓗᒯᓘᓕᓍᓎᓛᓗᓊᓖᓎ"), captureFolder);
+				captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓒᓖᓊᓐᓎᒽᓎᓖᓙᒯᓘᓕᓍᓎᓛᓗᓊᓖᓎ"), baseFolderName);
 				
 				// The second set of session keys is written only when more than one camera is
 				// present. With cameraCount of 1 or 0, only the keys above are stored.
 				if (cameraCount > 1) {
-					((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓞᓕᓕᓗᓊᓖᓎᒼᓎᓜᓜᓒᓘᓗᒹᓛᓎᓟᓒᓘᓞᓜ"), currentFolder);
-					((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒯᓘᓕᓍᓎᓛᒹᓛᓎᓟᓒᓘᓞᓜ"), currentName);
-					((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒷᓊᓖᓎᒹᓛᓎᓟᓒᓘᓞᓜ"), currentFormat);
-					((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒹᓛᓎᓏᓒᓡᒹᓛᓎᓟᓒᓘᓞᓜ"), currentSuffix);
-					((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓒᓕᓎᒹᓛᓎᓏᓒᓡᒹᓛᓎᓟᓒᓘᓞᓜ"), currentTitle);
-					((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓗᓞᓖᓋᓎᓛᒭᓒᓐᓒᓝᓜᒹᓛᓎᓟᓒᓘᓞᓜ"), numberDigits.ToString());
-					((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓒᓖᓊᓐᓎᒶᓊᓒᓗᒯᓘᓕᓍᓎᓛᓗᓊᓖᓎᒹᓛᓎᓟᓒᓘᓞᓜ"), captureFolder);
-					((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓒᓕᓎᒬᓘᓞᓗᓝᒹᓛᓎᓟᓒᓘᓞᓜ"), cameraCount.ToString());
-					((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓒᓕᓎᒬᓘᓞᓗᓝᒶᓊᓡᓒᓖᓞᓖᒹᓛᓎᓟᓒᓘᓞᓜ"), cameraIndex.ToString());
+					captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓞᓕᓕᓗᓊᓖᓎᒼᓎᓜᓜᓒᓘᓗᒹᓛᓎᓟᓒᓘᓞᓜ"), currentFolder);
+					captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒯᓘᓕᓍᓎᓛᒹᓛᓎᓟᓒᓘᓞᓜ"), currentName);
+					captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒷᓊᓖᓎᒹᓛᓎᓟᓒᓘᓞᓜ"), currentFormat);
+					captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒹᓛᓎᓏᓒᓡᒹᓛᓎᓟᓒᓘᓞᓜ"), currentSuffix);
+					captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓒᓕᓎᒹᓛᓎᓏᓒᓡᒹᓛᓎᓟᓒᓘᓞᓜ"), currentTitle);
+					captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓗᓞᓖᓋᓎᓛᒭᓒᓐᓒᓝᓜᒹᓛᓎᓟᓒᓘᓞᓜ"), numberDigits.ToString());
+					captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓒᓖᓊᓐᓎᒶᓊᓒᓗᒯᓘᓕᓍᓎᓛᓗᓊᓖᓎᒹᓛᓎᓟᓒᓘᓞᓜ"), captureFolder);
+					captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓒᓕᓎᒬᓘᓞᓗᓝᒹᓛᓎᓟᓒᓘᓞᓜ"), cameraCount.ToString());
+					captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓒᓕᓎᒬᓘᓞᓗᓝᒶᓊᓡᓒᓖᓞᓖᒹᓛᓎᓟᓒᓘᓞᓜ"), cameraIndex.ToString());
 				}
 				
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓜᓑᓘᓠᒰᓞᓒᓍᓎᓜ"), isGraphVisible);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓜᓑᓘᓠᒶᓊᓜᓔ"), showMask);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓌᓘᓕᓘᓛᒶᓊᓜᓔ"), maskColor.ToArgb());
+				captureEngine.SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓜᓑᓘᓠᒰᓞᓒᓍᓎᓜ"), isGraphVisible);
+				captureEngine.SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓜᓑᓘᓠᒶᓊᓜᓔ"), showMask);
+				captureEngine.SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓌᓘᓕᓘᓛᒶᓊᓜᓔ"), maskColor.ToArgb());
 
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓜᓑᓘᓠᒰᓛᓒᓍ"), showGrid);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓌᓘᓕᓘᓛᒰᓛᓒᓍ"), gridColor.ToArgb());
+				captureEngine.SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓜᓑᓘᓠᒰᓛᓒᓍ"), showGrid);
+				captureEngine.SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓌᓘᓕᓘᓛᒰᓛᓒᓍ"), gridColor.ToArgb());
 
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓐᓛᓒᓍᓁ"), gridColumns);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓐᓛᓒᓍᓂ"), gridRows);
+				captureEngine.SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓐᓛᓒᓍᓁ"), gridColumns);
+				captureEngine.SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓐᓛᓒᓍᓂ"), gridRows);
 
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓜᓑᓘᓠᒬᓛᓘᓙ"), showCrop);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓌᓘᓕᓘᓛᒬᓛᓘᓙ"), cropColor.ToArgb());
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓌᓛᓘᓙᓀᓒᓍᓝᓑ"), aspectSize.Width);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓌᓛᓘᓙᒱᓎᓒᓐᓑᓝ"), aspectSize.Height);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓘᓟᓎᓛᓕᓊᓢᒹᓛᓎᓟᓒᓘᓞᓜᒯᓛᓊᓖᓎ"), enableGhosting);
+				captureEngine.SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓜᓑᓘᓠᒬᓛᓘᓙ"), showCrop);
+				captureEngine.SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓌᓘᓕᓘᓛᒬᓛᓘᓙ"), cropColor.ToArgb());
+				captureEngine.SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓌᓛᓘᓙᓀᓒᓍᓝᓑ"), aspectSize.Width);
+				captureEngine.SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓌᓛᓘᓙᒱᓎᓒᓐᓑᓝ"), aspectSize.Height);
+				captureEngine.SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓘᓟᓎᓛᓕᓊᓢᒹᓛᓎᓟᓒᓘᓞᓜᒯᓛᓊᓖᓎ"), enableGhosting);
 
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒱᓒᓜᓝᓘᓐᓛᓊᓖ"), StringDecoder.Decode("ᓏᓕᓊᓜᓑᓀᓑᓒᓝᓎ"), flashWhite);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒱᓒᓜᓝᓘᓐᓛᓊᓖ"), StringDecoder.Decode("ᓏᓕᓊᓜᓑᒻᓎᓍ"), flashRed);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒱᓒᓜᓝᓘᓐᓛᓊᓖ"), StringDecoder.Decode("ᓏᓕᓊᓜᓑᒰᓛᓎᓎᓗ"), flashGreen);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒱᓒᓜᓝᓘᓐᓛᓊᓖ"), StringDecoder.Decode("ᓏᓕᓊᓜᓑᒫᓕᓞᓎ"), flashBlue);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓏᓕᓊᓜᓑᒬᓘᓕᓘᓛ"), alertColor.ToArgb());
+				captureEngine.SetValue(StringDecoder.Decode("ᒱᓒᓜᓝᓘᓐᓛᓊᓖ"), StringDecoder.Decode("ᓏᓕᓊᓜᓑᓀᓑᓒᓝᓎ"), flashWhite);
+				captureEngine.SetValue(StringDecoder.Decode("ᒱᓒᓜᓝᓘᓐᓛᓊᓖ"), StringDecoder.Decode("ᓏᓕᓊᓜᓑᒻᓎᓍ"), flashRed);
+				captureEngine.SetValue(StringDecoder.Decode("ᒱᓒᓜᓝᓘᓐᓛᓊᓖ"), StringDecoder.Decode("ᓏᓕᓊᓜᓑᒰᓛᓎᓎᓗ"), flashGreen);
+				captureEngine.SetValue(StringDecoder.Decode("ᒱᓒᓜᓝᓘᓐᓛᓊᓖ"), StringDecoder.Decode("ᓏᓕᓊᓜᓑᒫᓕᓞᓎ"), flashBlue);
+				captureEngine.SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓏᓕᓊᓜᓑᒬᓘᓕᓘᓛ"), alertColor.ToArgb());
 
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒹᓛᓎᓟᓒᓎᓠ"), StringDecoder.Decode("ᓖᓘᓟᓒᓎᒹᓛᓎᓟᓒᓎᓠᒸᓗᒫᓢᒭᓎᓏᓊᓞᓕᓝ"), moviePreviewOnByDefault);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒹᓛᓎᓟᓒᓎᓠ"), StringDecoder.Decode("ᓙᓛᓎᓟᓒᓎᓠᒯᓛᓊᓖᓎᒵᓒᓖᓒᓝᒶᓊᓡᓒᓖᓞᓖ"), frameLimitMaximum);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒹᓛᓎᓟᓒᓎᓠ"), StringDecoder.Decode("ᓙᓛᓎᓟᓒᓎᓠᒯᓛᓊᓖᓎᒵᓒᓖᓒᓝ"), frameLimit);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒹᓛᓎᓟᓒᓎᓠ"), StringDecoder.Decode("ᓙᓛᓎᓟᓒᓎᓠᒯᓛᓊᓖᓎᓜᒹᓎᓛᒼᓎᓌᓘᓗᓍ"), framesPerSecond);
+				captureEngine.SetValue(StringDecoder.Decode("ᒹᓛᓎᓟᓒᓎᓠ"), StringDecoder.Decode("ᓖᓘᓟᓒᓎᒹᓛᓎᓟᓒᓎᓠᒸᓗᒫᓢᒭᓎᓏᓊᓞᓕᓝ"), moviePreviewOnByDefault);
+				captureEngine.SetValue(StringDecoder.Decode("ᒹᓛᓎᓟᓒᓎᓠ"), StringDecoder.Decode("ᓙᓛᓎᓟᓒᓎᓠᒯᓛᓊᓖᓎᒵᓒᓖᓒᓝᒶᓊᓡᓒᓖᓞᓖ"), frameLimitMaximum);
+				captureEngine.SetValue(StringDecoder.Decode("ᒹᓛᓎᓟᓒᓎᓠ"), StringDecoder.Decode("ᓙᓛᓎᓟᓒᓎᓠᒯᓛᓊᓖᓎᒵᓒᓖᓒᓝ"), frameLimit);
+				captureEngine.SetValue(StringDecoder.Decode("ᒹᓛᓎᓟᓒᓎᓠ"), StringDecoder.Decode("ᓙᓛᓎᓟᓒᓎᓠᒯᓛᓊᓖᓎᓜᒹᓎᓛᒼᓎᓌᓘᓗᓍ"), framesPerSecond);
 
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓋᓎᓎᓙᒫᓎᓏᓘᓛᓎ"), beepBefore);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓋᓎᓎᓙᒼᓎᓌᓘᓗᓍᓜ"), beepSeconds);
+				captureEngine.SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓋᓎᓎᓙᒫᓎᓏᓘᓛᓎ"), beepBefore);
+				captureEngine.SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓋᓎᓎᓙᒼᓎᓌᓘᓗᓍᓜ"), beepSeconds);
 
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒼᓎᓝᓝᓒᓗᓐᓜᒼᓊᓟᓎᒸᓗᒭᓒᓜᓌᓘᓗᓗᓎᓌᓝ"), initialSettingsSaveOnDisconnect);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒼᓎᓝᓝᓒᓗᓐᓜᒻᓎᓜᓝᓘᓛᓎᒸᓗᒬᓘᓗᓗᓎᓌᓝ"), initialSettingsRestoreOnConnect);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓔᓎᓢᒻᓎᓕᓎᓊᓜᓎ"), (int)prevKey);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓔᓎᓢᒹᓛᓎᓟᓒᓎᓠ"), (int)nextKey);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓊᓕᓕᓘᓠᒶᓞᓕᓝᓒᒹᓛᓘᓌᓎᓜᓜ"), allowMultiProcess);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓙᓛᓎᓏᓜᒼᓊᓟᓎᓍᒸᓗᒮᓡᓒᓝ"), onExit);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓌᓊᓙᓝᓞᓛᓎᒮᓛᓛᓘᓛᒻᓎᓌᓘᓟᓎᓛ"), isRefreshNeeded);
+				captureEngine.SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒼᓎᓝᓝᓒᓗᓐᓜᒼᓊᓟᓎᒸᓗᒭᓒᓜᓌᓘᓗᓗᓎᓌᓝ"), initialSettingsSaveOnDisconnect);
+				captureEngine.SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒼᓎᓝᓝᓒᓗᓐᓜᒻᓎᓜᓝᓘᓛᓎᒸᓗᒬᓘᓗᓗᓎᓌᓝ"), initialSettingsRestoreOnConnect);
+				captureEngine.SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓔᓎᓢᒻᓎᓕᓎᓊᓜᓎ"), (int)prevKey);
+				captureEngine.SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓔᓎᓢᒹᓛᓎᓟᓒᓎᓠ"), (int)nextKey);
+				captureEngine.SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓊᓕᓕᓘᓠᒶᓞᓕᓝᓒᒹᓛᓘᓌᓎᓜᓜ"), allowMultiProcess);
+				captureEngine.SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓙᓛᓎᓏᓜᒼᓊᓟᓎᓍᒸᓗᒮᓡᓒᓝ"), onExit);
+				captureEngine.SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓌᓊᓙᓝᓞᓛᓎᒮᓛᓛᓘᓛᒻᓎᓌᓘᓟᓎᓛ"), isRefreshNeeded);
 
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒷᓘᓝᓒᓏᓢᒸᓗ"), emailEnabled);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒷᓘᓝᓒᓏᓢᒮᓗᓊᓋᓕᓎᓍ"), emailNotifyEnabled);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒼᓎᓛᓟᓎᓛ"), emailServer);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒯᓛᓘᓖ"), emailFrom);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒽᓘ"), emailTo);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒬᓌ"), emailCc);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒫᓌᓌ"), emailBcc);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒸᓗᒹᓛᓘᓐᓛᓊᓖᒼᓝᓊᓛᓝᓞᓙ"), emailOnProgramStartup);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒸᓗᒬᓊᓖᓎᓛᓊᒼᓑᓞᓝᓍᓘᓠᓗ"), emailOnCameraShutdown);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒪᓝᒲᓗᓝᓎᓛᓟᓊᓕᓜ"), emailAtIntervals);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒪᓝᒲᓗᓝᓎᓛᓟᓊᓕᓜᒬᓘᓞᓗᓝ"), emailAtIntervalsCount);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᓀᓑᓎᓗᒽᓒᓖᓎᓕᓊᓙᓜᓎᒼᓝᓘᓙᓜ"), emailWhenTimelapseStops);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᓀᓑᓎᓗᒼᓕᓎᓎᓙᒼᓝᓊᓛᓝᓜᒼᓝᓘᓙᓜ"), emailWhenSleepStarts);
+				captureEngine.SetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒷᓘᓝᓒᓏᓢᒸᓗ"), emailEnabled);
+				captureEngine.SetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒷᓘᓝᓒᓏᓢᒮᓗᓊᓋᓕᓎᓍ"), emailNotifyEnabled);
+				captureEngine.SetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒼᓎᓛᓟᓎᓛ"), emailServer);
+				captureEngine.SetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒯᓛᓘᓖ"), emailFrom);
+				captureEngine.SetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒽᓘ"), emailTo);
+				captureEngine.SetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒬᓌ"), emailCc);
+				captureEngine.SetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒫᓌᓌ"), emailBcc);
+				captureEngine.SetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒸᓗᒹᓛᓘᓐᓛᓊᓖᒼᓝᓊᓛᓝᓞᓙ"), emailOnProgramStartup);
+				captureEngine.SetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒸᓗᒬᓊᓖᓎᓛᓊᒼᓑᓞᓝᓍᓘᓠᓗ"), emailOnCameraShutdown);
+				captureEngine.SetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒪᓝᒲᓗᓝᓎᓛᓟᓊᓕᓜ"), emailAtIntervals);
+				captureEngine.SetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᒪᓝᒲᓗᓝᓎᓛᓟᓊᓕᓜᒬᓘᓞᓗᓝ"), emailAtIntervalsCount);
+				captureEngine.SetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᓀᓑᓎᓗᒽᓒᓖᓎᓕᓊᓙᓜᓎᒼᓝᓘᓙᓜ"), emailWhenTimelapseStops);
+				captureEngine.SetValue(StringDecoder.Decode("ᒮᓖᓊᓒᓕᒷᓘᓝᓒᓏᓒᓌᓊᓝᓒᓘᓗ"), StringDecoder.Decode("ᓎᓖᓊᓒᓕᓀᓑᓎᓗᒼᓕᓎᓎᓙᒼᓝᓊᓛᓝᓜᒼᓝᓘᓙᓜ"), emailWhenSleepStarts);
 
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᓒᓗᓐᒮᓗᓊᓋᓕᓎᓍ"), sleepEnabled);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᓒᓗᓐᒲᓐᓗᓘᓛᓎᒭᒼᒽ"), isHistoryVisible);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒼᓝᓊᓛᓝᒪᓋᓜᓘᓕᓞᓝᓎ"), sleepStartAbsolute);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒮᓗᓍᒪᓋᓜᓘᓕᓞᓝᓎ"), sleepEndAbsolute);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒼᓝᓊᓛᓝᒸᓏᓏᓜᓎᓝ"), sleepStartOffset);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒮᓗᓍᒸᓏᓏᓜᓎᓝ"), sleepEndOffset);
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒼᓝᓊᓛᓝᒽᓒᓖᓎᒸᓏᒭᓊᓢ"), sleepStartTimeOfDay.ToString());
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒮᓗᓍᒽᓒᓖᓎᒸᓏᒭᓊᓢ"), sleepEndTimeOfDay.ToString());
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒮᓗᓍᒫᓎᓐᓒᓗᒷᓎᓠᒼᓎᓜᓜᓒᓘᓗ"), isHistoryDirty);
+				captureEngine.SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᓒᓗᓐᒮᓗᓊᓋᓕᓎᓍ"), sleepEnabled);
+				captureEngine.SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᓒᓗᓐᒲᓐᓗᓘᓛᓎᒭᒼᒽ"), isHistoryVisible);
+				captureEngine.SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒼᓝᓊᓛᓝᒪᓋᓜᓘᓕᓞᓝᓎ"), sleepStartAbsolute);
+				captureEngine.SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒮᓗᓍᒪᓋᓜᓘᓕᓞᓝᓎ"), sleepEndAbsolute);
+				captureEngine.SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒼᓝᓊᓛᓝᒸᓏᓏᓜᓎᓝ"), sleepStartOffset);
+				captureEngine.SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒮᓗᓍᒸᓏᓏᓜᓎᓝ"), sleepEndOffset);
+				captureEngine.SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒼᓝᓊᓛᓝᒽᓒᓖᓎᒸᓏᒭᓊᓢ"), sleepStartTimeOfDay.ToString());
+				captureEngine.SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒮᓗᓍᒽᓒᓖᓎᒸᓏᒭᓊᓢ"), sleepEndTimeOfDay.ToString());
+				captureEngine.SetValue(StringDecoder.Decode("ᒼᓕᓎᓎᓙᒬᓢᓌᓕᓎ"), StringDecoder.Decode("ᓜᓕᓎᓎᓙᒮᓗᓍᒫᓎᓐᓒᓗᒷᓎᓠᒼᓎᓜᓜᓒᓘᓗ"), isHistoryDirty);
 
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), StringDecoder.Decode("ᓜᓎᓕᓎᓌᓝᓎᓍᒵᓘᓌᓊᓝᓒᓘᓗ"), selectedLocation);
+				captureEngine.SetValue(StringDecoder.Decode("ᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), StringDecoder.Decode("ᓜᓎᓕᓎᓌᓝᓎᓍᒵᓘᓌᓊᓝᓒᓘᓗ"), selectedLocation);
 				// The count is written before the entries so a reader knows how many indexed keys
 				// exist. Keys at indexes at or beyond this count are not touched here.
 				int count = historyItems.Count;
-				((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), StringDecoder.Decode("ᓗᓞᓖᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), count);
+				captureEngine.SetValue(StringDecoder.Decode("ᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), StringDecoder.Decode("ᓗᓞᓖᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), count);
 				// Each entry's key is the decoded prefix with the index appended. For three items
 				// the keys are prefix+"0", prefix+"1" and prefix+"2", each holding the item's
 				// ToString().
 				for (int ctr = 0; ctr < count; ctr++) {
-					((ISettingsWriter)captureEngine).SetValue(StringDecoder.Decode("ᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), StringDecoder.Decode("ᓕᓘᓌᓊᓝᓒᓘᓗ") + ctr.ToString(), historyItems[ctr].ToString());
+					captureEngine.SetValue(StringDecoder.Decode("ᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), StringDecoder.Decode("ᓕᓘᓌᓊᓝᓒᓘᓗ") + ctr.ToString(), historyItems[ctr].ToString());
 				}
 
 			} catch (Exception exception){
@@ -146,7 +145,7 @@ namespace NormeLin
 		/// </summary>
 		private void LoadGlobalSettings()
 		{
-			ISettingsWriter settings = (ISettingsWriter)captureEngine;
+			ISettingsWriter settings = captureEngine;
 			Rectangle bounds = new Rectangle(
 				settings.GetValue(StringDecoder.Decode("ᒶᓊᓒᓗᓀᓒᓗᓍᓘᓠ"), StringDecoder.Decode("ᓕᓎᓏᓝ"), Bounds.Left),
 				settings.GetValue(StringDecoder.Decode("ᒶᓊᓒᓗᓀᓒᓗᓍᓘᓠ"), StringDecoder.Decode("ᓝᓘᓙ"), Bounds.Top),
@@ -264,7 +263,7 @@ namespace NormeLin
 		private Color ReadColor(string section, string key, Color defaultColor)
 		{
 			int argb;
-			if (Int32.TryParse(((ISettingsWriter)captureEngine).GetValue(section, key, ""), System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out argb)) {
+			if (Int32.TryParse(captureEngine.GetValue(section, key, ""), System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out argb)) {
 				return Color.FromArgb(argb);
 			}
 			return defaultColor;
