@@ -18,9 +18,9 @@ public class TimeLapseTests
         f.Click("captureMenuItem");
         f.Set("captureFolder", Path.Combine(f.Folder, "pictures"));
         f.Set("baseFolderName", "temp");
-        f.Set("currentSuffix", "yyyyMMdd-");
-        f.Set("currentFormat", "test");
-        f.Set("currentTitle", "img");
+        f.Set("sessionPrefix", "yyyyMMdd-");
+        f.Set("sessionName", "test");
+        f.Set("filePrefix", "img");
         f.Set("numberDigits", 4);
         f.Get<NumericUpDown>("intervalBox").Value = 0.3m;
         return f;
@@ -52,7 +52,7 @@ public class TimeLapseTests
         f.Set("sleepStartTimeOfDay", DateTime.Now.AddMinutes(-1).TimeOfDay);
         f.Set("sleepEndTimeOfDay", wake.TimeOfDay);
         f.Set("sleepEnabled", false);
-        f.Call("OnToggleHistoryClicked", null, EventArgs.Empty);
+        f.Call("OnToggleSleepClicked", null, EventArgs.Empty);
     }
 
     static bool Idle(ProgramFixture f)
@@ -100,7 +100,7 @@ public class TimeLapseTests
             Assert.False(File.Exists(Picture(f, 2)));
             // the hot key of the single shot
             f.Set("hotKeyLabelsVisible", true);
-            f.Call("HandleShortcut", null, new KeyEventArgs(f.Get<Keys>("prevKey")));
+            f.Call("HandleShortcut", null, new KeyEventArgs(f.Get<Keys>("releaseHotKey")));
             Pump(() => File.Exists(Picture(f, 2)) && Idle(f));
         }
     }
@@ -173,7 +173,7 @@ public class TimeLapseTests
             SleepUntil(f, DateTime.Now.AddHours(1));
             f.Get<Button>("browseButton").PerformClick();
             Pump(() => f.Get<DateTime>("nextPictureTime") > DateTime.Now.AddMinutes(30));
-            f.Call("OnToggleHistoryClicked", null, EventArgs.Empty);
+            f.Call("OnToggleSleepClicked", null, EventArgs.Empty);
             Pump(() => File.Exists(Picture(f, 1)));
             f.Get<Button>("browseButton").PerformClick();
             Pump(() => Idle(f));
@@ -363,7 +363,7 @@ public class TimeLapseTests
             f.Get<Button>("clearButton").PerformClick();
             Pump(() => File.Exists(Picture(f, 1)) && Idle(f));
             f.Click("importMenuItem");
-            f.Set("currentFormat", "second");
+            f.Set("sessionName", "second");
             f.Get<Button>("clearButton").PerformClick();
             string second = Path.Combine(f.Folder, "pictures", DateTime.Now.ToString("yyyyMMdd-") + "second", "img0001" + StringDecoder.Decode("ᒗᓓᓙᓐ"));
             Pump(() => File.Exists(second) && Idle(f));

@@ -22,7 +22,7 @@ namespace NormeLin
 
     public partial class NormeLinMain : Form
     {
-        // the current or next sleep window, written by SetSettingsInternally under historyMutex
+        // the current or next sleep window, written by SetSettingsInternally under sleepMutex
         private DateTime sleepStartTime;
         private DateTime sleepEndTime;
         // the running time-lapse: when it started, when the next picture is due, pictures taken
@@ -95,14 +95,14 @@ namespace NormeLin
         {
             if (isExportEnabled || currentFolder == null || currentFolder.Length == 0 || cameraCount > cameraIndex)
             {
-                currentName = DateTime.Now.ToString(currentSuffix) + currentFormat;
+                currentName = DateTime.Now.ToString(sessionPrefix) + sessionName;
                 currentFolder = Path.Combine(captureFolder, currentName);
                 cameraCount = 1;
                 cameraIndex = (int)Math.Pow(10, numberDigits) - 1;
                 isExportEnabled = false;
             }
             Directory.CreateDirectory(currentFolder);
-            string fileName = Path.Combine(currentFolder, currentTitle + cameraCount.ToString("D" + numberDigits) + StringDecoder.Decode("ᒗᓓᓙᓐ"));
+            string fileName = Path.Combine(currentFolder, filePrefix + cameraCount.ToString("D" + numberDigits) + StringDecoder.Decode("ᒗᓓᓙᓐ"));
             cameraCount++;
             return fileName;
         }
@@ -111,7 +111,7 @@ namespace NormeLin
         {
             string folder = Path.Combine(captureFolder, baseFolderName);
             Directory.CreateDirectory(folder);
-            return Path.Combine(folder, currentTitle + StringDecoder.Decode("ᒗᓓᓙᓐ"));
+            return Path.Combine(folder, filePrefix + StringDecoder.Decode("ᒗᓓᓙᓐ"));
         }
 
         // worker thread of one picture: the camera writes the file, then it is handed on
@@ -185,7 +185,7 @@ namespace NormeLin
                     // sleep schedule: pause inside the window, take up the next one after it
                     bool asleep;
                     DateTime wakeTime;
-                    historyMutex.WaitOne();
+                    sleepMutex.WaitOne();
                     try
                     {
                         if (sleepEnabled && now >= sleepEndTime)
@@ -195,7 +195,7 @@ namespace NormeLin
                     }
                     finally
                     {
-                        historyMutex.ReleaseMutex();
+                        sleepMutex.ReleaseMutex();
                     }
                     if (asleep != sleeping)
                     {
@@ -311,13 +311,13 @@ namespace NormeLin
         // compute the current or next sleep window from the sleep settings
         private void SetSettingsInternally()
         {
-            historyMutex.WaitOne();
+            sleepMutex.WaitOne();
             try
             {
                 DateTime now = DateTime.Now;
                 Place place = null;
-                if (selectedLocation >= 0 && selectedLocation < historyItems.Count)
-                    place = Place.Parse(historyItems[selectedLocation].ToString());
+                if (selectedLocation >= 0 && selectedLocation < locations.Count)
+                    place = Place.Parse(locations[selectedLocation].ToString());
                 sleepStartTime = SleepSchedule.Next(now, sleepStartAbsolute, sleepStartTimeOfDay, sleepStartOffset, place, true);
                 sleepEndTime = SleepSchedule.Next(now, sleepEndAbsolute, sleepEndTimeOfDay, sleepEndOffset, place, false);
                 if (sleepEndTime < sleepStartTime)
@@ -334,7 +334,7 @@ namespace NormeLin
             }
             finally
             {
-                historyMutex.ReleaseMutex();
+                sleepMutex.ReleaseMutex();
             }
         }
 

@@ -556,13 +556,13 @@ namespace NormeLin
             // its button is enabled, and a matched key is marked handled.
             if (hotKeyLabelsVisible)
             {
-                if (nextButton.Enabled && e.KeyData == nextKey)
+                if (nextButton.Enabled && e.KeyData == previewHotKey)
                 {
                     BeginCapture();
                     e.Handled = true;
                     return;
                 }
-                if (clearButton.Enabled && e.KeyData == prevKey)
+                if (clearButton.Enabled && e.KeyData == releaseHotKey)
                 {
                     StartCapture();
                     e.Handled = true;

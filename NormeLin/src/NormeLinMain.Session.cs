@@ -816,12 +816,12 @@ namespace NormeLin
 		/// </summary>
 		private bool CommitPendingSettings()
 		{
-			this.currentName = this.fontName;
+			this.currentName = this.pendingName;
 			this.currentFolder = this.pendingFolder;
 			this.captureFolder = this.pendingPrefix;
-			this.currentSuffix = this.footerText;
-			this.currentFormat = this.pendingFormat;
-			this.currentTitle = this.helpText;
+			this.sessionPrefix = this.pendingSessionPrefix;
+			this.sessionName = this.pendingSessionName;
+			this.filePrefix = this.pendingFilePrefix;
 			this.numberDigits = this.pendingCount;
 			this.cameraCount = this.pendingTotal;
 			this.cameraIndex = this.panelMargin;

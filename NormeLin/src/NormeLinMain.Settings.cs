@@ -5,7 +5,7 @@
  * whose names come from StringDecoder.Decode. ShowPreferences copies the same fields into a
  * NormeLinPrefs dialog. On OK it copies them back, repaints the affected panels and may reset the
  * frame sequence. RefreshCameraSizes supplies the per-device sizes and names that the dialog lists
- * when a camera is connected. Sleep-schedule fields are replaced while historyMutex is held.
+ * when a camera is connected. Sleep-schedule fields are replaced while sleepMutex is held.
  */
 using System;
 using System.Collections;
@@ -36,9 +36,9 @@ namespace NormeLin
 				captureEngine.SetValue(StringDecoder.Decode("ᒶᓊᓒᓗᓀᓒᓗᓍᓘᓠ"), StringDecoder.Decode("ᓠᓒᓍᓝᓑ"), Bounds.Width);
 				captureEngine.SetValue(StringDecoder.Decode("ᒶᓊᓒᓗᓀᓒᓗᓍᓘᓠ"), StringDecoder.Decode("ᓑᓎᓒᓐᓑᓝ"), Bounds.Height);
 
-				captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒷᓊᓖᓎ"), currentFormat);
-				captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒹᓛᓎᓏᓒᓡ"), currentSuffix);
-				captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓒᓕᓎᒹᓛᓎᓏᓒᓡ"), currentTitle);
+				captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒷᓊᓖᓎ"), sessionName);
+				captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒹᓛᓎᓏᓒᓡ"), sessionPrefix);
+				captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓒᓕᓎᒹᓛᓎᓏᓒᓡ"), filePrefix);
 				captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓗᓞᓖᓋᓎᓛᒭᓒᓐᓒᓝᓜ"), numberDigits.ToString());
 				captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓒᓖᓊᓐᓎᒶᓊᓒᓗᒯᓘᓕᓍᓎᓛᓗᓊᓖᓎ"), captureFolder);
 				captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓒᓖᓊᓐᓎᒽᓎᓖᓙᒯᓘᓕᓍᓎᓛᓗᓊᓖᓎ"), baseFolderName);
@@ -48,9 +48,9 @@ namespace NormeLin
 				if (cameraCount > 1) {
 					captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓞᓕᓕᓗᓊᓖᓎᒼᓎᓜᓜᓒᓘᓗᒹᓛᓎᓟᓒᓘᓞᓜ"), currentFolder);
 					captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒯᓘᓕᓍᓎᓛᒹᓛᓎᓟᓒᓘᓞᓜ"), currentName);
-					captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒷᓊᓖᓎᒹᓛᓎᓟᓒᓘᓞᓜ"), currentFormat);
-					captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒹᓛᓎᓏᓒᓡᒹᓛᓎᓟᓒᓘᓞᓜ"), currentSuffix);
-					captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓒᓕᓎᒹᓛᓎᓏᓒᓡᒹᓛᓎᓟᓒᓘᓞᓜ"), currentTitle);
+					captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒷᓊᓖᓎᒹᓛᓎᓟᓒᓘᓞᓜ"), sessionName);
+					captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒹᓛᓎᓏᓒᓡᒹᓛᓎᓟᓒᓘᓞᓜ"), sessionPrefix);
+					captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓒᓕᓎᒹᓛᓎᓏᓒᓡᒹᓛᓎᓟᓒᓘᓞᓜ"), filePrefix);
 					captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓗᓞᓖᓋᓎᓛᒭᓒᓐᓒᓝᓜᒹᓛᓎᓟᓒᓘᓞᓜ"), numberDigits.ToString());
 					captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓒᓖᓊᓐᓎᒶᓊᓒᓗᒯᓘᓕᓍᓎᓛᓗᓊᓖᓎᒹᓛᓎᓟᓒᓘᓞᓜ"), captureFolder);
 					captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓒᓕᓎᒬᓘᓞᓗᓝᒹᓛᓎᓟᓒᓘᓞᓜ"), cameraCount.ToString());
@@ -89,8 +89,8 @@ namespace NormeLin
 
 				captureEngine.SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒼᓎᓝᓝᓒᓗᓐᓜᒼᓊᓟᓎᒸᓗᒭᓒᓜᓌᓘᓗᓗᓎᓌᓝ"), initialSettingsSaveOnDisconnect);
 				captureEngine.SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒼᓎᓝᓝᓒᓗᓐᓜᒻᓎᓜᓝᓘᓛᓎᒸᓗᒬᓘᓗᓗᓎᓌᓝ"), initialSettingsRestoreOnConnect);
-				captureEngine.SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓔᓎᓢᒻᓎᓕᓎᓊᓜᓎ"), (int)prevKey);
-				captureEngine.SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓔᓎᓢᒹᓛᓎᓟᓒᓎᓠ"), (int)nextKey);
+				captureEngine.SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓔᓎᓢᒻᓎᓕᓎᓊᓜᓎ"), (int)releaseHotKey);
+				captureEngine.SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓔᓎᓢᒹᓛᓎᓟᓒᓎᓠ"), (int)previewHotKey);
 				captureEngine.SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓊᓕᓕᓘᓠᒶᓞᓕᓝᓒᒹᓛᓘᓌᓎᓜᓜ"), allowMultiProcess);
 				captureEngine.SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓙᓛᓎᓏᓜᒼᓊᓟᓎᓍᒸᓗᒮᓡᓒᓝ"), onExit);
 				captureEngine.SetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓌᓊᓙᓝᓞᓛᓎᒮᓛᓛᓘᓛᒻᓎᓌᓘᓟᓎᓛ"), isRefreshNeeded);
@@ -122,13 +122,13 @@ namespace NormeLin
 				captureEngine.SetValue(StringDecoder.Decode("ᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), StringDecoder.Decode("ᓜᓎᓕᓎᓌᓝᓎᓍᒵᓘᓌᓊᓝᓒᓘᓗ"), selectedLocation);
 				// The count is written before the entries so a reader knows how many indexed keys
 				// exist. Keys at indexes at or beyond this count are not touched here.
-				int count = historyItems.Count;
+				int count = locations.Count;
 				captureEngine.SetValue(StringDecoder.Decode("ᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), StringDecoder.Decode("ᓗᓞᓖᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), count);
 				// Each entry's key is the decoded prefix with the index appended. For three items
 				// the keys are prefix+"0", prefix+"1" and prefix+"2", each holding the item's
 				// ToString().
 				for (int ctr = 0; ctr < count; ctr++) {
-					captureEngine.SetValue(StringDecoder.Decode("ᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), StringDecoder.Decode("ᓕᓘᓌᓊᓝᓒᓘᓗ") + ctr.ToString(), historyItems[ctr].ToString());
+					captureEngine.SetValue(StringDecoder.Decode("ᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), StringDecoder.Decode("ᓕᓘᓌᓊᓝᓒᓘᓗ") + ctr.ToString(), locations[ctr].ToString());
 				}
 
 			} catch (Exception exception){
@@ -161,9 +161,9 @@ namespace NormeLin
 				}
 			}
 
-			currentFormat  = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒷᓊᓖᓎ"), StringDecoder.Decode("ᓈᒼᓎᓜᓜᓒᓘᓗ"));
-			currentSuffix  = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒹᓛᓎᓏᓒᓡ"), StringDecoder.Decode("ᓢᓢᒖᒶᒶᒖᓍᓍᓈᒱᒱᓖᓖ"));
-			currentTitle   = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓒᓕᓎᒹᓛᓎᓏᓒᓡ"), StringDecoder.Decode("ᒲᓖᓐᓈ"));
+			sessionName  = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒷᓊᓖᓎ"), StringDecoder.Decode("ᓈᒼᓎᓜᓜᓒᓘᓗ"));
+			sessionPrefix  = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒹᓛᓎᓏᓒᓡ"), StringDecoder.Decode("ᓢᓢᒖᒶᒶᒖᓍᓍᓈᒱᒱᓖᓖ"));
+			filePrefix   = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓒᓕᓎᒹᓛᓎᓏᓒᓡ"), StringDecoder.Decode("ᒲᓖᓐᓈ"));
 			numberDigits   = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓗᓞᓖᓋᓎᓛᒭᓒᓐᓒᓝᓜ"), 4);
 			captureFolder  = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓒᓖᓊᓐᓎᒶᓊᓒᓗᒯᓘᓕᓍᓎᓛᓗᓊᓖᓎ"), Environment.CurrentDirectory);
 			baseFolderName = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓒᓖᓊᓐᓎᒽᓎᓖᓙᒯᓘᓕᓍᓎᓛᓗᓊᓖᓎ"), "");
@@ -171,10 +171,10 @@ namespace NormeLin
 			// The previous session, written only when it had more than one file, comes back into
 			// the pending fields that CommitPendingSettings copies when the user resumes it.
 			pendingFolder = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓞᓕᓕᓗᓊᓖᓎᒼᓎᓜᓜᓒᓘᓗᒹᓛᓎᓟᓒᓘᓞᓜ"), "");
-			fontName      = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒯᓘᓕᓍᓎᓛᒹᓛᓎᓟᓒᓘᓞᓜ"), "");
-			pendingFormat = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒷᓊᓖᓎᒹᓛᓎᓟᓒᓘᓞᓜ"), currentFormat);
-			footerText    = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒹᓛᓎᓏᓒᓡᒹᓛᓎᓟᓒᓘᓞᓜ"), currentSuffix);
-			helpText      = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓒᓕᓎᒹᓛᓎᓏᓒᓡᒹᓛᓎᓟᓒᓘᓞᓜ"), currentTitle);
+			pendingName      = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒯᓘᓕᓍᓎᓛᒹᓛᓎᓟᓒᓘᓞᓜ"), "");
+			pendingSessionName = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒷᓊᓖᓎᒹᓛᓎᓟᓒᓘᓞᓜ"), sessionName);
+			pendingSessionPrefix    = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒹᓛᓎᓏᓒᓡᒹᓛᓎᓟᓒᓘᓞᓜ"), sessionPrefix);
+			pendingFilePrefix      = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓒᓕᓎᒹᓛᓎᓏᓒᓡᒹᓛᓎᓟᓒᓘᓞᓜ"), filePrefix);
 			pendingCount  = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓗᓞᓖᓋᓎᓛᒭᓒᓐᓒᓝᓜᒹᓛᓎᓟᓒᓘᓞᓜ"), numberDigits);
 			pendingPrefix = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓒᓖᓊᓐᓎᒶᓊᓒᓗᒯᓘᓕᓍᓎᓛᓗᓊᓖᓎᒹᓛᓎᓟᓒᓘᓞᓜ"), captureFolder);
 			pendingTotal  = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓒᓕᓎᒬᓘᓞᓗᓝᒹᓛᓎᓟᓒᓘᓞᓜ"), 0);
@@ -209,8 +209,8 @@ namespace NormeLin
 			beepSeconds = settings.GetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓋᓎᓎᓙᒼᓎᓌᓘᓗᓍᓜ"), 2);
 			initialSettingsSaveOnDisconnect = settings.GetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒼᓎᓝᓝᓒᓗᓐᓜᒼᓊᓟᓎᒸᓗᒭᓒᓜᓌᓘᓗᓗᓎᓌᓝ"), true);
 			initialSettingsRestoreOnConnect = settings.GetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓒᓗᓒᓝᓒᓊᓕᒼᓎᓝᓝᓒᓗᓐᓜᒻᓎᓜᓝᓘᓛᓎᒸᓗᒬᓘᓗᓗᓎᓌᓝ"), true);
-			prevKey = (Keys)settings.GetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓔᓎᓢᒻᓎᓕᓎᓊᓜᓎ"), (int)Keys.F2);
-			nextKey = (Keys)settings.GetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓔᓎᓢᒹᓛᓎᓟᓒᓎᓠ"), (int)Keys.F3);
+			releaseHotKey = (Keys)settings.GetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓔᓎᓢᒻᓎᓕᓎᓊᓜᓎ"), (int)Keys.F2);
+			previewHotKey = (Keys)settings.GetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓔᓎᓢᒹᓛᓎᓟᓒᓎᓠ"), (int)Keys.F3);
 			allowMultiProcess = settings.GetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓊᓕᓕᓘᓠᒶᓞᓕᓝᓒᒹᓛᓘᓌᓎᓜᓜ"), false);
 			isRefreshNeeded = settings.GetValue(StringDecoder.Decode("ᒸᓝᓑᓎᓛ"), StringDecoder.Decode("ᓌᓊᓙᓝᓞᓛᓎᒮᓛᓛᓘᓛᒻᓎᓌᓘᓟᓎᓛ"), false);
 
@@ -244,14 +244,14 @@ namespace NormeLin
 
 			selectedLocation = settings.GetValue(StringDecoder.Decode("ᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), StringDecoder.Decode("ᓜᓎᓕᓎᓌᓝᓎᓍᒵᓘᓌᓊᓝᓒᓘᓗ"), -1);
 			int count = settings.GetValue(StringDecoder.Decode("ᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), StringDecoder.Decode("ᓗᓞᓖᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), 0);
-			historyItems = new ArrayList();
+			locations = new ArrayList();
 			for (int ctr = 0; ctr < count; ctr++) {
 				try {
-					historyItems.Add(GBLocation.Place.Parse(settings.GetValue(StringDecoder.Decode("ᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), StringDecoder.Decode("ᓕᓘᓌᓊᓝᓒᓘᓗ") + ctr.ToString(), "")));
+					locations.Add(GBLocation.Place.Parse(settings.GetValue(StringDecoder.Decode("ᒵᓘᓌᓊᓝᓒᓘᓗᓜ"), StringDecoder.Decode("ᓕᓘᓌᓊᓝᓒᓘᓗ") + ctr.ToString(), "")));
 				} catch (FormatException) {
 				}
 			}
-			if (selectedLocation >= historyItems.Count) {
+			if (selectedLocation >= locations.Count) {
 				selectedLocation = -1;
 			}
 		}
@@ -300,9 +300,9 @@ namespace NormeLin
 			// finished, including when OK was chosen.
 			using(NormeLinPrefs ut = new NormeLinPrefs()) {
 				ut.CaptureFolder = captureFolder;
-                ut.SessionPrefix = currentSuffix;
-                ut.SessionName   = currentFormat;
-				ut.FilePrefix    = currentTitle;
+                ut.SessionPrefix = sessionPrefix;
+                ut.SessionName   = sessionName;
+				ut.FilePrefix    = filePrefix;
 				// Only in isBothMode is a minimum digit count set on the dialog, and it is set
 				// before NumberDigits is assigned.
 				if (isBothMode) {
@@ -375,8 +375,8 @@ namespace NormeLin
 				ut.InitialSettingsSaveOnDisconnect = initialSettingsSaveOnDisconnect;
 				ut.InitialSettingsRestoreOnConnect = initialSettingsRestoreOnConnect;
 
-				ut.HotKeyRelease   = (int)prevKey;
-				ut.HotKeyPreview   = (int)nextKey;
+				ut.HotKeyRelease   = (int)releaseHotKey;
+				ut.HotKeyPreview   = (int)previewHotKey;
 
 				ut.AllowMultiProcess = allowMultiProcess;
 				
@@ -389,7 +389,7 @@ namespace NormeLin
 				ut.sleepStartOffset = sleepStartOffset;
 				ut.sleepEndOffset = sleepEndOffset;
 
-				ut.InitList(historyItems);
+				ut.InitList(locations);
 				ut.SelectedLocation = selectedLocation;
 				
 				ut.EmailNotifyEnabled = emailNotifyEnabled;
@@ -413,17 +413,17 @@ namespace NormeLin
 					// in folder, session names, file prefix or digit count sets isExportEnabled.
 					// The flag is never cleared here.
 					if (captureFolder != ut.CaptureFolder ||
-					    currentSuffix != ut.SessionPrefix ||
-					    currentFormat != ut.SessionName ||
-					    currentTitle != ut.FilePrefix ||
+					    sessionPrefix != ut.SessionPrefix ||
+					    sessionName != ut.SessionName ||
+					    filePrefix != ut.FilePrefix ||
 					    numberDigits != ut.NumberDigits
 					   ) {
 						isExportEnabled = true;
 					}
 					captureFolder = ut.CaptureFolder;
-					currentSuffix = ut.SessionPrefix;
-					currentFormat = ut.SessionName;
-					currentTitle = ut.FilePrefix;
+					sessionPrefix = ut.SessionPrefix;
+					sessionName = ut.SessionName;
+					filePrefix = ut.FilePrefix;
 					numberDigits = ut.NumberDigits;
 
 					showMask       = ut.ShowMask;
@@ -522,21 +522,21 @@ namespace NormeLin
 					initialSettingsSaveOnDisconnect = ut.InitialSettingsSaveOnDisconnect;
 					// The hot keys are stored as ints in the dialog and cast back to Keys, as they
 					// are in SaveSettings.
-					prevKey = (Keys)ut.HotKeyRelease;
-					nextKey = (Keys)ut.HotKeyPreview;
+					releaseHotKey = (Keys)ut.HotKeyRelease;
+					previewHotKey = (Keys)ut.HotKeyPreview;
 					allowMultiProcess = ut.AllowMultiProcess;
 					// Button captions show the key names only while hotKeyLabelsVisible is set.
 					// Otherwise the new keys are stored without any caption change.
 					if (hotKeyLabelsVisible) {
-						clearButton.Text = String.Format(StringDecoder.Decode("ᒬᓊᓙᓝᓞᓛᓎᒉᒯᓛᓊᓖᓎᒉᒑᓤᒙᓦᒒ"), prevKey);
-						nextButton.Text = String.Format(StringDecoder.Decode("ᒹᓛᓎᓟᓒᓎᓠᒉᒑᓤᒙᓦᒒ"), nextKey);
+						clearButton.Text = String.Format(StringDecoder.Decode("ᒬᓊᓙᓝᓞᓛᓎᒉᒯᓛᓊᓖᓎᒉᒑᓤᒙᓦᒒ"), releaseHotKey);
+						nextButton.Text = String.Format(StringDecoder.Decode("ᒹᓛᓎᓟᓒᓎᓠᒉᒑᓤᒙᓦᒒ"), previewHotKey);
 					}
 
 					// WaitOne has no timeout, so this blocks until the mutex is free. The six
 					// schedule values, the selected location and the list are all replaced before
 					// it is released, so code holding the same mutex sees either the old set or
 					// the new set.
-					historyMutex.WaitOne();// wait for it to be free
+					sleepMutex.WaitOne();// wait for it to be free
 					sleepStartAbsolute = ut.sleepStartAbsolute;
 					sleepEndAbsolute = ut.sleepEndAbsolute;
 					sleepStartTimeOfDay = ut.sleepStartTimeOfDay;
@@ -544,10 +544,10 @@ namespace NormeLin
 					sleepStartOffset = ut.sleepStartOffset;
 					sleepEndOffset = ut.sleepEndOffset;
 					selectedLocation = ut.SelectedLocation;
-					// historyItems is replaced with whatever GetList returns, and that list is the
+					// locations is replaced with whatever GetList returns, and that list is the
 					// one SaveSettings later counts and writes.
-					historyItems = ut.GetList();
-					historyMutex.ReleaseMutex();
+					locations = ut.GetList();
+					sleepMutex.ReleaseMutex();
 					
 					// Runs after the sleep values are in place and before the email settings are
 					// copied back.

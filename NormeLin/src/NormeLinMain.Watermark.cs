@@ -735,7 +735,7 @@ namespace NormeLin
         }
 
         // handle toggling of history
-        private void OnToggleHistoryClicked(object sender, EventArgs e)
+        private void OnToggleSleepClicked(object sender, EventArgs e)
         {
             sleepEnabled = !sleepEnabled;
             SetSettingsInternally();

@@ -377,17 +377,17 @@ namespace NormeLin
         private string baseFolderName;
         private string captureFolder;
         private bool isExportEnabled;
-        private string currentSuffix;
-        private string currentFormat;
-        private string currentTitle;
+        private string sessionPrefix;
+        private string sessionName;
+        private string filePrefix;
         private int numberDigits;
         private bool isFontBold;
-        private string fontName;
+        private string pendingName;
         private string pendingFolder;
         private string pendingPrefix;
-        private string footerText;
-        private string pendingFormat;
-        private string helpText;
+        private string pendingSessionPrefix;
+        private string pendingSessionName;
+        private string pendingFilePrefix;
         private int pendingCount;
         private int pendingTotal;
         private int panelMargin;
@@ -459,7 +459,7 @@ namespace NormeLin
         private double[] redLumaTable;
         private double[] greenLumaTable;
         private double[] blueLumaTable;
-        private Mutex historyMutex;
+        private Mutex sleepMutex;
         private bool isHistoryDirty;
         private bool sleepEnabled;
         private bool isHistoryVisible;
@@ -471,7 +471,7 @@ namespace NormeLin
         private int sleepEndOffset;
         private bool sleepStartAbsolute;
         private bool sleepEndAbsolute;
-        private ArrayList historyItems;
+        private ArrayList locations;
         private int selectedLocation;
         private bool isDaytime;
         private bool moviePreviewOnByDefault;
@@ -487,8 +487,8 @@ namespace NormeLin
         private bool historyWrapped;
         private Bitmap[] frameHistory;
         private bool hotKeyLabelsVisible;
-        private System.Windows.Forms.Keys prevKey;
-        private System.Windows.Forms.Keys nextKey;
+        private System.Windows.Forms.Keys releaseHotKey;
+        private System.Windows.Forms.Keys previewHotKey;
         private string defaultLayoutCopy;
         private DateTime markStartTime;
         private int savedLogLength;
@@ -519,7 +519,7 @@ namespace NormeLin
             graphFlickerPanel = (NormeLinMain.FlickerFreePanel)legendPanel;
 
             frameMutex = new Mutex();
-            historyMutex = new Mutex();
+            sleepMutex = new Mutex();
             redLumaTable = new double[256];
             greenLumaTable = new double[256];
             blueLumaTable = new double[256];
@@ -528,7 +528,7 @@ namespace NormeLin
             ownRedHistogram = new ulong[256];
             ownGreenHistogram = new ulong[256];
             ownBlueHistogram = new ulong[256];
-            historyItems = new ArrayList();
+            locations = new ArrayList();
             pagesByText = new Hashtable();
             foreach (DockPanelToolWindowPage page in new DockPanelToolWindowPage[] { historyTabPage, infoTabPage, scheduleTabPage, advancedTabPage, logPage, logWindowPage })
             {
@@ -573,8 +573,8 @@ namespace NormeLin
             captureEngine = new CaptureSession(defaultSettingsPath);
             LoadGlobalSettings();
 
-            clearButton.Text = String.Format(StringDecoder.Decode("ᒬᓊᓙᓝᓞᓛᓎᒉᒯᓛᓊᓖᓎᒉᒑᓤᒙᓦᒒ"), prevKey);
-            nextButton.Text = String.Format(StringDecoder.Decode("ᒹᓛᓎᓟᓒᓎᓠᒉᒑᓤᒙᓦᒒ"), nextKey);
+            clearButton.Text = String.Format(StringDecoder.Decode("ᒬᓊᓙᓝᓞᓛᓎᒉᒯᓛᓊᓖᓎᒉᒑᓤᒙᓦᒒ"), releaseHotKey);
+            nextButton.Text = String.Format(StringDecoder.Decode("ᒹᓛᓎᓟᓒᓎᓠᒉᒑᓤᒙᓦᒒ"), previewHotKey);
             ResetFrames();
             UpdateValueLabels();
             SetSettingsInternally();

@@ -351,7 +351,7 @@ namespace NormeLin
    // 
    this.showToolbarMenuItem.Index = 5;
    this.showToolbarMenuItem.Text = global::StringDecoder.Decode("ᒮᓗᓊᓋᓕᓎᒉᒼᓕᓎᓎᓙᒉᒬᓢᓌᓕᓎ");
-   this.showToolbarMenuItem.Click += new System.EventHandler(this.OnToggleHistoryClicked);
+   this.showToolbarMenuItem.Click += new System.EventHandler(this.OnToggleSleepClicked);
    // 
    // resetLayoutMenuItem
    // 
