@@ -362,18 +362,18 @@ public class TimeLapseTests
         {
             f.Get<Button>("clearButton").PerformClick();
             Pump(() => File.Exists(Picture(f, 1)) && Idle(f));
-            f.Click("importMenuItem");
+            f.Click("newSessionMenuItem");
             f.Set("sessionName", "second");
             f.Get<Button>("clearButton").PerformClick();
             string second = Path.Combine(f.Folder, "pictures", DateTime.Now.ToString("yyyyMMdd-") + "second", "img0001" + StringDecoder.Decode("ᒗᓓᓙᓐ"));
             Pump(() => File.Exists(second) && Idle(f));
             f.Get<Button>("clearButton").PerformClick();
-            Pump(() => Idle(f) && f.Get<int>("cameraCount") == 3);
+            Pump(() => Idle(f) && f.Get<int>("fileCounter") == 3);
             // a second start of the program goes on with the "second" session after resume
             f.Restart();
             f.Click("captureMenuItem");
             f.Answer(DialogResult.OK);
-            f.Click("englishMenuItem");
+            f.Click("resumeSessionMenuItem");
             f.Get<Button>("clearButton").PerformClick();
             Pump(() => File.Exists(second.Replace("img0001", "img0003")) && Idle(f));
         }

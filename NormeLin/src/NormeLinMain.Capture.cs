@@ -93,17 +93,17 @@ namespace NormeLin
         // counter is past its digits
         private string GetNextFileName()
         {
-            if (isExportEnabled || currentFolder == null || currentFolder.Length == 0 || cameraCount > cameraIndex)
+            if (newSessionRequested || currentFolder == null || currentFolder.Length == 0 || fileCounter > fileCounterLimit)
             {
                 currentName = DateTime.Now.ToString(sessionPrefix) + sessionName;
                 currentFolder = Path.Combine(captureFolder, currentName);
-                cameraCount = 1;
-                cameraIndex = (int)Math.Pow(10, numberDigits) - 1;
-                isExportEnabled = false;
+                fileCounter = 1;
+                fileCounterLimit = (int)Math.Pow(10, numberDigits) - 1;
+                newSessionRequested = false;
             }
             Directory.CreateDirectory(currentFolder);
-            string fileName = Path.Combine(currentFolder, filePrefix + cameraCount.ToString("D" + numberDigits) + StringDecoder.Decode("ᒗᓓᓙᓐ"));
-            cameraCount++;
+            string fileName = Path.Combine(currentFolder, filePrefix + fileCounter.ToString("D" + numberDigits) + StringDecoder.Decode("ᒗᓓᓙᓐ"));
+            fileCounter++;
             return fileName;
         }
 

@@ -147,7 +147,7 @@ namespace NormeLin
                         this.errorCount++;
                         if (this.isNightMode)
                         {
-                            this.LogMessage(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᒮᓟᓎᓗᓝᒉᓀᓊᓛᓗᓒᓗᓐᒊᒉ") + logText + StringDecoder.Decode("ᒉᓏᓒᓕᓎᒬᓘᓞᓗᓝᒦ") + this.cameraCount.ToString());
+                            this.LogMessage(StringDecoder.Decode("ᒬᓊᓖᓎᓛᓊᒉᒮᓟᓎᓗᓝᒉᓀᓊᓛᓗᓒᓗᓐᒊᒉ") + logText + StringDecoder.Decode("ᒉᓏᓒᓕᓎᒬᓘᓞᓗᓝᒦ") + this.fileCounter.ToString());
                         }
 
                         // BeginInvoke queues LogDebug on the form's thread and returns at once.
@@ -818,13 +818,13 @@ namespace NormeLin
 		{
 			this.currentName = this.pendingName;
 			this.currentFolder = this.pendingFolder;
-			this.captureFolder = this.pendingPrefix;
+			this.captureFolder = this.pendingCaptureFolder;
 			this.sessionPrefix = this.pendingSessionPrefix;
 			this.sessionName = this.pendingSessionName;
 			this.filePrefix = this.pendingFilePrefix;
 			this.numberDigits = this.pendingCount;
-			this.cameraCount = this.pendingTotal;
-			this.cameraIndex = this.panelMargin;
+			this.fileCounter = this.pendingFileCounter;
+			this.fileCounterLimit = this.pendingFileCounterLimit;
 			return true;
 		}
 

@@ -43,9 +43,9 @@ namespace NormeLin
 				captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓒᓖᓊᓐᓎᒶᓊᓒᓗᒯᓘᓕᓍᓎᓛᓗᓊᓖᓎ"), captureFolder);
 				captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓒᓖᓊᓐᓎᒽᓎᓖᓙᒯᓘᓕᓍᓎᓛᓗᓊᓖᓎ"), baseFolderName);
 				
-				// The second set of session keys is written only when more than one camera is
-				// present. With cameraCount of 1 or 0, only the keys above are stored.
-				if (cameraCount > 1) {
+				// The second set of session keys is written only when the session has stored a
+				// picture. With fileCounter of 1 or 0, only the keys above are stored.
+				if (fileCounter > 1) {
 					captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓞᓕᓕᓗᓊᓖᓎᒼᓎᓜᓜᓒᓘᓗᒹᓛᓎᓟᓒᓘᓞᓜ"), currentFolder);
 					captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒯᓘᓕᓍᓎᓛᒹᓛᓎᓟᓒᓘᓞᓜ"), currentName);
 					captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒷᓊᓖᓎᒹᓛᓎᓟᓒᓘᓞᓜ"), sessionName);
@@ -53,8 +53,8 @@ namespace NormeLin
 					captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓒᓕᓎᒹᓛᓎᓏᓒᓡᒹᓛᓎᓟᓒᓘᓞᓜ"), filePrefix);
 					captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓗᓞᓖᓋᓎᓛᒭᓒᓐᓒᓝᓜᒹᓛᓎᓟᓒᓘᓞᓜ"), numberDigits.ToString());
 					captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓒᓖᓊᓐᓎᒶᓊᓒᓗᒯᓘᓕᓍᓎᓛᓗᓊᓖᓎᒹᓛᓎᓟᓒᓘᓞᓜ"), captureFolder);
-					captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓒᓕᓎᒬᓘᓞᓗᓝᒹᓛᓎᓟᓒᓘᓞᓜ"), cameraCount.ToString());
-					captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓒᓕᓎᒬᓘᓞᓗᓝᒶᓊᓡᓒᓖᓞᓖᒹᓛᓎᓟᓒᓘᓞᓜ"), cameraIndex.ToString());
+					captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓒᓕᓎᒬᓘᓞᓗᓝᒹᓛᓎᓟᓒᓘᓞᓜ"), fileCounter.ToString());
+					captureEngine.SetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓒᓕᓎᒬᓘᓞᓗᓝᒶᓊᓡᓒᓖᓞᓖᒹᓛᓎᓟᓒᓘᓞᓜ"), fileCounterLimit.ToString());
 				}
 				
 				captureEngine.SetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓜᓑᓘᓠᒰᓞᓒᓍᓎᓜ"), isGraphVisible);
@@ -161,9 +161,9 @@ namespace NormeLin
 				}
 			}
 
-			sessionName  = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒷᓊᓖᓎ"), StringDecoder.Decode("ᓈᒼᓎᓜᓜᓒᓘᓗ"));
+			sessionName    = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒷᓊᓖᓎ"), StringDecoder.Decode("ᓈᒼᓎᓜᓜᓒᓘᓗ"));
 			sessionPrefix  = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒹᓛᓎᓏᓒᓡ"), StringDecoder.Decode("ᓢᓢᒖᒶᒶᒖᓍᓍᓈᒱᒱᓖᓖ"));
-			filePrefix   = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓒᓕᓎᒹᓛᓎᓏᓒᓡ"), StringDecoder.Decode("ᒲᓖᓐᓈ"));
+			filePrefix     = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓒᓕᓎᒹᓛᓎᓏᓒᓡ"), StringDecoder.Decode("ᒲᓖᓐᓈ"));
 			numberDigits   = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓗᓞᓖᓋᓎᓛᒭᓒᓐᓒᓝᓜ"), 4);
 			captureFolder  = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓒᓖᓊᓐᓎᒶᓊᓒᓗᒯᓘᓕᓍᓎᓛᓗᓊᓖᓎ"), Environment.CurrentDirectory);
 			baseFolderName = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓒᓖᓊᓐᓎᒽᓎᓖᓙᒯᓘᓕᓍᓎᓛᓗᓊᓖᓎ"), "");
@@ -171,15 +171,15 @@ namespace NormeLin
 			// The previous session, written only when it had more than one file, comes back into
 			// the pending fields that CommitPendingSettings copies when the user resumes it.
 			pendingFolder = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓞᓕᓕᓗᓊᓖᓎᒼᓎᓜᓜᓒᓘᓗᒹᓛᓎᓟᓒᓘᓞᓜ"), "");
-			pendingName      = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒯᓘᓕᓍᓎᓛᒹᓛᓎᓟᓒᓘᓞᓜ"), "");
+			pendingName = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒯᓘᓕᓍᓎᓛᒹᓛᓎᓟᓒᓘᓞᓜ"), "");
 			pendingSessionName = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒷᓊᓖᓎᒹᓛᓎᓟᓒᓘᓞᓜ"), sessionName);
-			pendingSessionPrefix    = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒹᓛᓎᓏᓒᓡᒹᓛᓎᓟᓒᓘᓞᓜ"), sessionPrefix);
-			pendingFilePrefix      = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓒᓕᓎᒹᓛᓎᓏᓒᓡᒹᓛᓎᓟᓒᓘᓞᓜ"), filePrefix);
+			pendingSessionPrefix = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓜᓎᓜᓜᓒᓘᓗᒹᓛᓎᓏᓒᓡᒹᓛᓎᓟᓒᓘᓞᓜ"), sessionPrefix);
+			pendingFilePrefix = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓒᓕᓎᒹᓛᓎᓏᓒᓡᒹᓛᓎᓟᓒᓘᓞᓜ"), filePrefix);
 			pendingCount  = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓗᓞᓖᓋᓎᓛᒭᓒᓐᓒᓝᓜᒹᓛᓎᓟᓒᓘᓞᓜ"), numberDigits);
-			pendingPrefix = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓒᓖᓊᓐᓎᒶᓊᓒᓗᒯᓘᓕᓍᓎᓛᓗᓊᓖᓎᒹᓛᓎᓟᓒᓘᓞᓜ"), captureFolder);
-			pendingTotal  = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓒᓕᓎᒬᓘᓞᓗᓝᒹᓛᓎᓟᓒᓘᓞᓜ"), 0);
-			panelMargin   = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓒᓕᓎᒬᓘᓞᓗᓝᒶᓊᓡᓒᓖᓞᓖᒹᓛᓎᓟᓒᓘᓞᓜ"), 0);
-			isFontBold = pendingTotal > 1;
+			pendingCaptureFolder = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓒᓖᓊᓐᓎᒶᓊᓒᓗᒯᓘᓕᓍᓎᓛᓗᓊᓖᓎᒹᓛᓎᓟᓒᓘᓞᓜ"), captureFolder);
+			pendingFileCounter = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓒᓕᓎᒬᓘᓞᓗᓝᒹᓛᓎᓟᓒᓘᓞᓜ"), 0);
+			pendingFileCounterLimit = settings.GetValue(StringDecoder.Decode("ᒯᓒᓕᓎᓜ"), StringDecoder.Decode("ᓏᓒᓕᓎᒬᓘᓞᓗᓝᒶᓊᓡᓒᓖᓞᓖᒹᓛᓎᓟᓒᓘᓞᓜ"), 0);
+			canResumeSession = pendingFileCounter > 1;
 
 			isGraphVisible   = settings.GetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓜᓑᓘᓠᒰᓞᓒᓍᓎᓜ"), true);
 			showMask         = settings.GetValue(StringDecoder.Decode("ᒰᓞᓒᓍᓎᓜ"), StringDecoder.Decode("ᓜᓑᓘᓠᒶᓊᓜᓔ"), false);
@@ -410,7 +410,7 @@ namespace NormeLin
 				if(ut.ShowDialog() == DialogResult.OK) {
 					accepted = true;
 					// The naming values are compared before they are overwritten. Any difference
-					// in folder, session names, file prefix or digit count sets isExportEnabled.
+					// in folder, session names, file prefix or digit count sets newSessionRequested.
 					// The flag is never cleared here.
 					if (captureFolder != ut.CaptureFolder ||
 					    sessionPrefix != ut.SessionPrefix ||
@@ -418,7 +418,7 @@ namespace NormeLin
 					    filePrefix != ut.FilePrefix ||
 					    numberDigits != ut.NumberDigits
 					   ) {
-						isExportEnabled = true;
+						newSessionRequested = true;
 					}
 					captureFolder = ut.CaptureFolder;
 					sessionPrefix = ut.SessionPrefix;

@@ -591,27 +591,27 @@ namespace NormeLin
         // handle enabling of menu items
         private void UpdateMenuItemsEnabled(object sender, EventArgs e)
         {
-            importMenuItem.Enabled = !isExportEnabled;
-            englishMenuItem.Enabled = isFontBold;
+            newSessionMenuItem.Enabled = !newSessionRequested;
+            resumeSessionMenuItem.Enabled = canResumeSession;
         }
 
-        // mark export as done
-        private void EnableExportFlag(object sender, EventArgs e)
+        // start a new session folder with the next picture
+        private void OnNewSessionClicked(object sender, EventArgs e)
         {
-            isExportEnabled = true;
+            newSessionRequested = true;
         }
 
-        // reset session
-        private void OnResetSessionClicked(object sender, EventArgs e)
+        // resume the previous session
+        private void OnResumeSessionClicked(object sender, EventArgs e)
         {
             string msg = StringDecoder.Decode("ᒪᓍᓍᒉᓗᓎᓠᒉᓏᓒᓕᓎᓜᒉᓝᓘᒉᓝᓑᓒᓜᒉᓜᓎᓜᓜᓒᓘᓗᒨᒉ") + Environment.NewLine +
                 string.Format(StringDecoder.Decode("ᒯᓘᓕᓍᓎᓛᒣᒉᓤᒙᓦ"), pendingFolder) + Environment.NewLine +
-                string.Format(StringDecoder.Decode("ᒯᓒᓕᓎᒉᓌᓘᓞᓗᓝᒣᒉᓤᒙᓦ"), pendingTotal - 1) + Environment.NewLine;
+                string.Format(StringDecoder.Decode("ᒯᓒᓕᓎᒉᓌᓘᓞᓗᓝᒣᒉᓤᒙᓦ"), pendingFileCounter - 1) + Environment.NewLine;
             if (MessageBox.Show(msg, StringDecoder.Decode("ᒻᓎᓜᓞᓖᓎᒉᒹᓛᓎᓟᓒᓘᓞᓜᒉᒼᓎᓜᓜᓒᓘᓗ"), MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
             {
                 CommitPendingSettings();
-                isFontBold = false;
-                isExportEnabled = false;
+                canResumeSession = false;
+                newSessionRequested = false;
             }
         }
 

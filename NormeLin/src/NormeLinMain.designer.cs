@@ -14,8 +14,8 @@ namespace NormeLin
    System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(NormeLinMain));
    this.mainMenu = new MainMenu();
    this.shortcutsMenuItem = new MenuItem();
-   this.importMenuItem = new MenuItem();
-   this.englishMenuItem = new MenuItem();
+   this.newSessionMenuItem = new MenuItem();
+   this.resumeSessionMenuItem = new MenuItem();
    this.editPreferencesMenuItem = new MenuItem();
    this.zoomOutMenuItem = new MenuItem();
    this.checkUpdateMenuItem = new MenuItem();
@@ -252,24 +252,24 @@ namespace NormeLin
    // 
    this.shortcutsMenuItem.Index = 0;
    this.shortcutsMenuItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
-            this.importMenuItem,
-            this.englishMenuItem,
+            this.newSessionMenuItem,
+            this.resumeSessionMenuItem,
             this.editPreferencesMenuItem,
             this.zoomOutMenuItem});
    this.shortcutsMenuItem.Text = global::StringDecoder.Decode("ᒯᓒᓕᓎ");
    this.shortcutsMenuItem.Popup += new EventHandler(this.UpdateMenuItemsEnabled);
    // 
-   // importMenuItem
+   // newSessionMenuItem
    // 
-   this.importMenuItem.Index = 0;
-   this.importMenuItem.Text = global::StringDecoder.Decode("ᒫᓎᓐᓒᓗᒉᒷᓎᓠᒉᒼᓎᓜᓜᓒᓘᓗ");
-   this.importMenuItem.Click += new System.EventHandler(this.EnableExportFlag);
+   this.newSessionMenuItem.Index = 0;
+   this.newSessionMenuItem.Text = global::StringDecoder.Decode("ᒫᓎᓐᓒᓗᒉᒷᓎᓠᒉᒼᓎᓜᓜᓒᓘᓗ");
+   this.newSessionMenuItem.Click += new System.EventHandler(this.OnNewSessionClicked);
    // 
-   // englishMenuItem
+   // resumeSessionMenuItem
    // 
-   this.englishMenuItem.Index = 1;
-   this.englishMenuItem.Text = global::StringDecoder.Decode("ᒻᓎᓜᓞᓖᓎᒉᒹᓛᓎᓟᓒᓘᓞᓜᒉᒼᓎᓜᓜᓒᓘᓗ");
-   this.englishMenuItem.Click += new System.EventHandler(this.OnResetSessionClicked);
+   this.resumeSessionMenuItem.Index = 1;
+   this.resumeSessionMenuItem.Text = global::StringDecoder.Decode("ᒻᓎᓜᓞᓖᓎᒉᒹᓛᓎᓟᓒᓘᓞᓜᒉᒼᓎᓜᓜᓒᓘᓗ");
+   this.resumeSessionMenuItem.Click += new System.EventHandler(this.OnResumeSessionClicked);
    // 
    // editPreferencesMenuItem
    // 
